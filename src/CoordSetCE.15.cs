@@ -1,0 +1,399 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using QUADATIA.CoordLib;
+using System.Runtime.CompilerServices;
+using System.Resources;
+
+namespace QUADATIA.CoordSetCE
+{
+    public partial class CoordSetCE : UserControl
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ShowFixGrid()
+        {
+            // Fills the fixed-grid table in a fixed order of nine rows, 0 to 8, writing each value
+            // into column 1; the rows must already exist, or the index lookup fails.
+            var rows = RP7cKeIU8F2lAeOoMY1(zFsZCuQN6R);
+            var grid = this.datumPar.pHFixGrid;
+            vgEoCqlMfP9Vl8YZTI5(msQTLKlHJQBynOAHjW1(Q8pVOOIjZnSD7h7MCUw(YXdJ8FlKYOU3xv6AGvK(rows, 0)), 1), plRcbLT7qxicjb1Y5Lp(grid));
+            vgEoCqlMfP9Vl8YZTI5(msQTLKlHJQBynOAHjW1(Q8pVOOIjZnSD7h7MCUw(YXdJ8FlKYOU3xv6AGvK(rows, 1)), 1), QdYHqiTjKYG0gheNw9Q(grid));
+            vgEoCqlMfP9Vl8YZTI5(msQTLKlHJQBynOAHjW1(Q8pVOOIjZnSD7h7MCUw(YXdJ8FlKYOU3xv6AGvK(rows, 2)), 1), zercPkT1vtrWAO2blqQ(grid));
+            vgEoCqlMfP9Vl8YZTI5(msQTLKlHJQBynOAHjW1(Q8pVOOIjZnSD7h7MCUw(YXdJ8FlKYOU3xv6AGvK(rows, 3)), 1), k4nUJfTnWoTttPvt9AU(grid));
+            vgEoCqlMfP9Vl8YZTI5(msQTLKlHJQBynOAHjW1(Q8pVOOIjZnSD7h7MCUw(YXdJ8FlKYOU3xv6AGvK(rows, 4)), 1), CocG9ZlAvEV9XcpeNwa(grid));
+            vgEoCqlMfP9Vl8YZTI5(msQTLKlHJQBynOAHjW1(Q8pVOOIjZnSD7h7MCUw(YXdJ8FlKYOU3xv6AGvK(rows, 5)), 1), WOKW3olyeCr5PKUN0MH(grid));
+            vgEoCqlMfP9Vl8YZTI5(msQTLKlHJQBynOAHjW1(Q8pVOOIjZnSD7h7MCUw(YXdJ8FlKYOU3xv6AGvK(rows, 6)), 1), Ms60Uil21kVGC3sWVef(grid));
+            // The last two values are not strings and are converted with ToString before display.
+            vgEoCqlMfP9Vl8YZTI5(msQTLKlHJQBynOAHjW1(Q8pVOOIjZnSD7h7MCUw(YXdJ8FlKYOU3xv6AGvK(rows, 7)), 1), lY0dVsTxHhTK69yDiss(grid).ToString());
+            vgEoCqlMfP9Vl8YZTI5(msQTLKlHJQBynOAHjW1(Q8pVOOIjZnSD7h7MCUw(YXdJ8FlKYOU3xv6AGvK(rows, 8)), 1), RA7qvHTkuq68AhfSja9(grid).ToString());
+            // Runs once after all nine cells are written, not once per row.
+            KkRnXCIWsw1Tf4sKZ8m(zFsZCuQN6R);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnDatumMenuItemClick(object e, System.EventArgs o)
+        {
+            this.lf1OYPd7q8 = (string)HU3Ef7yMcAtVBtS0dTE(e as System.Windows.Forms.MenuItem);
+            // A failed read leaves the panel, the saved state and the listeners untouched; only
+            // the chosen name has already changed.
+            if (!this.ReadDatum(this.lf1OYPd7q8))
+            {
+                return;
+            }
+            this.ShowDatum();
+            this.IsSaved = false;
+            // The original sender and arguments are passed through, so handlers receive the menu
+            // item rather than this control.
+            if (this.YOjO2vagm2 != null)
+            {
+                YPVLXNyQpWX1k9ukFlB(this.YOjO2vagm2, e, o);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnIgnoredEvent(object e, System.EventArgs o)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnXYGridFile2Changed(object e, System.EventArgs o)
+        {
+            // A selected index of -1 means nothing is selected; returning keeps the stored grid
+            // file and the saved state unchanged instead of converting a missing item.
+            if (SNqUnLIHeYcTIiGXqkA(this.JifZX3g5hT) == -1)
+            {
+                return;
+            }
+            // The file name is stored as the display text of the selected item, so the item's
+            // ToString must return the name expected by the datum parameters.
+            this.datumPar.XYGridFile2 = TQTyd8l5iCv1UhTRbgS(this.JifZX3g5hT).ToString();
+            this.IsSaved = false;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnXYZGridFile2Changed(object e, System.EventArgs o)
+        {
+            if (SNqUnLIHeYcTIiGXqkA(this.jvfO1w9wWy) == -1)
+            {
+                return;
+            }
+            this.datumPar.XYZGridFile2 = TQTyd8l5iCv1UhTRbgS(this.jvfO1w9wWy).ToString();
+            this.IsSaved = false;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnExpandMethodChanged1(object e, System.EventArgs o)
+        {
+            this.UpdateExpandMethod();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnExpandMethodChanged2(object e, System.EventArgs o)
+        {
+            this.UpdateExpandMethod();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnExpandMethodChanged3(object e, System.EventArgs o)
+        {
+            this.UpdateExpandMethod();
+        }
+
+        /// <summary>
+        /// Shared by the three option handlers. The options are checked in a fixed order and the
+        /// first checked one wins. If none is checked, expandmethod keeps its previous value.
+        /// Unlike the grid-file handlers, this never clears IsSaved.
+        /// </summary>
+        private void UpdateExpandMethod()
+        {
+            // Option order maps to Threedepar, Fourdepar, Sevendepar, then Erroedepar; reordering
+            // these branches changes which method wins if more than one reads as checked.
+            if (NguiGIlOiA8FwoDHdQD(this.kEGZghU9WC))
+            {
+                this.datumPar.expandmethod = QUADATIA.CoordLib.ExpandMethod.Threedepar;
+            }
+            else if (NguiGIlOiA8FwoDHdQD(this.XQTZSVRuWe))
+            {
+                this.datumPar.expandmethod = QUADATIA.CoordLib.ExpandMethod.Fourdepar;
+            }
+            else if (NguiGIlOiA8FwoDHdQD(this.zyrZwYn6hl))
+            {
+                this.datumPar.expandmethod = QUADATIA.CoordLib.ExpandMethod.Sevendepar;
+            }
+            else if (NguiGIlOiA8FwoDHdQD(this.Nt8ZP5KC3L))
+            {
+                this.datumPar.expandmethod = QUADATIA.CoordLib.ExpandMethod.Erroedepar;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnIgnoredEvent2(object e, System.EventArgs o)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnBGridFileChanged(object e, System.EventArgs o)
+        {
+            // The same rule as the other grid-file combos applies here: an empty selection is
+            // ignored.
+            if (SNqUnLIHeYcTIiGXqkA(this.aqoZ7dyFak) == -1)
+            {
+                return;
+            }
+            this.datumPar.BGridFile = TQTyd8l5iCv1UhTRbgS(this.aqoZ7dyFak).ToString();
+            this.IsSaved = false;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnLGridFileChanged(object e, System.EventArgs o)
+        {
+            if (SNqUnLIHeYcTIiGXqkA(this.evLZsQal0w) == -1)
+            {
+                return;
+            }
+            this.datumPar.LGridFile = TQTyd8l5iCv1UhTRbgS(this.evLZsQal0w).ToString();
+            this.IsSaved = false;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnDatumFileSelected(object e, System.EventArgs o)
+        {
+            // Copies the list selection into the second control first, because the file name is
+            // then read back from that control rather than from the list.
+            IdFJSDIK0FdP6HPYiEf(this.f4iZnYT5II, jxsiWeI3Nm12XxAJ6ok(this.SPWZMPdRfg));
+            this.lf1OYPd7q8 = (string)jxsiWeI3Nm12XxAJ6ok(this.f4iZnYT5II);
+            // Listeners are notified only after a successful read and redraw, so handlers always
+            // see the newly shown datum.
+            if (this.ReadDatum(this.lf1OYPd7q8))
+            {
+                this.ShowDatum();
+                this.IsSaved = false;
+                if (this.YOjO2vagm2 != null)
+                {
+                    YPVLXNyQpWX1k9ukFlB(this.YOjO2vagm2, e, o);
+                }
+            }
+            else
+            {
+                // On a failed read the previous parameters are replaced with a fresh empty set, so
+                // later grid and method edits never write into stale values.
+                this.datumPar = new QUADATIA.CoordLib.QUADATIADatumPar();
+                L2RlrVIdl0yVtRXh1wP(o5QkvPymhlxOngIXnbd());
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnOpenDatumFileClick(object e, System.EventArgs o)
+        {
+            // The dialog starts in GeoPath, the same folder that is passed to ReadDatumPar for
+            // resolving related files.
+            System.Windows.Forms.OpenFileDialog dialog = new System.Windows.Forms.OpenFileDialog();
+            FXC156yEH1v07myl8L5(dialog, Q3lrVgfnxDr0bFtMXv.sAvRTMYNQK9wku0CST.O8BYxpLyjI(2776));
+            wpmQ0dypYiuOCqKKF2a(dialog, this.GeoPath);
+            if (txq6RVy6orU2NnqJSyO(dialog) != System.Windows.Forms.DialogResult.OK)
+            {
+                return;
+            }
+            // Continues only when the chosen file name is non-empty, though the dialog result can
+            // be OK with an empty FileName.
+            if (!nRmwnxIqXdolPDtxjtF(EtjoL0y02U5AYitM4La(dialog), ""))
+            {
+                return;
+            }
+            try
+            {
+                // ReadDatumPar reports success through the ref flag, but that flag is never
+                // checked here; only an exception sends the panel to the fallback branch.
+                bool ok = false;
+                string fileName = (string)EtjoL0y02U5AYitM4La(dialog);
+                this.datumPar = QUADATIA.CoordLib.DatumReader.ReadDatumPar(fileName, ref ok, this.GeoPath);
+                // The datum name is derived from the chosen path, so it always follows the file,
+                // whether or not reading succeeded.
+                this.DatumName = (string)cJeVrkyfcrJSoVetIB0(fileName);
+                this.IsSaved = false;
+                // Unlike the list and menu paths, this path does not notify listeners after
+                // loading.
+                this.ShowDatum();
+            }
+            catch (System.Exception)
+            {
+                string fileName = (string)EtjoL0y02U5AYitM4La(dialog);
+                this.datumPar = new QUADATIA.CoordLib.QUADATIADatumPar();
+                this.DatumName = (string)cJeVrkyfcrJSoVetIB0(fileName);
+                this.IsSaved = false;
+                this.ShowDatum();
+            }
+        }
+
+        /// <summary>
+        /// The casting helpers below throw InvalidCastException when given an object of another
+        /// type, and a null reference error for null, except where the cast target itself accepts
+        /// null.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void DisposeObject(object e)
+        {
+            ((System.IDisposable)e).Dispose();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static System.Type GetTypeFromHandle(System.RuntimeTypeHandle e)
+        {
+            return System.Type.GetTypeFromHandle(e);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SuspendControlLayout(object e)
+        {
+            ((System.Windows.Forms.Control)e).SuspendLayout();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SuspendChildLayout(object e)
+        {
+            ((System.Windows.Forms.Control)e).SuspendLayout();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetAccessibleDescription(object e, object value)
+        {
+            ((System.Windows.Forms.Control)e).AccessibleDescription = (string)value;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetAccessibleName(object e, object value)
+        {
+            ((System.Windows.Forms.Control)e).AccessibleName = (string)value;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void ApplyResources(object e, object value1, object value2)
+        {
+            ((System.ComponentModel.ComponentResourceManager)e).ApplyResources(value1, (string)value2);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetBackgroundImage(object e, object value)
+        {
+            ((System.Windows.Forms.Control)e).BackgroundImage = (System.Drawing.Image)value;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetControls(object e)
+        {
+            return ((System.Windows.Forms.Control)e).Controls;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void AddControl(object e, object value)
+        {
+            ((System.Windows.Forms.Control.ControlCollection)e).Add((System.Windows.Forms.Control)value);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetControlName(object e, object value)
+        {
+            ((System.Windows.Forms.Control)e).Name = (string)value;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetTabSelectedIndex(object e, int value)
+        {
+            ((System.Windows.Forms.TabControl)e).SelectedIndex = value;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetTabStop(object e, bool value)
+        {
+            ((System.Windows.Forms.Control)e).TabStop = value;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void AddTabSelectedIndexChanged(object e, object value)
+        {
+            ((System.Windows.Forms.TabControl)e).SelectedIndexChanged += (System.EventHandler)value;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetFont(object e, object value)
+        {
+            ((System.Windows.Forms.Control)e).Font = (System.Drawing.Font)value;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetUseVisualStyleBackColor(object e, bool value)
+        {
+            ((System.Windows.Forms.TabPage)e).UseVisualStyleBackColor = value;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetReadOnly(object e, bool value)
+        {
+            ((System.Windows.Forms.TextBoxBase)e).ReadOnly = value;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void AddComboSelectedIndexChanged(object e, object value)
+        {
+            ((System.Windows.Forms.ComboBox)e).SelectedIndexChanged += (System.EventHandler)value;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetComboItems(object e)
+        {
+            return ((System.Windows.Forms.ComboBox)e).Items;
+        }
+
+        /// <summary>
+        /// Returns null when the resource manager has no string for the given name.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetResourceString(object e, object value)
+        {
+            return ((System.Resources.ResourceManager)e).GetString((string)value);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void AddComboItems(object e, object value)
+        {
+            ((System.Windows.Forms.ComboBox.ObjectCollection)e).AddRange((object[])value);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static System.Drawing.Color GetLightBlue()
+        {
+            return System.Drawing.Color.LightBlue;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetBackColor(object e, System.Drawing.Color value)
+        {
+            ((System.Windows.Forms.Control)e).BackColor = value;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetBorderStyle(object e, System.Windows.Forms.BorderStyle value)
+        {
+            ((System.Windows.Forms.TextBoxBase)e).BorderStyle = value;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetListViewColumns(object e)
+        {
+            return ((System.Windows.Forms.ListView)e).Columns;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void AddListViewColumns(object e, object value)
+        {
+            ((System.Windows.Forms.ListView.ColumnHeaderCollection)e).AddRange((System.Windows.Forms.ColumnHeader[])value);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetFullRowSelect(object e, bool value)
+        {
+            ((System.Windows.Forms.ListView)e).FullRowSelect = value;
+        }
+    }
+}

@@ -1,0 +1,126 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+
+namespace QUADATIA.CoordSetCE
+{
+    public partial class CoordSetCE : UserControl
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void TDjYPpVsb(object e, EventArgs o)
+        {
+            // Resets the panel before the chosen method is shown: all four views start hidden and
+            // the parameter list is emptied, so rows from the previously chosen method never
+            // remain.
+            aoNv24ktj();
+            GZru8SItYQqvWERWKeO(uOIZaxFFCH, false);
+            GZru8SItYQqvWERWKeO(UXYZrSNkCY, false);
+            GZru8SItYQqvWERWKeO(HblZFuBGTP, false);
+            GZru8SItYQqvWERWKeO(M0mZ9k31bl, false);
+            fVlfsRI8S1bPMVHESpg(RP7cKeIU8F2lAeOoMY1(uOIZaxFFCH));
+            GZru8SItYQqvWERWKeO(WnBZ3v7tbZ, false);
+            IdFJSDIK0FdP6HPYiEf(WnBZ3v7tbZ, "");
+
+            switch ((QUADATIA.CoordLib.Coord.PaneEnum)SNqUnLIHeYcTIiGXqkA(NVIZfLvjyk))
+            {
+                case QUADATIA.CoordLib.Coord.PaneEnum.ppsysDRF:
+                {
+                    ListViewItem deltaX = CreateRow(I7Pe7iTK1yL7fiH9tbL(), datumPar.FPs.DX.ToString());
+                    ListViewItem deltaY = CreateRow(nMUmUeTHZJx5H6eye9K(), datumPar.FPs.DY.ToString());
+                    ListViewItem scale = CreateRow(yscWYHTMDLTI1reOwpQ(), datumPar.FPs.K.ToString());
+                    ListViewItem rotation = CreateRow(OsZcUuTQ5b7UCSInbZZ(), datumPar.FPs.szT);
+                    // The display order is offsets, rotation and then scale, which is not the
+                    // order the rows are built in; the caption of each row travels with its value,
+                    // so reordering here only changes the display.
+                    AddRows(deltaX, deltaY, rotation, scale);
+                    GZru8SItYQqvWERWKeO(uOIZaxFFCH, true);
+                    break;
+                }
+                case QUADATIA.CoordLib.Coord.PaneEnum.ppsysCGCS2000:
+                {
+                    ListViewItem deltaX = CreateRow(A168cbTmuc89624AJV9(), datumPar.TFPs.DX.ToString());
+                    ListViewItem deltaY = CreateRow(h65dlsTE3mgVBbVBML3(), datumPar.TFPs.DY.ToString());
+                    ListViewItem scale = CreateRow(sSNrwnTpV4PUrgEmHXw(), datumPar.TFPs.K.ToString());
+                    ListViewItem rotation = CreateRow(xWkE7lT6KOBag4HdNMV(), datumPar.TFPs.szT);
+                    ListViewItem originX = CreateRow(L4MfjqT0mvpYoUdMsw4(), datumPar.TFPs.X0.ToString());
+                    ListViewItem originY = CreateRow(cNoP1cTfH2UJq23XyXN(), datumPar.TFPs.Y0.ToString());
+                    AddRows(deltaX, deltaY, rotation, scale, originX, originY);
+                    GZru8SItYQqvWERWKeO(uOIZaxFFCH, true);
+                    break;
+                }
+                case QUADATIA.CoordLib.Coord.PaneEnum.ppsysP90:
+                {
+                    ListViewItem gridFile = CreateRow(zuNWqFTsWdIt0uAC51M(), plRcbLT7qxicjb1Y5Lp(datumPar.pHFixGrid));
+                    ListViewItem gridValue1 = CreateRow(CBUClRTJb0G590inDkc(), NHVZpeTWAsue7BL9hkU(datumPar.pHFixGrid).ToString());
+                    ListViewItem gridValue2 = CreateRow(hQ0PMpTcOulPOu5B12j(), DxY5iuTutwB75jhdFwj(datumPar.pHFixGrid).ToString());
+                    ListViewItem gridValue3 = CreateRow(yGE4wSTVPFfWBygO39Y(), MaWUnyTa0c707tMhIiG(datumPar.pHFixGrid).ToString());
+                    ListViewItem gridValue4 = CreateRow(w8K8bxT4HDTBnfVp9GF(), xpK7pbTBlbDmO8koAXr(datumPar.pHFixGrid).ToString());
+                    ListViewItem gridCount1 = CreateRow(OJueo8T3U4CCfWm9px9(), lY0dVsTxHhTK69yDiss(datumPar.pHFixGrid).ToString());
+                    ListViewItem gridCount2 = CreateRow(hQBErbTXpLDXW5EXLW0(), RA7qvHTkuq68AhfSja9(datumPar.pHFixGrid).ToString());
+                    ListViewItem gridValue5 = CreateRow(aZoWtnTgLbUBWBwjvtL(), htSIk3TOfpVrfTIgm47(datumPar.pHFixGrid).ToString());
+                    ListViewItem gridValue6 = CreateRow(abTaZ3TRfThmp9OjZfl(), RT0cinTh47fkxwqfHE8(datumPar.pHFixGrid).ToString());
+                    // The two count rows are built before the last two value rows but are listed
+                    // after them.
+                    AddRows(gridFile, gridValue1, gridValue2, gridValue3, gridValue4, gridValue5, gridValue6, gridCount1, gridCount2);
+
+                    // Selects the first entry only when the list has entries; setting index 0 on
+                    // an empty list would fail.
+                    if (n5NFV8TbheRWjWDLD5l(De4Q3xfHCqcZBYRZGo(M0mZ9k31bl)) > 0)
+                    {
+                        IyPm4PIv4HVpiPc9u8U(M0mZ9k31bl, 0);
+                    }
+
+                    GZru8SItYQqvWERWKeO(uOIZaxFFCH, true);
+                    GZru8SItYQqvWERWKeO(HblZFuBGTP, true);
+                    GZru8SItYQqvWERWKeO(M0mZ9k31bl, true);
+                    break;
+                }
+                case QUADATIA.CoordLib.Coord.PaneEnum.ppsysWGS84:
+                {
+                    ListViewItem deltaX = CreateRow(A168cbTmuc89624AJV9(), datumPar.FFPs.DX.ToString());
+                    ListViewItem deltaY = CreateRow(h65dlsTE3mgVBbVBML3(), datumPar.FFPs.DY.ToString());
+                    ListViewItem scale = CreateRow(sSNrwnTpV4PUrgEmHXw(), datumPar.FFPs.K.ToString());
+                    ListViewItem rotation = CreateRow(xWkE7lT6KOBag4HdNMV(), datumPar.FFPs.szT);
+                    ListViewItem originX = CreateRow(L4MfjqT0mvpYoUdMsw4(), datumPar.FFPs.X0.ToString());
+                    ListViewItem originY = CreateRow(cNoP1cTfH2UJq23XyXN(), datumPar.FFPs.Y0.ToString());
+                    AddRows(deltaX, deltaY, rotation, scale, originX, originY);
+                    GZru8SItYQqvWERWKeO(uOIZaxFFCH, true);
+                    break;
+                }
+                case QUADATIA.CoordLib.Coord.PaneEnum.ppsysCRS80:
+                    // Polynomial fitting shows an editor instead of the parameter list; the editor
+                    // is given the stored PolyFit object before it is refreshed and shown.
+                    UXYZrSNkCY.PolyFit = datumPar.PolyFit;
+                    jX9EgSTqhL3gyInelXr(UXYZrSNkCY);
+                    GZru8SItYQqvWERWKeO(UXYZrSNkCY, true);
+                    break;
+            }
+
+            // Runs for every method, including the polynomial case, which leaves the list empty.
+            KkRnXCIWsw1Tf4sKZ8m(uOIZaxFFCH);
+            // Stores the chosen method into datumPar only after the panel has been filled, so the
+            // rows above show the values held before the switch.
+            uaDbndTry4cCeXx2QaK(datumPar, SNqUnLIHeYcTIiGXqkA(NVIZfLvjyk));
+            // The newly chosen method has not been persisted yet, so the settings are flagged as
+            // unsaved.
+            IsSaved = false;
+        }
+
+        private ListViewItem CreateRow(object caption, string value)
+        {
+            // The caption becomes the first column and the value is added as a second sub-item, so
+            // each row has exactly two columns.
+            ListViewItem item = new ListViewItem((string)caption);
+            h8MNCoIS3aj4Gyn6s2F(Q8pVOOIjZnSD7h7MCUw(item), value);
+            return item;
+        }
+
+        private void AddRows(params ListViewItem[] rows)
+        {
+            foreach (ListViewItem row in rows)
+            {
+                aUt9quTwobbZaPsH7vJ(RP7cKeIU8F2lAeOoMY1(uOIZaxFFCH), row);
+            }
+        }
+    }
+}

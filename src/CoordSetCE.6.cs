@@ -1,0 +1,147 @@
+using System;
+using System.Windows.Forms;
+using QUADATIA.CoordLib;
+
+namespace QUADATIA.CoordSetCE
+{
+    public partial class CoordSetCE : System.Windows.Forms.UserControl
+    {
+        /// <summary>
+        /// Rebuilds the height-fitting parameter list, but only while the first selector is on
+        /// index 1. All eight rows are built each time, and the chosen model decides which of them
+        /// are shown.
+        /// </summary>
+        private void uxrFT7r4L(object e, EventArgs o)
+        {
+            ListViewItem hInfor;
+            ListViewItem xyInfor;
+            ListViewItem spheInfor;
+            ListViewItem plaInfor;
+            ListViewItem bronInfor;
+            ListViewItem resouceInfor;
+            ListViewItem mercatorInfor;
+            ListViewItem kavInfor;
+
+            if (WtQZNOFOhL.SelectedIndex == 1)
+            {
+                zFsZCuQN6R.Items.Clear();
+
+                hInfor = new ListViewItem("基准1");
+                hInfor.SubItems.Add(datumPar.HPs.A.ToString());
+
+                xyInfor = new ListViewItem("基准2");
+                xyInfor.SubItems.Add(datumPar.HPs.B.ToString());
+
+                spheInfor = new ListViewItem("基准3");
+                spheInfor.SubItems.Add(datumPar.HPs.C.ToString());
+
+                plaInfor = new ListViewItem("基准4");
+                plaInfor.SubItems.Add(datumPar.HPs.D.ToString());
+
+                bronInfor = new ListViewItem("基准5");
+                bronInfor.SubItems.Add(datumPar.HPs.E.ToString());
+
+                resouceInfor = new ListViewItem("基准6");
+                resouceInfor.SubItems.Add(datumPar.HPs.F.ToString());
+
+                mercatorInfor = new ListViewItem("基准7");
+                mercatorInfor.SubItems.Add(datumPar.HPs.X0.ToString());
+
+                kavInfor = new ListViewItem("基准8");
+                kavInfor.SubItems.Add(datumPar.HPs.Y0.ToString());
+
+                FgyZT5qtUL.Enabled = false;
+                FgyZT5qtUL.Text = "";
+
+                // Casts the selected index straight to HFixEnum, so the item order in RThZcU4sTp
+                // must match the enum values. None, or an index with no matching case, leaves the
+                // list empty.
+                switch ((Coord.HFixEnum)(RThZcU4sTp.SelectedIndex))
+                {
+                    case Coord.HFixEnum.None:
+                        break;
+                    case Coord.HFixEnum.E52:
+                        zFsZCuQN6R.Items.Add(hInfor);
+                        break;
+                    // E84 and HenanKavrayskiy show the same five rows (A, B, C, X0, Y0). HenanE52
+                    // shows all eight, and E52 shows only A.
+                    case Coord.HFixEnum.E84:
+                        zFsZCuQN6R.Items.Add(hInfor);
+                        zFsZCuQN6R.Items.Add(xyInfor);
+                        zFsZCuQN6R.Items.Add(spheInfor);
+                        zFsZCuQN6R.Items.Add(mercatorInfor);
+                        zFsZCuQN6R.Items.Add(kavInfor);
+                        break;
+                    case Coord.HFixEnum.HenanE52:
+                        zFsZCuQN6R.Items.Add(hInfor);
+                        zFsZCuQN6R.Items.Add(xyInfor);
+                        zFsZCuQN6R.Items.Add(spheInfor);
+                        zFsZCuQN6R.Items.Add(plaInfor);
+                        zFsZCuQN6R.Items.Add(bronInfor);
+                        zFsZCuQN6R.Items.Add(resouceInfor);
+                        zFsZCuQN6R.Items.Add(mercatorInfor);
+                        zFsZCuQN6R.Items.Add(kavInfor);
+                        break;
+                    case Coord.HFixEnum.HenanKavrayskiy:
+                        zFsZCuQN6R.Items.Add(hInfor);
+                        zFsZCuQN6R.Items.Add(xyInfor);
+                        zFsZCuQN6R.Items.Add(spheInfor);
+                        zFsZCuQN6R.Items.Add(mercatorInfor);
+                        zFsZCuQN6R.Items.Add(kavInfor);
+                        break;
+                }
+
+                zFsZCuQN6R.Refresh();
+                // The flag gets the raw selected index, not the enum, so both depend on the same
+                // item order.
+                datumPar.setGuojiaFlag(RThZcU4sTp.SelectedIndex);
+                IsSaved = false;
+            }
+        }
+
+        private void NLR92BcJE(object e, EventArgs o)
+        {
+            // An index of -1 means nothing is selected. Returning here keeps SelectedItem, which
+            // would be null, from being read.
+            if (M0mZ9k31bl.SelectedIndex == -1)
+            {
+                return;
+            }
+            if (NVIZfLvjyk.SelectedIndex == 3)
+            {
+                datumPar.setGeoId(M0mZ9k31bl.SelectedItem.ToString());
+                // datumPar is passed by ref, so the reader may replace the instance. The geoid id
+                // is set on it beforehand.
+                DatumReader.GetXYGridHead(GeoPath, ref datumPar);
+                q1SBIfG1r();
+                IsSaved = false;
+            }
+        }
+
+        private void Io7aeCCEJ(object e, EventArgs o)
+        {
+            if (WtQZNOFOhL.SelectedIndex == 3)
+            {
+                // Index 0 stands for "no grid". Testing for more than 0 also excludes -1.
+                if (KHQZHG3VcB.SelectedIndex > 0)
+                {
+                    datumPar.setHGridId(KHQZHG3VcB.SelectedItem.ToString());
+                    DatumReader.GetHGridHead(SysPath, ref datumPar);
+                    BvmReg4rg();
+                    IsSaved = false;
+                }
+                else
+                {
+                    for (int i = 0; i < zFsZCuQN6R.Items.Count; i++)
+                    {
+                        // Each row was created with one sub-item, so index 1 always exists. The
+                        // values are blanked but the rows are kept.
+                        zFsZCuQN6R.Items[i].SubItems[1].Text = "";
+                    }
+                    datumPar.setHGridId("");
+                    IsSaved = false;
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,111 @@
+using System;
+using System.Windows.Forms;
+
+namespace QUADATIA.CoordSetCE
+{
+    /// <summary>
+    /// 坐标系参数控件类
+    /// </summary>
+    public partial class CoordSetCE : UserControl
+    {
+        #region 编辑结果提交
+        private void ApplyEditValue()
+        {
+            //编辑框未显示则无需处理
+            if (!WnBZ3v7tbZ.Visible) return;
+
+            // An empty entry returns here and leaves the editor open, so the user must type a
+            // value or cancel. Selector values other than 1, 2 and 4 change nothing and also leave
+            // the editor open.
+            if (WnBZ3v7tbZ.Text == "") return;
+
+            if (this.NVIZfLvjyk.SelectedIndex == 1)//平面重心基准////////////////
+            {
+                // The editor is hidden before the row index is checked, so it closes even when no
+                // row is written.
+                WnBZ3v7tbZ.Visible = false;
+                if (hd4OcXHZn5 >= 0 && hd4OcXHZn5 < uOIZaxFFCH.Items.Count)
+                {
+                    ListViewItem item = uOIZaxFFCH.Items[hd4OcXHZn5];
+                    string parName = item.SubItems[0].Text;
+                    if (parName == I7Pe7iTK1yL7fiH9tbL())
+                        datumPar.FPs.DX = sbmjbgRIQ(this.WnBZ3v7tbZ.Text);
+                    else if (parName == nMUmUeTHZJx5H6eye9K())
+                        datumPar.FPs.DY = sbmjbgRIQ(this.WnBZ3v7tbZ.Text);
+                    else if (parName == yscWYHTMDLTI1reOwpQ())
+                        datumPar.FPs.K = sbmjbgRIQ(this.WnBZ3v7tbZ.Text);
+                    else if (parName == OsZcUuTQ5b7UCSInbZZ())
+                        datumPar.FPs.szT = this.WnBZ3v7tbZ.Text;
+
+                    item.SubItems[1].Text = this.WnBZ3v7tbZ.Text;
+                    WnBZ3v7tbZ.Visible = false;
+                }
+                // This sits outside the row check, so the flat datum is marked unsaved even when
+                // the row index is out of range. The ellipsoid and fixed branches return first and
+                // do not mark unsaved in that case.
+                IsSaved = false;
+            }
+            else if (this.NVIZfLvjyk.SelectedIndex == 2)//椭球重心基准////////////////
+            {
+                WnBZ3v7tbZ.Visible = false;
+                if (hd4OcXHZn5 < 0 || hd4OcXHZn5 >= uOIZaxFFCH.Items.Count) return;
+
+                ListViewItem item = uOIZaxFFCH.Items[hd4OcXHZn5];
+                string parName = item.SubItems[0].Text;
+                // The ellipsoid and fixed datums match rows by the same name set. The flat datum
+                // uses its own names.
+                if (parName == A168cbTmuc89624AJV9())
+                    datumPar.TFPs.DX = sbmjbgRIQ(this.WnBZ3v7tbZ.Text);
+                else if (parName == h65dlsTE3mgVBbVBML3())
+                    datumPar.TFPs.DY = sbmjbgRIQ(this.WnBZ3v7tbZ.Text);
+                else if (parName == sSNrwnTpV4PUrgEmHXw())
+                    datumPar.TFPs.K = sbmjbgRIQ(this.WnBZ3v7tbZ.Text);
+                else if (parName == xWkE7lT6KOBag4HdNMV())
+                {
+                    // This runs with the raw text before szT is stored, so it does not see the new
+                    // value in the model.
+                    MnBImPlpapLFMUP8pZk(1, this.WnBZ3v7tbZ.Text, true);
+                    datumPar.TFPs.szT = this.WnBZ3v7tbZ.Text;
+                }
+                else if (parName == L4MfjqT0mvpYoUdMsw4())
+                    datumPar.TFPs.X0 = sbmjbgRIQ(this.WnBZ3v7tbZ.Text);
+                else if (parName == cNoP1cTfH2UJq23XyXN())
+                    datumPar.TFPs.Y0 = sbmjbgRIQ(this.WnBZ3v7tbZ.Text);
+
+                // The row shows the typed text, not the parsed number. A name that matches no
+                // parameter still updates the row and marks the settings unsaved.
+                item.SubItems[1].Text = this.WnBZ3v7tbZ.Text;
+                WnBZ3v7tbZ.Visible = false;
+                IsSaved = false;
+            }
+            else if (this.NVIZfLvjyk.SelectedIndex == 4)//固定基准/////////////////
+            {
+                WnBZ3v7tbZ.Visible = false;
+                if (hd4OcXHZn5 < 0 || hd4OcXHZn5 >= uOIZaxFFCH.Items.Count) return;
+
+                ListViewItem item = uOIZaxFFCH.Items[hd4OcXHZn5];
+                string parName = item.SubItems[0].Text;
+                if (parName == A168cbTmuc89624AJV9())
+                    datumPar.FFPs.DX = sbmjbgRIQ(this.WnBZ3v7tbZ.Text);
+                else if (parName == h65dlsTE3mgVBbVBML3())
+                    datumPar.FFPs.DY = sbmjbgRIQ(this.WnBZ3v7tbZ.Text);
+                else if (parName == sSNrwnTpV4PUrgEmHXw())
+                    datumPar.FFPs.K = sbmjbgRIQ(this.WnBZ3v7tbZ.Text);
+                else if (parName == xWkE7lT6KOBag4HdNMV())
+                {
+                    MnBImPlpapLFMUP8pZk(1, this.WnBZ3v7tbZ.Text, true);
+                    datumPar.FFPs.szT = this.WnBZ3v7tbZ.Text;
+                }
+                else if (parName == L4MfjqT0mvpYoUdMsw4())
+                    datumPar.FFPs.X0 = sbmjbgRIQ(this.WnBZ3v7tbZ.Text);
+                else if (parName == cNoP1cTfH2UJq23XyXN())
+                    datumPar.FFPs.Y0 = sbmjbgRIQ(this.WnBZ3v7tbZ.Text);
+
+                item.SubItems[1].Text = this.WnBZ3v7tbZ.Text;
+                WnBZ3v7tbZ.Visible = false;
+                IsSaved = false;
+            }
+        }
+        #endregion
+    }
+}

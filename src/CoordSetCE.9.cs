@@ -1,0 +1,140 @@
+using System;
+using System.Windows.Forms;
+
+namespace QUADATIA.CoordSetCE
+{
+    public partial class CoordSetCE : UserControl
+    {
+        /// <summary>
+        /// Commits the in-place editor's text to the selected list row and its backing parameter.
+        /// It does nothing if the editor is hidden or empty, so an empty entry leaves both the row
+        /// and the parameter unchanged.
+        /// </summary>
+        private void SetValueToGridView()
+        {
+            if (!FgyZT5qtUL.Visible)
+            {
+                return;
+            }
+            if (FgyZT5qtUL.Text == "")
+            {
+                return;
+            }
+
+            // Which parameter set is written depends on the selected index in WtQZNOFOhL. Indexes
+            // 1, 2 and 4 map to HPs, THPs and FHPs. Index 1 is also skipped when RThZcU4sTp is at
+            // index 0, and any other index leaves the editor visible and nothing stored.
+            if (WtQZNOFOhL.SelectedIndex == 1 && RThZcU4sTp.SelectedIndex != 0)
+            {
+                // The editor is hidden before the row-index check, so a stale or out-of-range row
+                // still closes it without writing anything.
+                FgyZT5qtUL.Visible = false;
+                if (aGeOiLMCa2 < 0 || aGeOiLMCa2 >= zFsZCuQN6R.Items.Count)
+                {
+                    return;
+                }
+                // Rows are matched by their displayed first-column text, so renaming a row label
+                // stops its value being stored. An unmatched label still updates the row's shown
+                // value and clears IsSaved.
+                switch (zFsZCuQN6R.Items[aGeOiLMCa2].Text)
+                {
+                    case "A":
+                        datumPar.HPs.A = StringToDecimal(FgyZT5qtUL.Text);
+                        break;
+                    case "B":
+                        datumPar.HPs.B = StringToDecimal(FgyZT5qtUL.Text);
+                        break;
+                    case "C":
+                        datumPar.HPs.C = StringToDecimal(FgyZT5qtUL.Text);
+                        break;
+                    case "D":
+                        datumPar.HPs.D = StringToDecimal(FgyZT5qtUL.Text);
+                        break;
+                    case "E":
+                        datumPar.HPs.E = StringToDecimal(FgyZT5qtUL.Text);
+                        break;
+                    case "F":
+                        datumPar.HPs.F = StringToDecimal(FgyZT5qtUL.Text);
+                        break;
+                    case "X0":
+                        datumPar.HPs.X0 = StringToDecimal(FgyZT5qtUL.Text);
+                        break;
+                    case "Y0":
+                        datumPar.HPs.Y0 = StringToDecimal(FgyZT5qtUL.Text);
+                        break;
+                    default:
+                        break;
+                }
+                // The second column shows the raw typed text, not the converted decimal, so the
+                // display can differ from the stored value.
+                zFsZCuQN6R.Items[aGeOiLMCa2].SubItems[1].Text = FgyZT5qtUL.Text;
+                FgyZT5qtUL.Visible = false;
+                IsSaved = false;
+            }
+            else if (WtQZNOFOhL.SelectedIndex == 2)
+            {
+                FgyZT5qtUL.Visible = false;
+                if (aGeOiLMCa2 < 0 || aGeOiLMCa2 >= zFsZCuQN6R.Items.Count)
+                {
+                    return;
+                }
+                if (zFsZCuQN6R.Items[aGeOiLMCa2].Text == "中央坐标投影面高程")
+                {
+                    datumPar.THPs.H0 = StringToDecimal(FgyZT5qtUL.Text);
+                }
+                else if (zFsZCuQN6R.Items[aGeOiLMCa2].Text == "中央平面边长比例系数")
+                {
+                    datumPar.THPs.Kb = StringToDecimal(FgyZT5qtUL.Text);
+                }
+                else if (zFsZCuQN6R.Items[aGeOiLMCa2].Text == "中央平面Kl")
+                {
+                    datumPar.THPs.Kl = StringToDecimal(FgyZT5qtUL.Text);
+                }
+                else if (zFsZCuQN6R.Items[aGeOiLMCa2].Text == "中央平面边长")
+                {
+                    datumPar.THPs.N0 = StringToDecimal(FgyZT5qtUL.Text);
+                }
+                else if (zFsZCuQN6R.Items[aGeOiLMCa2].Text == "中央平面坐标")
+                {
+                    datumPar.THPs.E0 = StringToDecimal(FgyZT5qtUL.Text);
+                }
+                zFsZCuQN6R.Items[aGeOiLMCa2].SubItems[1].Text = FgyZT5qtUL.Text;
+                FgyZT5qtUL.Visible = false;
+                IsSaved = false;
+            }
+            else if (WtQZNOFOhL.SelectedIndex == 4)
+            {
+                FgyZT5qtUL.Visible = false;
+                if (aGeOiLMCa2 < 0 || aGeOiLMCa2 >= zFsZCuQN6R.Items.Count)
+                {
+                    return;
+                }
+                if (zFsZCuQN6R.Items[aGeOiLMCa2].Text == "地方坐标投影面高程")
+                {
+                    datumPar.FHPs.H0 = StringToDecimal(FgyZT5qtUL.Text);
+                }
+                else if (zFsZCuQN6R.Items[aGeOiLMCa2].Text == "地方平面边长")
+                {
+                    datumPar.FHPs.Kb = StringToDecimal(FgyZT5qtUL.Text);
+                }
+                else if (zFsZCuQN6R.Items[aGeOiLMCa2].Text == "地方平面Kl")
+                {
+                    datumPar.FHPs.Kl = StringToDecimal(FgyZT5qtUL.Text);
+                }
+                else if (zFsZCuQN6R.Items[aGeOiLMCa2].Text == "地方平面经过点")
+                {
+                    // The two FHPs point fields keep the raw string, not a decimal.
+                    datumPar.FHPs.szB0 = FgyZT5qtUL.Text;
+                }
+                else if (zFsZCuQN6R.Items[aGeOiLMCa2].Text == "地方平面坐标")
+                {
+                    datumPar.FHPs.szL0 = FgyZT5qtUL.Text;
+                }
+                zFsZCuQN6R.Items[aGeOiLMCa2].SubItems[1].Text = FgyZT5qtUL.Text;
+                FgyZT5qtUL.Visible = false;
+                IsSaved = false;
+            }
+        }
+
+    }
+}
