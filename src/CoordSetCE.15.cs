@@ -11,11 +11,12 @@ namespace QUADATIA.CoordSetCE
     public partial class CoordSetCE : UserControl
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ShowFixGrid()
+        private void ShowFixGrid(ListView list = null)
         {
-            // Fills the fixed-grid table in a fixed order of nine rows, 0 to 8, writing each value
-            // into column 1; the rows must already exist, or the index lookup fails.
-            var rows = RP7cKeIU8F2lAeOoMY1(zFsZCuQN6R);
+            // Fills the fixed-grid table (the height list unless another is given) in a fixed order
+            // of nine rows, 0 to 8, writing each value into column 1; the rows must already exist,
+            // or the index lookup fails.
+            var rows = RP7cKeIU8F2lAeOoMY1(list ?? zFsZCuQN6R);
             var grid = this.datumPar.pHFixGrid;
             vgEoCqlMfP9Vl8YZTI5(msQTLKlHJQBynOAHjW1(Q8pVOOIjZnSD7h7MCUw(YXdJ8FlKYOU3xv6AGvK(rows, 0)), 1), plRcbLT7qxicjb1Y5Lp(grid));
             vgEoCqlMfP9Vl8YZTI5(msQTLKlHJQBynOAHjW1(Q8pVOOIjZnSD7h7MCUw(YXdJ8FlKYOU3xv6AGvK(rows, 1)), 1), QdYHqiTjKYG0gheNw9Q(grid));
@@ -28,7 +29,7 @@ namespace QUADATIA.CoordSetCE
             vgEoCqlMfP9Vl8YZTI5(msQTLKlHJQBynOAHjW1(Q8pVOOIjZnSD7h7MCUw(YXdJ8FlKYOU3xv6AGvK(rows, 7)), 1), lY0dVsTxHhTK69yDiss(grid).ToString());
             vgEoCqlMfP9Vl8YZTI5(msQTLKlHJQBynOAHjW1(Q8pVOOIjZnSD7h7MCUw(YXdJ8FlKYOU3xv6AGvK(rows, 8)), 1), RA7qvHTkuq68AhfSja9(grid).ToString());
             // Runs once after all nine cells are written, not once per row.
-            KkRnXCIWsw1Tf4sKZ8m(zFsZCuQN6R);
+            KkRnXCIWsw1Tf4sKZ8m(list ?? zFsZCuQN6R);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -43,11 +43,6 @@ public partial class CoordSetCE : UserControl
 		((RadioButton)radioButton).TabStop = value;
 	}
 
-	internal static void SetUseVisualStyleBackColor(object button, bool value)
-	{
-		((ButtonBase)button).UseVisualStyleBackColor = value;
-	}
-
 	internal static void AddRadioButtonCheckedChanged(object radioButton, object handler)
 	{
 		((RadioButton)radioButton).CheckedChanged += (EventHandler)handler;
@@ -73,29 +68,9 @@ public partial class CoordSetCE : UserControl
 		((ComboBox)comboBox).DropDownHeight = height;
 	}
 
-	internal static void SetAccessibleDescription(object control, object value)
-	{
-		((Control)control).AccessibleDescription = (string)value;
-	}
-
-	internal static void SetAccessibleName(object control, object value)
-	{
-		((Control)control).AccessibleName = (string)value;
-	}
-
 	internal static void SetAutoScaleMode(object control, AutoScaleMode mode)
 	{
 		((ContainerControl)control).AutoScaleMode = mode;
-	}
-
-	internal static void SetBorderStyle(object control, BorderStyle style)
-	{
-		((UserControl)control).BorderStyle = style;
-	}
-
-	internal static object GetControls(object control)
-	{
-		return ((Control)control).Controls;
 	}
 
 	internal static void SetName(object control, object name)

@@ -78,5 +78,7 @@ namespace Lie3KxprT7r4LLLR2B
         internal static object xR5piRTI5B() { return "xR5piRTI5B"; }
         internal static object xphhD7r1QN() { return "xphhD7r1QN"; }
         internal static object ybAORTETDn() { return "ybAORTETDn"; }
+        internal static object V54() { return "V54"; }
+        internal static object V55() { return "V55"; }
     }
 }

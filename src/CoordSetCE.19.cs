@@ -1,0 +1,352 @@
+using System;
+using System.IO;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using QUADATIA.CoordLib;
+
+namespace QUADATIA.CoordSetCE
+{
+    /// <summary>
+    /// 控件声明，以及设计器名称、事件代码名称与已写方法之间的对应
+    /// </summary>
+    public partial class CoordSetCE : UserControl
+    {
+        #region 设计器创建的控件
+        private TabControl tabCoordSet;
+        private TabPage tabMolodensky, tabPage6, tabPage2, tabPage1, tabPage5, tabHelmert, tabPage3;
+        private ComboBox cbxVRSPolyOrder, cbxPolynomialVRS, cbxGaussEllipsoid, cbxNobraK, cbxLinearHeight, cbxMolodenskyK, cbxLambda0, cbxDeltaMethod, cbxDeltaHeight, cbxTriEllipsoid, cbxPolyRegression, cbxMSCEllipsoid, cbxMolodenskyEllipsoid, cbxDeltaPhi, cbxPredefinedParameters;
+        private TextBox tbxHeightAnomalyPara, tbxTranslation, tbxSeconds, tbxScaleFactor, tbxUnknown, tbxPrediction, tbxGaussUnit, tbxParameters;
+        private ListView listView1, lvwManuallyScale, listView2;
+        private ColumnHeader columnHeader1, columnHeader2, columnHeader3, columnHeader4, columnHeader5, columnHeader6;
+        private Label lblVRSTrend, lblScaleFactor, lblTriParameters, label4, label1, label2, lblAnglePrecision, lblLambda0, lblPolyFit, lblPi1, lblComments, lblTriEllipsoid, lblNobraEllipsoid, label3, label5, lblDeltaLambda, lblUnknown, lblMSCEllipsoid;
+        private CheckBox chkUnknown, chkOrthometricHeight, chkShowBursa, chkShowMolodensky, checkBox1, chkDegreeModel;
+        private RadioButton rdbNormalizeDefault, rdbNormalizeByH, rdbKozai, rdbPointScaleFactor, rdbPolyRegress, rdbDefault, rdbAngularVRS, rdbAnglePrecision, rdbSpecify, rdbMathEllipsoid;
+        private Panel panel7, pnlGaussOptions, panel3, panel4, panel2, panel1;
+        private Button btnAddPredefinedParameters, buttonSave;
+        private ctl7ParaEditor ctl7GaussParameters;
+        private ctlParaPolyRegressionEditor ctlPolyRegressionEditor;
+        private ctlParaPolyFitEditor ctlFitPolynomial;
+        #endregion
+
+        #region 事件代码中的控件名称
+        private ComboBox fstPAJ2uu => cbxVRSPolyOrder;
+        private ComboBox CDIZZykXyr => cbxPolynomialVRS;
+        private TextBox FuHZhVqZtw => tbxHeightAnomalyPara;
+        private TextBox B4nZOyyUhL => tbxTranslation;
+        private TextBox uHd75UQbh => tbxSeconds;
+        private TextBox oJusxpyFc => tbxScaleFactor;
+        private ComboBox B0VZp7auO3 => cbxNobraK;
+        private ComboBox typeComboBox => cbxNobraK;
+        private ListView uAcZvIG2RX => listView1;
+        private TextBox kDCZEelR52 => tbxUnknown;
+        private ComboBox EIGZzf6uCE => cbxGaussEllipsoid;
+        private ComboBox NVIZfLvjyk => cbxMolodenskyK;
+        private ComboBox optionComboBox => cbxMolodenskyK;
+        private ComboBox M0mZ9k31bl => cbxLambda0;
+        private ListView uOIZaxFFCH => lvwManuallyScale;
+        private TextBox WnBZ3v7tbZ => tbxPrediction;
+        private ctlParaPolyFitEditor UXYZrSNkCY => ctlFitPolynomial;
+        private Label HblZFuBGTP => lblPi1;
+        private ComboBox WtQZNOFOhL => cbxDeltaMethod;
+        private ComboBox RThZcU4sTp => cbxDeltaHeight;
+        private ComboBox KHQZHG3VcB => cbxTriEllipsoid;
+        private ComboBox paramFileComboBox => cbxTriEllipsoid;
+        private ListView zFsZCuQN6R => listView2;
+        private TextBox FgyZT5qtUL => tbxGaussUnit;
+        private Label wYKZuyx8RQ => lblTriEllipsoid;
+        private ComboBox pnPZ2kJHpP => cbxLinearHeight;
+        private ComboBox modeComboBox => cbxLinearHeight;
+        private ctl7ParaEditor CG6ZbEVEur => ctl7GaussParameters;
+        private ctlParaPolyRegressionEditor r6AZqRxbYQ => ctlPolyRegressionEditor;
+        private ComboBox JifZX3g5hT => cbxPolyRegression;
+        private ComboBox xyGrid2ComboBox => cbxPolyRegression;
+        private ComboBox jvfO1w9wWy => cbxMSCEllipsoid;
+        private ComboBox xyzGrid2ComboBox => cbxMSCEllipsoid;
+        private ComboBox aqoZ7dyFak => cbxMolodenskyEllipsoid;
+        private ComboBox bGridComboBox => cbxMolodenskyEllipsoid;
+        private ComboBox evLZsQal0w => cbxDeltaPhi;
+        private ComboBox lGridComboBox => cbxDeltaPhi;
+        private CheckBox xyGrid2Control => chkUnknown;
+        private CheckBox xyzGrid2Control => chkOrthometricHeight;
+        private CheckBox bGridControl => chkShowBursa;
+        private CheckBox lGridControl => chkShowMolodensky;
+        private RadioButton kEGZghU9WC => rdbPolyRegress;
+        private RadioButton XQTZSVRuWe => rdbDefault;
+        private RadioButton zyrZwYn6hl => rdbAngularVRS;
+        private RadioButton Nt8ZP5KC3L => rdbAnglePrecision;
+        private TextBox f4iZnYT5II => tbxParameters;
+        private ComboBox SPWZMPdRfg => cbxPredefinedParameters;
+        private Control inputControl1 => fstPAJ2uu;
+        private Control inputControl2 => CDIZZykXyr;
+        private Control inputControl3 => WtQZNOFOhL;
+        private Control inputControl4 => RThZcU4sTp;
+        private Control inputControl5 => M0mZ9k31bl;
+        private Control inputControl6 => kDCZEelR52;
+        private Control inputControl7 => EIGZzf6uCE;
+        private Control inputControl8 => WnBZ3v7tbZ;
+        private Control inputControl9 => FgyZT5qtUL;
+        private Control inputControl10 => CG6ZbEVEur;
+        private Control inputControl11 => r6AZqRxbYQ;
+        private Control inputControl12 => UXYZrSNkCY;
+        private Control inputControl13 => uAcZvIG2RX;
+        private Control inputControl14 => uOIZaxFFCH;
+        private Control inputControl15 => zFsZCuQN6R;
+        #endregion
+
+        #region 状态
+        private string lf1OYPd7q8, kMtOf6eZJN, pwEOFdfXXZ, xV7O9jaO8S, omgOauoahW, dtUOWVoh26;
+        private int mSYOuRfNKr, cBCountrysSelectedIndex, hd4OcXHZn5, aGeOiLMCa2, RaKOUjAes6, JwWOvYkMfc;
+        private bool k7gOyqFXpt, TguONJ77jq, vsmOCCkar2;
+        private EventHandler YOjO2vagm2;
+        private QUADATIATempPar tempPar;
+        private QUADATIADatumPar datumPar;
+
+        /// <summary>
+        /// 当前坐标系统是否已保存
+        /// </summary>
+        public bool IsSaved { get; set; }
+        #endregion
+
+        #region 设计器连接的事件
+        private void tabCoordSet_SelectedIndexChanged(object sender, EventArgs e) => StartClick(sender, e);
+        private void cbxVRSPolyOrder_SelectedIndexChanged(object sender, EventArgs e) => OnSrcEllipseChanged(sender, e);
+        private void cbxPolynomialVRS_SelectedIndexChanged(object sender, EventArgs e) => OnDstEllipseChanged(sender, e);
+        private void cbxNobraK_SelectedIndexChanged(object sender, EventArgs e) => ProjType_SelectedIndexChanged(sender, e);
+        private void listView1_SelectedIndexChanged(object sender, EventArgs e) => jwkcu0CST(sender, e);
+        private void cbxLinearHeight_SelectedIndexChanged(object sender, EventArgs e) => ConvertType_SelectedIndexChanged(sender, e);
+        private void cbxMolodenskyK_SelectedIndexChanged(object sender, EventArgs e) => TDjYPpVsb(sender, e);
+        private void cbxLambda0_SelectedIndexChanged(object sender, EventArgs e) => NLR92BcJE(sender, e);
+        private void lvwManuallyScale_SelectedIndexChanged(object sender, EventArgs e) => OnParameterSelectionChanged(sender, e);
+        private void cbxDeltaMethod_SelectedIndexChanged(object sender, EventArgs e) => OnHeightModeChanged(sender, e);
+        private void cbxDeltaHeight_SelectedIndexChanged(object sender, EventArgs e) => uxrFT7r4L(sender, e);
+        private void cbxTriEllipsoid_SelectedIndexChanged(object sender, EventArgs e) => Io7aeCCEJ(sender, e);
+        private void listView2_SelectedIndexChanged(object sender, EventArgs e) => ParList_SelectedIndexChanged(sender, e);
+        private void cbxPolyRegression_SelectedIndexChanged(object sender, EventArgs e) => OnXYGridFile2Changed(sender, e);
+        private void cbxMSCEllipsoid_SelectedIndexChanged(object sender, EventArgs e) => OnXYZGridFile2Changed(sender, e);
+        private void cbxMolodenskyEllipsoid_SelectedIndexChanged(object sender, EventArgs e) => OnBGridFileChanged(sender, e);
+        private void cbxDeltaPhi_SelectedIndexChanged(object sender, EventArgs e) => OnLGridFileChanged(sender, e);
+        private void rdbFitMethod_CheckedChanged(object sender, EventArgs e) => OnExpandMethodChanged1(sender, e);
+        private void rdbAngularVRS_CheckedChanged(object sender, EventArgs e) => OnExpandMethodChanged2(sender, e);
+        private void rdbAnglePrecision_CheckedChanged(object sender, EventArgs e) => OnExpandMethodChanged3(sender, e);
+        private void chkDegreeModel_CheckedChanged(object sender, EventArgs e) => OnIgnoredEvent(sender, e);
+        private void tbxParameters_TextChanged(object sender, EventArgs e) => OnIgnoredEvent2(sender, e);
+        private void cbxPredefinedParameters_SelectedIndexChanged(object sender, EventArgs e) => OnDatumFileSelected(sender, e);
+        private void btnAddPredefinedParameters_Click(object sender, EventArgs e) => OnOpenDatumFileClick(sender, e);
+        private void buttonSave_Click(object sender, EventArgs e) => SaveDatumFromUI();
+        #endregion
+
+        #region 过程的其他名称
+        private void fvRuTMNQK() => SetValueToGridView();
+        private void aoNv24ktj() => ApplyEditValue();
+        private void d0eUAGjSR() => CommitEditValue();
+        private void UpdateDatumPar() => CommitEditValue();
+        private void eZpWJGUVp() => CollectParameters();
+        private void EnterValue() => StartClick(this, EventArgs.Empty);
+        private void BvmReg4rg() => ShowFixGrid();
+        private void q1SBIfG1r() => ShowFixGrid(uOIZaxFFCH);
+        private void SetReadOnlyState(bool locked) => SetControlsLocked(locked);
+        private void WriteErrMsgToErrReportFile(string text) => PublicClass.Log2Txt(text);
+        private void ComboSetCE_RefreshEllipserCbs(object sender, EventArgs e) => ProjType_SelectedIndexChanged(sender, e);
+        private void CbProjectType_SelectedIndexChanged(object sender, EventArgs e) => OnHeightModeChanged(sender, e);
+        private void CbDateTime_SelectedIndexChanged(object sender) => uxrFT7r4L(sender, EventArgs.Empty);
+        private void InitProjTypeCB() => FillTypeList();
+        private void InitOldInfos() => SysFileLVUpdate();
+        private void RefreshDatumInfos() => SysFileLVUpdate();
+        private void SetGroupBoxByProjType() => TDjYPpVsb(this, EventArgs.Empty);
+        private void CbProjenctType_SetLabels() => ConvertType_SelectedIndexChanged(this, EventArgs.Empty);
+
+        /// <summary>
+        /// 分带格网列表列出 GeoPath 中的格网文件，再填充其余格网列表
+        /// </summary>
+        private void InitDatumLists()
+        {
+            M0mZ9k31bl.Items.Clear();
+            foreach (FileInfo file in new DirectoryInfo(GeoPath).GetFiles(Coord.Common.InitCoord.G2BinFileName))
+                M0mZ9k31bl.Items.Add(file.Name);
+            FillGridFileLists();
+        }
+
+        private void InitOtherCbs()
+        {
+            CBSDBTypeUpdata();
+            FillModeList();
+        }
+
+        /// <summary>
+        /// 使选项卡面板在控件中居中
+        /// </summary>
+        private void KeepInTheMiddle()
+        {
+            panel1.Left = Math.Max(0, (ClientSize.Width - panel1.Width) / 2);
+        }
+        #endregion
+
+        #region 数值换算的其他名称
+        private double sbmjbgRIQ(string text) => ParseDouble(text);
+        private double StringToDecimal(string text) => ParseDouble(text);
+        private double StrToDouble(string text) => ParseDouble(text);
+        private static double ParseValue(string text) => ParseDouble((object)text);
+        #endregion
+
+        #region 包装方法的其他名称
+        internal static void GZru8SItYQqvWERWKeO(object control, bool value) => SetVisible(control, value);
+        internal static void fVlfsRI8S1bPMVHESpg(object items) => ClearListViewItems(items);
+        internal static object RP7cKeIU8F2lAeOoMY1(object listView) => GetListViewItems(listView);
+        internal static void IdFJSDIK0FdP6HPYiEf(object control, object text) => SetText(control, text);
+        internal static int SNqUnLIHeYcTIiGXqkA(object listControl) => GetSelectedIndex(listControl);
+        internal static int n5NFV8TbheRWjWDLD5l(object items) => GetComboItemCount(items);
+        internal static object De4Q3xfHCqcZBYRZGo(object comboBox) => GetComboItems(comboBox);
+        internal static void IyPm4PIv4HVpiPc9u8U(object listControl, int index) => SetSelectedIndex(listControl, index);
+        internal static void jX9EgSTqhL3gyInelXr(object editor) => ShowEditorUI(editor);
+        internal static void KkRnXCIWsw1Tf4sKZ8m(object control) => RefreshControl(control);
+        internal static void uaDbndTry4cCeXx2QaK(object datumPar, int value) => SetPaneModel(datumPar, value);
+        internal static object h8MNCoIS3aj4Gyn6s2F(object subItems, object text) => AddSubItem(subItems, text);
+        internal static object Q8pVOOIjZnSD7h7MCUw(object item) => GetSubItems(item);
+        internal static object aUt9quTwobbZaPsH7vJ(object items, object item) => AddListViewItem(items, item);
+        internal static void vgEoCqlMfP9Vl8YZTI5(object subItem, object text) => SetSubItemText(subItem, text);
+        internal static object msQTLKlHJQBynOAHjW1(object subItems, int index) => GetSubItem(subItems, index);
+        internal static object YXdJ8FlKYOU3xv6AGvK(object items, int index) => GetListItem(items, index);
+        internal static object TQTyd8l5iCv1UhTRbgS(object comboBox) => GetComboSelectedItem(comboBox);
+        internal static bool NguiGIlOiA8FwoDHdQD(object radioButton) => IsRadioButtonChecked(radioButton);
+        internal static object HU3Ef7yMcAtVBtS0dTE(object menuItem) => GetMenuItemText(menuItem);
+        internal static void YPVLXNyQpWX1k9ukFlB(object handler, object sender, object args) => InvokeEventHandler(handler, sender, args);
+        internal static object jxsiWeI3Nm12XxAJ6ok(object control) => GetControlText(control);
+        internal static DialogResult L2RlrVIdl0yVtRXh1wP(object text) => ShowMessage(text);
+        internal static void FXC156yEH1v07myl8L5(object dialog, object filter) => SetDialogFilter(dialog, filter);
+        internal static void wpmQ0dypYiuOCqKKF2a(object dialog, object directory) => SetDialogInitialDirectory(dialog, directory);
+        internal static DialogResult txq6RVy6orU2NnqJSyO(object dialog) => ShowCommonDialog(dialog);
+        internal static bool nRmwnxIqXdolPDtxjtF(object first, object second) => StringNotEquals(first, second);
+        internal static bool uOClAYIBrK8cqhCLay8(object first, object second) => StringNotEquals(first, second);
+        internal static object EtjoL0y02U5AYitM4La(object dialog) => GetDialogFileName(dialog);
+        internal static object cJeVrkyfcrJSoVetIB0(object path) => GetNameWithoutExtension(path);
+        internal static bool HJMbPPlVT3ltFdusvlA(object control) => FocusControl(control);
+        internal static void wyV8p2laCbOPNf5lvsj(object textBox) => SelectAllText(textBox);
+        internal static double MnBImPlpapLFMUP8pZk(int format, object text, bool check) => ToRadian(format, text, check);
+        internal static double CheckText(int format, object text, bool check) => ToRadian(format, text, check);
+        internal static int VNBRnQIMmMltRou6PAV(object datumPar) => GetProjModel(datumPar);
+        internal static int cDmlZpIQHRqv7OBIJWY(object datumPar) => GetConvertModel(datumPar);
+        internal static int HLi1ovImB0a6RilaUyY(object datumPar) => GetPaneModel(datumPar);
+        internal static int WriteDatumPar(object datumPar, object writer, object reader, bool write) => DataTextOut(datumPar, writer, reader, write);
+        internal static string plRcbLT7qxicjb1Y5Lp(object head) => (string)GetHeadName(head);
+        internal static double NHVZpeTWAsue7BL9hkU(object head) => GetHeadGLAMN(head);
+        internal static double DxY5iuTutwB75jhdFwj(object head) => GetHeadGLOMN(head);
+        internal static double MaWUnyTa0c707tMhIiG(object head) => GetHeadGLAMX(head);
+        internal static double xpK7pbTBlbDmO8koAXr(object head) => GetHeadGLOMX(head);
+        internal static double htSIk3TOfpVrfTIgm47(object head) => GetHeadDLA(head);
+        internal static double RT0cinTh47fkxwqfHE8(object head) => GetHeadDLO(head);
+        internal static int lY0dVsTxHhTK69yDiss(object head) => GetHeadNLA(head);
+        internal static int RA7qvHTkuq68AhfSja9(object head) => GetHeadNLO(head);
+        internal static object QdYHqiTjKYG0gheNw9Q(object head) => GetHeadGLAMNText(head);
+        internal static object zercPkT1vtrWAO2blqQ(object head) => GetHeadGLOMNText(head);
+        internal static object k4nUJfTnWoTttPvt9AU(object head) => GetHeadGLAMXText(head);
+        internal static object CocG9ZlAvEV9XcpeNwa(object head) => GetHeadGLOMXText(head);
+        internal static object WOKW3olyeCr5PKUN0MH(object head) => GetHeadDLAText(head);
+        internal static object Ms60Uil21kVGC3sWVef(object head) => GetHeadDLOText(head);
+        #endregion
+
+        #region 文本
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object RuntimeValue54()
+        {
+            return Lie3KxprT7r4LLLR2B.lJbY3r8DjPpVsbY8Ya.V54();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object RuntimeValue55()
+        {
+            return Lie3KxprT7r4LLLR2B.lJbY3r8DjPpVsbY8Ya.V55();
+        }
+
+        private static string I7Pe7iTK1yL7fiH9tbL() => (string)RuntimeValue01();
+        private static string nMUmUeTHZJx5H6eye9K() => (string)RuntimeValue02();
+        private static string yscWYHTMDLTI1reOwpQ() => (string)RuntimeValue03();
+        private static string OsZcUuTQ5b7UCSInbZZ() => (string)RuntimeValue04();
+        private static string A168cbTmuc89624AJV9() => (string)RuntimeValue05();
+        private static string h65dlsTE3mgVBbVBML3() => (string)RuntimeValue06();
+        private static string sSNrwnTpV4PUrgEmHXw() => (string)RuntimeValue07();
+        private static string xWkE7lT6KOBag4HdNMV() => (string)RuntimeValue08();
+        private static string L4MfjqT0mvpYoUdMsw4() => (string)RuntimeValue09();
+        private static string cNoP1cTfH2UJq23XyXN() => (string)RuntimeValue10();
+        private static string zuNWqFTsWdIt0uAC51M() => (string)RuntimeValue11();
+        private static string CBUClRTJb0G590inDkc() => (string)RuntimeValue12();
+        private static string hQ0PMpTcOulPOu5B12j() => (string)RuntimeValue13();
+        private static string yGE4wSTVPFfWBygO39Y() => (string)RuntimeValue14();
+        private static string w8K8bxT4HDTBnfVp9GF() => (string)RuntimeValue15();
+        private static string OJueo8T3U4CCfWm9px9() => (string)RuntimeValue16();
+        private static string hQBErbTXpLDXW5EXLW0() => (string)RuntimeValue17();
+        private static string aZoWtnTgLbUBWBwjvtL() => (string)RuntimeValue18();
+        private static string abTaZ3TRfThmp9OjZfl() => (string)RuntimeValue19();
+        private static string qXT55vIPfjBMk4pTgZL() => (string)RuntimeValue20();
+        private static string D2p35fTIMeVPBK7mWU2() => (string)RuntimeValue21();
+        private static string JosP4kI1mlgRqA3qkaS() => (string)RuntimeValue22();
+        private static string icq3j7ILmD3RtFjJe6G() => (string)RuntimeValue23();
+        private static string xWmdcqIn86AC1nqpUFr() => (string)RuntimeValue24();
+        private static string iDEkp5IzVYyoyXS6LIn() => (string)RuntimeValue25();
+        private static string EMwIoITTGYyIjoWVfUS() => (string)RuntimeValue26();
+        private static string qmXY71TlM9qLBxe5IrY() => (string)RuntimeValue27();
+        private static string POqQMTTAt50OHRWOvHU() => (string)RuntimeValue28();
+        private static string GqvE2KT2UhB4UQFKGk5() => (string)RuntimeValue29();
+        private static string fsagoPTNP9roVMm0lwm() => (string)RuntimeValue30();
+        private static string BwV86lTYWpHWV3G8iiw() => (string)RuntimeValue31();
+        private static string GotBaql4y6DjWHygsky() => (string)RuntimeValue32();
+        private static string w8RZjUTDLBS1Vrh7ZBx() => (string)RuntimeValue33();
+        private static string O2vQWFToorbBSLaHl5Z() => (string)RuntimeValue34();
+        private static string MMKWHpTeD131FA7QvRd() => (string)RuntimeValue35();
+        private static string hbl1oTTirWFxMwDv7Ap() => (string)RuntimeValue36();
+        private static string YUQq6NTUSBixq45Mki3() => (string)RuntimeValue37();
+        private static string vJj4t9lZ8vNl5C3IifC() => (string)RuntimeValue38();
+        private static string E99xjylN2HrrprULN1J() => (string)RuntimeValue39();
+        private static string VXB59elYfweoqMR6csj() => (string)RuntimeValue40();
+        private static string cSnnmGlw8lgRNNbroam() => (string)RuntimeValue41();
+        private static string FWlaAxl9MQDSkKdKHvW() => (string)RuntimeValue42();
+        private static string z1YXUXyItYJclI3swPa() => (string)RuntimeValue43();
+        private static string SV4xUoyThBbKTCy1O3R() => (string)RuntimeValue44();
+        private static string yD6uREylPwVmDug71Ib() => (string)RuntimeValue45();
+        private static string abQIoeyyFpBUg1eNNaI() => (string)RuntimeValue46();
+        private static string xYZEhHydeYpdlH4WkV9() => (string)RuntimeValue47();
+        private static string AAYWlUy2fsEJp3HFn84() => (string)RuntimeValue48();
+        private static string ModeText1() => (string)RuntimeValue49();
+        private static string ModeText2() => (string)RuntimeValue50();
+        private static string ModeText3() => (string)RuntimeValue51();
+        private static string ModeText4() => (string)RuntimeValue52();
+        private static string TypeText1() => (string)RuntimeValue53();
+        private static string TypeText2() => (string)RuntimeValue54();
+        private static string TypeText3() => (string)RuntimeValue55();
+        private static string yDntFclrb4diIUWFQB5() => (string)GetStaticValue01();
+        private static string rayqmRlDIjE4UjbieTi() => (string)GetStaticValue02();
+        private static string CQuttHlojaHalpdvlfe() => (string)GetStaticValue03();
+        private static string s0dUoZle4DJyMnTiBbP() => (string)GetStaticValue04();
+        private static string QoBg9TliJ4Nkxbx0Pqc() => (string)GetStaticValue05();
+        private static string hpNBtilU8iI932GDXuY() => (string)GetStaticValue06();
+        private static string tNsPAwl8r51mHBlswiA() => (string)GetStaticValue07();
+        private static string ojkSs8lPtI0BwJabUXo() => (string)GetStaticValue08();
+        private static string rDfeLMljBCogKaIKwoW() => (string)GetStaticValue09();
+        private static string pTk6DflSbZcRKF2KmSd() => (string)GetStaticValue10();
+        private static string rf9sI9l1dFm2S2hAa0k() => (string)GetStaticValue11();
+        private static string RFPOGMlLJZn6LYxV6U8() => (string)GetStaticValue12();
+        private static string xMpq4nlnSbW8GfXbUUN() => (string)GetStaticValue13();
+        private static string HU18Fhlz6f931QLtwQL() => (string)GetStaticValue14();
+        private static string CkN88ayAYB282Fr4PN5() => (string)GetStaticValue15();
+        private static string DajbkryCY0aLa8nrjLu() => (string)GetStaticValue16();
+        private static string QSuCAryZu4jrIKdXBVq() => (string)GetStaticValue17();
+        private static string cQ9sTOyNP07u2eNhyAc() => (string)GetStaticValue18();
+        private static string oAd4LlyYnhiu1UJE2b9() => (string)GetStaticValue19();
+        private static string oxrrvOywDtrOOZEpItC() => (string)GetStaticValue20();
+        private static string LabelFpDX() => I7Pe7iTK1yL7fiH9tbL();
+        private static string LabelFpDY() => nMUmUeTHZJx5H6eye9K();
+        private static string LabelFpK() => yscWYHTMDLTI1reOwpQ();
+        private static string LabelFpT() => OsZcUuTQ5b7UCSInbZZ();
+        private static string LabelDX() => A168cbTmuc89624AJV9();
+        private static string LabelDY() => h65dlsTE3mgVBbVBML3();
+        private static string LabelK() => sSNrwnTpV4PUrgEmHXw();
+        private static string LabelT() => xWkE7lT6KOBag4HdNMV();
+        private static string LabelX0() => L4MfjqT0mvpYoUdMsw4();
+        private static string LabelY0() => cNoP1cTfH2UJq23XyXN();
+        private static string TNeawYTywGvvSoRjjvF() => EMwIoITTGYyIjoWVfUS();
+        private static string sI2sXuTdGnhd7QwZ9Vc() => qmXY71TlM9qLBxe5IrY();
+        private static string NoneText() => z1YXUXyItYJclI3swPa();
+        private static string ErrorText() => GotBaql4y6DjWHygsky();
+        private static string o5QkvPymhlxOngIXnbd() => GotBaql4y6DjWHygsky();
+        #endregion
+    }
+}
