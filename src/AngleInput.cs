@@ -52,10 +52,10 @@ namespace QUADATIA.CoordSetCE
                     angleAbs = doubleRadian;
                 }
 
-                // The 1e-9 nudge stops truncation from dropping a unit when the conversion lands
+                // The 1e-10 nudge stops truncation from dropping a unit when the conversion lands
                 // just below a whole value. For example, 30° as radians can come back as
                 // 29.9999999999 and would show as 029:59:59.999999 instead of 030:00:00.000000.
-                doubleAngle = angleAbs * 180 / System.Math.PI + 1e-9;
+                doubleAngle = angleAbs * 180 / System.Math.PI + 1e-10;
                 angleD = (int)doubleAngle;
                 angleM = (int)((doubleAngle - angleD) * 60);
                 angleS = (doubleAngle - angleD - angleM / 60d) * 3600;
@@ -146,7 +146,7 @@ namespace QUADATIA.CoordSetCE
                     if (addHostTextbox != null && value.Length > addHostTextbox.MaxLength)
                         value = value.Substring(0, addHostTextbox.MaxLength - 1);
 
-                    regPat1 = new Regex(@"^[\d:.]");
+                    regPat1 = new Regex(@"^(\d+\.?\d*|\.\d+)(:(\d+\.?\d*|\.\d+))*$");
 
                     // A leading '-', '+' or full-width '＋' is stripped before parsing. Only '-'
                     // negates the value further down.
@@ -384,10 +384,14 @@ namespace QUADATIA.CoordSetCE
 
             strAngle = this.addHostTextbox.Text;
 
+            if (strAngle.Trim().Length < 2)
+                strAngle = "00:00:00";
+
             lamdaM = strAngle.Substring(1, strAngle.Length - 1).Split(':');
             // Text that does not split into exactly degrees, minutes and seconds is treated as
             // zero.
-            if (lamdaM.Length != 3)
+            if (lamdaM.Length != 3 || !double.TryParse(lamdaM[0], out valueD) ||
+                !double.TryParse(lamdaM[1], out valueM) || !double.TryParse(lamdaM[2], out valueS))
             {
                 valueD = 0;
                 valueM = 0;

@@ -22,36 +22,36 @@ namespace QUADATIA.CoordSetCE
             // it rows from the previous projection would pile up.
             uAcZvIG2RX.Items.Clear();
 
-            ListViewItem itemLo = new ListViewItem("Lo_0");
+            ListViewItem itemLo = new ListViewItem(qXT55vIPfjBMk4pTgZL());
             itemLo.SubItems.Add(datumPar.PPs.szLo);
-            ListViewItem itemBc = new ListViewItem("Bc");
+            ListViewItem itemBc = new ListViewItem(JosP4kI1mlgRqA3qkaS());
             itemBc.SubItems.Add(datumPar.PPs.szBc);
-            ListViewItem itemNF = new ListViewItem("NF");
+            ListViewItem itemNF = new ListViewItem(icq3j7ILmD3RtFjJe6G());
             itemNF.SubItems.Add(datumPar.PPs.NF.ToString());
-            ListViewItem itemEF = new ListViewItem("EF");
+            ListViewItem itemEF = new ListViewItem(xWmdcqIn86AC1nqpUFr());
             itemEF.SubItems.Add(datumPar.PPs.EF.ToString());
-            ListViewItem itemKs = new ListViewItem("Ks");
+            ListViewItem itemKs = new ListViewItem(iDEkp5IzVYyoyXS6LIn());
             itemKs.SubItems.Add(datumPar.PPs.Ko.ToString());
-            ListViewItem itemH = new ListViewItem("H");
+            ListViewItem itemH = new ListViewItem(POqQMTTAt50OHRWOvHU());
             itemH.SubItems.Add(datumPar.PPs.PH.ToString());
-            ListViewItem itemB0 = new ListViewItem("B0");
+            ListViewItem itemB0 = new ListViewItem(D2p35fTIMeVPBK7mWU2());
             itemB0.SubItems.Add(datumPar.PPs.szBo);
-            ListViewItem itemB1 = new ListViewItem("B1");
+            ListViewItem itemB1 = new ListViewItem(EMwIoITTGYyIjoWVfUS());
             itemB1.SubItems.Add(datumPar.PPs.szB1);
-            ListViewItem itemB2 = new ListViewItem("B2");
+            ListViewItem itemB2 = new ListViewItem(qmXY71TlM9qLBxe5IrY());
             itemB2.SubItems.Add(datumPar.PPs.szB2);
             // Separate items with the same labels as itemB1 and itemB2 are kept for the oblique
             // projections; a ListViewItem can belong to only one list at a time, and distinct
             // instances let each case list its own rows.
-            ListViewItem itemObliqueB1 = new ListViewItem("B1");
+            ListViewItem itemObliqueB1 = new ListViewItem(TNeawYTywGvvSoRjjvF());
             itemObliqueB1.SubItems.Add(datumPar.PPs.szB1);
-            ListViewItem itemObliqueB2 = new ListViewItem("B2");
+            ListViewItem itemObliqueB2 = new ListViewItem(sI2sXuTdGnhd7QwZ9Vc());
             itemObliqueB2.SubItems.Add(datumPar.PPs.szB2);
-            ListViewItem itemAdd = new ListViewItem("附加参数");
+            ListViewItem itemAdd = new ListViewItem(GqvE2KT2UhB4UQFKGk5());
             itemAdd.SubItems.Add(datumPar.PPs.bAdd ? "是" : "否");
-            ListViewItem itemNorth = new ListViewItem("北半球");
+            ListViewItem itemNorth = new ListViewItem(fsagoPTNP9roVMm0lwm());
             itemNorth.SubItems.Add(datumPar.PPs.North ? "是" : "否");
-            ListViewItem itemEath = new ListViewItem("高程异常曲面拟合参数");
+            ListViewItem itemEath = new ListViewItem(BwV86lTYWpHWV3G8iiw());
             itemEath.SubItems.Add(datumPar.PPs.Eath ? "是" : "否");
 
             // The combo's SelectedIndex is cast straight to Coord.ProjectionEnum, so the combo

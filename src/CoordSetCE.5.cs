@@ -41,15 +41,15 @@ namespace QUADATIA.CoordSetCE
                         // Each row shows a label with its stored value in the first subitem.
                         // Numeric values are shown with the default ToString format of the current
                         // culture.
-                        ListViewItem heightItem = new ListViewItem("高去高程异常高");
+                        ListViewItem heightItem = new ListViewItem(w8RZjUTDLBS1Vrh7ZBx());
                         heightItem.SubItems.Add(datumPar.THPs.H0.ToString());
-                        ListViewItem slopeBItem = new ListViewItem("过渡层缓冲区宽度");
+                        ListViewItem slopeBItem = new ListViewItem(O2vQWFToorbBSLaHl5Z());
                         slopeBItem.SubItems.Add(datumPar.THPs.Kb.ToString());
-                        ListViewItem slopeLItem = new ListViewItem("过渡层缓冲区高度");
+                        ListViewItem slopeLItem = new ListViewItem(MMKWHpTeD131FA7QvRd());
                         slopeLItem.SubItems.Add(datumPar.THPs.Kl.ToString());
-                        ListViewItem northItem = new ListViewItem("水准轮系数目");
+                        ListViewItem northItem = new ListViewItem(hbl1oTTirWFxMwDv7Ap());
                         northItem.SubItems.Add(datumPar.THPs.N0.ToString());
-                        ListViewItem eastItem = new ListViewItem("高程轮系数目");
+                        ListViewItem eastItem = new ListViewItem(YUQq6NTUSBixq45Mki3());
                         eastItem.SubItems.Add(datumPar.THPs.E0.ToString());
 
                         this.wYKZuyx8RQ.Visible = false;
@@ -122,17 +122,17 @@ namespace QUADATIA.CoordSetCE
                     break;
                 case Coord.HighEnum.FHPs:
                     {
-                        ListViewItem heightItem = new ListViewItem("高程子区域数");
+                        ListViewItem heightItem = new ListViewItem(vJj4t9lZ8vNl5C3IifC());
                         heightItem.SubItems.Add(datumPar.FHPs.H0.ToString());
-                        ListViewItem slopeBItem = new ListViewItem("高程子区域宽度");
+                        ListViewItem slopeBItem = new ListViewItem(E99xjylN2HrrprULN1J());
                         slopeBItem.SubItems.Add(datumPar.FHPs.Kb.ToString());
-                        ListViewItem slopeLItem = new ListViewItem("高程子区域高度");
+                        ListViewItem slopeLItem = new ListViewItem(VXB59elYfweoqMR6csj());
                         slopeLItem.SubItems.Add(datumPar.FHPs.Kl.ToString());
-                        ListViewItem originBItem = new ListViewItem("平面子区域宽度");
+                        ListViewItem originBItem = new ListViewItem(cSnnmGlw8lgRNNbroam());
                         // szB0 and szL0 are added as text, unlike H0, Kb and Kl, which are
                         // converted with ToString.
                         originBItem.SubItems.Add(datumPar.FHPs.szB0);
-                        ListViewItem originLItem = new ListViewItem("平面子区域高度");
+                        ListViewItem originLItem = new ListViewItem(FWlaAxl9MQDSkKdKHvW());
                         originLItem.SubItems.Add(datumPar.FHPs.szL0);
 
                         this.wYKZuyx8RQ.Visible = false;

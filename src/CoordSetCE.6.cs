@@ -26,28 +26,28 @@ namespace QUADATIA.CoordSetCE
             {
                 zFsZCuQN6R.Items.Clear();
 
-                hInfor = new ListViewItem("基准1");
+                hInfor = new ListViewItem(Q3lrVgfnxDr0bFtMXv.sAvRTMYNQK9wku0CST.O8BYxpLyjI(2566));
                 hInfor.SubItems.Add(datumPar.HPs.A.ToString());
 
-                xyInfor = new ListViewItem("基准2");
+                xyInfor = new ListViewItem(Q3lrVgfnxDr0bFtMXv.sAvRTMYNQK9wku0CST.O8BYxpLyjI(2572));
                 xyInfor.SubItems.Add(datumPar.HPs.B.ToString());
 
-                spheInfor = new ListViewItem("基准3");
+                spheInfor = new ListViewItem(Q3lrVgfnxDr0bFtMXv.sAvRTMYNQK9wku0CST.O8BYxpLyjI(2578));
                 spheInfor.SubItems.Add(datumPar.HPs.C.ToString());
 
-                plaInfor = new ListViewItem("基准4");
+                plaInfor = new ListViewItem(Q3lrVgfnxDr0bFtMXv.sAvRTMYNQK9wku0CST.O8BYxpLyjI(2584));
                 plaInfor.SubItems.Add(datumPar.HPs.D.ToString());
 
-                bronInfor = new ListViewItem("基准5");
+                bronInfor = new ListViewItem(Q3lrVgfnxDr0bFtMXv.sAvRTMYNQK9wku0CST.O8BYxpLyjI(2590));
                 bronInfor.SubItems.Add(datumPar.HPs.E.ToString());
 
-                resouceInfor = new ListViewItem("基准6");
+                resouceInfor = new ListViewItem(Q3lrVgfnxDr0bFtMXv.sAvRTMYNQK9wku0CST.O8BYxpLyjI(2596));
                 resouceInfor.SubItems.Add(datumPar.HPs.F.ToString());
 
-                mercatorInfor = new ListViewItem("基准7");
+                mercatorInfor = new ListViewItem(Q3lrVgfnxDr0bFtMXv.sAvRTMYNQK9wku0CST.O8BYxpLyjI(2602));
                 mercatorInfor.SubItems.Add(datumPar.HPs.X0.ToString());
 
-                kavInfor = new ListViewItem("基准8");
+                kavInfor = new ListViewItem(Q3lrVgfnxDr0bFtMXv.sAvRTMYNQK9wku0CST.O8BYxpLyjI(2610));
                 kavInfor.SubItems.Add(datumPar.HPs.Y0.ToString());
 
                 FgyZT5qtUL.Enabled = false;

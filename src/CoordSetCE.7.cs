@@ -31,68 +31,68 @@ namespace QUADATIA.CoordSetCE
 
             // The row is identified by its first-column caption. A caption matching none of these
             // strings leaves the settings, the row and both editors unchanged.
-            if (name == "椭球名称")
+            if (name == qXT55vIPfjBMk4pTgZL())
             {
                 this.datumPar.PPs.szLo = this.kDCZEelR52.Text;
             }
-            else if (name == "平移Z")
+            else if (name == D2p35fTIMeVPBK7mWU2())
             {
                 this.datumPar.PPs.szBo = this.kDCZEelR52.Text;
             }
-            else if (name == "平移Y")
+            else if (name == JosP4kI1mlgRqA3qkaS())
             {
                 this.datumPar.PPs.szBc = this.kDCZEelR52.Text;
             }
-            else if (name == "平移X")
+            else if (name == icq3j7ILmD3RtFjJe6G())
             {
                 this.datumPar.PPs.NF = this.StrToDouble(this.kDCZEelR52.Text);
             }
-            else if (name == "旋转角—ωX")
+            else if (name == xWmdcqIn86AC1nqpUFr())
             {
                 this.datumPar.PPs.EF = this.StrToDouble(this.kDCZEelR52.Text);
             }
-            else if (name == "椭球短轴")
+            else if (name == iDEkp5IzVYyoyXS6LIn())
             {
                 this.datumPar.PPs.Ko = this.StrToDouble(this.kDCZEelR52.Text);
             }
-            else if (name == "比例尺")
+            else if (name == EMwIoITTGYyIjoWVfUS())
             {
                 this.datumPar.PPs.szB1 = this.kDCZEelR52.Text;
             }
-            else if (name == "大地经度")
+            else if (name == qmXY71TlM9qLBxe5IrY())
             {
                 this.datumPar.PPs.szB2 = this.kDCZEelR52.Text;
             }
-            else if (name == "旋转角—ωY")
+            else if (name == TNeawYTywGvvSoRjjvF())
             {
                 this.datumPar.PPs.szB1 = this.kDCZEelR52.Text;
             }
-            else if (name == "旋转角—ωZ")
+            else if (name == sI2sXuTdGnhd7QwZ9Vc())
             {
                 this.datumPar.PPs.szB2 = this.kDCZEelR52.Text;
             }
-            else if (name == "尺度比K")
+            else if (name == POqQMTTAt50OHRWOvHU())
             {
                 this.datumPar.PPs.PH = this.StrToDouble(this.kDCZEelR52.Text);
             }
-            else if (name == "七参数结果反解（应用弧度）")
+            else if (name == GqvE2KT2UhB4UQFKGk5())
             {
                 // The flag is true only when the first entry is picked. Any other index, including
                 // -1, stores false.
                 this.datumPar.PPs.bAdd = this.EIGZzf6uCE.SelectedIndex == 0;
             }
-            else if (name == "七参数结果反解（应用秒）")
+            else if (name == fsagoPTNP9roVMm0lwm())
             {
                 this.datumPar.PPs.North = this.EIGZzf6uCE.SelectedIndex == 0;
             }
-            else if (name == "中国常规应用旋转参数方向")
+            else if (name == BwV86lTYWpHWV3G8iiw())
             {
                 this.datumPar.PPs.Eath = this.EIGZzf6uCE.SelectedIndex == 0;
             }
 
-            if ((name == "椭球名称") || (name == "平移Z") || (name == "平移Y") || (name == "平移X")
-                || (name == "旋转角—ωX") || (name == "椭球短轴") || (name == "比例尺") || (name == "大地经度")
-                || (name == "旋转角—ωY") || (name == "旋转角—ωZ") || (name == "尺度比K"))
+            if ((name == qXT55vIPfjBMk4pTgZL()) || (name == D2p35fTIMeVPBK7mWU2()) || (name == JosP4kI1mlgRqA3qkaS()) || (name == icq3j7ILmD3RtFjJe6G())
+                || (name == xWmdcqIn86AC1nqpUFr()) || (name == iDEkp5IzVYyoyXS6LIn()) || (name == EMwIoITTGYyIjoWVfUS()) || (name == qmXY71TlM9qLBxe5IrY())
+                || (name == TNeawYTywGvvSoRjjvF()) || (name == sI2sXuTdGnhd7QwZ9Vc()) || (name == POqQMTTAt50OHRWOvHU()))
             {
                 // The row shows the text exactly as typed, even where the stored field holds the
                 // parsed number.
@@ -103,8 +103,8 @@ namespace QUADATIA.CoordSetCE
                 this.kDCZEelR52.Visible = false;
                 this.IsSaved = false;
             }
-            else if ((name == "七参数结果反解（应用弧度）") || (name == "七参数结果反解（应用秒）")
-                || (name == "中国常规应用旋转参数方向"))
+            else if ((name == GqvE2KT2UhB4UQFKGk5()) || (name == fsagoPTNP9roVMm0lwm())
+                || (name == BwV86lTYWpHWV3G8iiw()))
             {
                 item.SubItems[1].Text = this.EIGZzf6uCE.Text;
                 this.EIGZzf6uCE.Visible = false;

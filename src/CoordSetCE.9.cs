@@ -38,28 +38,28 @@ namespace QUADATIA.CoordSetCE
                 // value and clears IsSaved.
                 switch (zFsZCuQN6R.Items[aGeOiLMCa2].Text)
                 {
-                    case "A":
+                    case var name when name == Q3lrVgfnxDr0bFtMXv.sAvRTMYNQK9wku0CST.O8BYxpLyjI(2566):
                         datumPar.HPs.A = StringToDecimal(FgyZT5qtUL.Text);
                         break;
-                    case "B":
+                    case var name when name == Q3lrVgfnxDr0bFtMXv.sAvRTMYNQK9wku0CST.O8BYxpLyjI(2572):
                         datumPar.HPs.B = StringToDecimal(FgyZT5qtUL.Text);
                         break;
-                    case "C":
+                    case var name when name == Q3lrVgfnxDr0bFtMXv.sAvRTMYNQK9wku0CST.O8BYxpLyjI(2578):
                         datumPar.HPs.C = StringToDecimal(FgyZT5qtUL.Text);
                         break;
-                    case "D":
+                    case var name when name == Q3lrVgfnxDr0bFtMXv.sAvRTMYNQK9wku0CST.O8BYxpLyjI(2584):
                         datumPar.HPs.D = StringToDecimal(FgyZT5qtUL.Text);
                         break;
-                    case "E":
+                    case var name when name == Q3lrVgfnxDr0bFtMXv.sAvRTMYNQK9wku0CST.O8BYxpLyjI(2590):
                         datumPar.HPs.E = StringToDecimal(FgyZT5qtUL.Text);
                         break;
-                    case "F":
+                    case var name when name == Q3lrVgfnxDr0bFtMXv.sAvRTMYNQK9wku0CST.O8BYxpLyjI(2596):
                         datumPar.HPs.F = StringToDecimal(FgyZT5qtUL.Text);
                         break;
-                    case "X0":
+                    case var name when name == Q3lrVgfnxDr0bFtMXv.sAvRTMYNQK9wku0CST.O8BYxpLyjI(2602):
                         datumPar.HPs.X0 = StringToDecimal(FgyZT5qtUL.Text);
                         break;
-                    case "Y0":
+                    case var name when name == Q3lrVgfnxDr0bFtMXv.sAvRTMYNQK9wku0CST.O8BYxpLyjI(2610):
                         datumPar.HPs.Y0 = StringToDecimal(FgyZT5qtUL.Text);
                         break;
                     default:
@@ -78,23 +78,23 @@ namespace QUADATIA.CoordSetCE
                 {
                     return;
                 }
-                if (zFsZCuQN6R.Items[aGeOiLMCa2].Text == "中央坐标投影面高程")
+                if (zFsZCuQN6R.Items[aGeOiLMCa2].Text == w8RZjUTDLBS1Vrh7ZBx())
                 {
                     datumPar.THPs.H0 = StringToDecimal(FgyZT5qtUL.Text);
                 }
-                else if (zFsZCuQN6R.Items[aGeOiLMCa2].Text == "中央平面边长比例系数")
+                else if (zFsZCuQN6R.Items[aGeOiLMCa2].Text == O2vQWFToorbBSLaHl5Z())
                 {
                     datumPar.THPs.Kb = StringToDecimal(FgyZT5qtUL.Text);
                 }
-                else if (zFsZCuQN6R.Items[aGeOiLMCa2].Text == "中央平面Kl")
+                else if (zFsZCuQN6R.Items[aGeOiLMCa2].Text == MMKWHpTeD131FA7QvRd())
                 {
                     datumPar.THPs.Kl = StringToDecimal(FgyZT5qtUL.Text);
                 }
-                else if (zFsZCuQN6R.Items[aGeOiLMCa2].Text == "中央平面边长")
+                else if (zFsZCuQN6R.Items[aGeOiLMCa2].Text == hbl1oTTirWFxMwDv7Ap())
                 {
                     datumPar.THPs.N0 = StringToDecimal(FgyZT5qtUL.Text);
                 }
-                else if (zFsZCuQN6R.Items[aGeOiLMCa2].Text == "中央平面坐标")
+                else if (zFsZCuQN6R.Items[aGeOiLMCa2].Text == YUQq6NTUSBixq45Mki3())
                 {
                     datumPar.THPs.E0 = StringToDecimal(FgyZT5qtUL.Text);
                 }
@@ -109,24 +109,24 @@ namespace QUADATIA.CoordSetCE
                 {
                     return;
                 }
-                if (zFsZCuQN6R.Items[aGeOiLMCa2].Text == "地方坐标投影面高程")
+                if (zFsZCuQN6R.Items[aGeOiLMCa2].Text == vJj4t9lZ8vNl5C3IifC())
                 {
                     datumPar.FHPs.H0 = StringToDecimal(FgyZT5qtUL.Text);
                 }
-                else if (zFsZCuQN6R.Items[aGeOiLMCa2].Text == "地方平面边长")
+                else if (zFsZCuQN6R.Items[aGeOiLMCa2].Text == E99xjylN2HrrprULN1J())
                 {
                     datumPar.FHPs.Kb = StringToDecimal(FgyZT5qtUL.Text);
                 }
-                else if (zFsZCuQN6R.Items[aGeOiLMCa2].Text == "地方平面Kl")
+                else if (zFsZCuQN6R.Items[aGeOiLMCa2].Text == VXB59elYfweoqMR6csj())
                 {
                     datumPar.FHPs.Kl = StringToDecimal(FgyZT5qtUL.Text);
                 }
-                else if (zFsZCuQN6R.Items[aGeOiLMCa2].Text == "地方平面经过点")
+                else if (zFsZCuQN6R.Items[aGeOiLMCa2].Text == cSnnmGlw8lgRNNbroam())
                 {
                     // The two FHPs point fields keep the raw string, not a decimal.
                     datumPar.FHPs.szB0 = FgyZT5qtUL.Text;
                 }
-                else if (zFsZCuQN6R.Items[aGeOiLMCa2].Text == "地方平面坐标")
+                else if (zFsZCuQN6R.Items[aGeOiLMCa2].Text == FWlaAxl9MQDSkKdKHvW())
                 {
                     datumPar.FHPs.szL0 = FgyZT5qtUL.Text;
                 }

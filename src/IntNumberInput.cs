@@ -179,7 +179,7 @@ namespace QUADATIA.CoordSetCE
         public bool CheckValid(string s)
         {
             int temp = 0;
-            if (!Regex.IsMatch(s, "-"))
+            if (!Regex.IsMatch(s, sign ? @"^-?\d+$" : @"^\d+$"))
             {
                 return false;
             }

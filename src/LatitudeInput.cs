@@ -21,9 +21,9 @@ namespace QUADATIA.CoordSetCE
                 while (value < -Math.PI / 2) value += Math.PI;
                 _LatRadian = value;
 
-                // The 1E-9 degree offset is added before the value is split into degrees, minutes
+                // An outward 1E-10 degree offset is added before splitting into degrees, minutes
                 // and seconds, and it stays in _Latitude.
-                _Latitude = _LatRadian * 180 / Math.PI + 1E-9;
+                _Latitude = _LatRadian * 180 / Math.PI + (_LatRadian < 0 ? -1E-10 : 1E-10);
                 double latitude = _Latitude;
                 if (_Latitude < 0) latitude = 0 - _Latitude;
                 // The split uses the magnitude; the sign only picks the N/S letter. For example,
@@ -111,7 +111,7 @@ namespace QUADATIA.CoordSetCE
                     {
                         if (hasHemisphere)
                         {
-                            if (hasPrefix)
+                            if (hasPrefix && value.Length > 1)
                                 value = value.Substring(1);
                         }
                         else if (first.Equals("N") || first.Equals("+"))
@@ -140,7 +140,7 @@ namespace QUADATIA.CoordSetCE
                             value = value.Substring(0, _LatitudeText.MaxLength - 1) + "N";
                     }
 
-                    re = new Regex(@"^-?(\d)*(\.(\d)*)?");
+                    re = new Regex(@"^:*(\d+\.?\d*|\.\d+)(:(\d+\.?\d*|\.\d+))*:*[NSns]$");
                     strTemp = value.Substring(0, value.Length - 1);
                     strTemp = strTemp.Trim(':');
                     if (!re.IsMatch(value))

@@ -24,9 +24,9 @@ namespace QUADATIA.CoordSetCE
                     value += 2 * Math.PI;
 
                 longRadianValue = value;
-                // The 1e-9 degree bias lifts values that fall just below a whole minute or second
+                // An outward 1e-10 degree bias lifts values just below a whole minute or second
                 // after conversion, so 30.0 does not appear as 29:59:59.999999.
-                longAngleValue = longRadianValue * 180 / Math.PI + 1e-9;
+                longAngleValue = longRadianValue * 180 / Math.PI + (longRadianValue < 0 ? -1e-10 : 1e-10);
                 double temp;
                 int dd;
                 int mm;
@@ -132,7 +132,7 @@ namespace QUADATIA.CoordSetCE
                 {
                     if (hasSign)
                     {
-                        if (first.Equals("+") || first.Equals("-") || first.Equals("."))
+                        if ((first.Equals("+") || first.Equals("-") || first.Equals(".")) && value.Length > 1)
                             value = value.Substring(1);
                     }
                     else

@@ -77,7 +77,7 @@ namespace QUADATIA.CoordSetCE
                 }
                 else
                 {
-                    Regex regex3 = new Regex("[()<>a-zA-Z_]");
+                    Regex regex3 = new Regex(@"^-?\d*\.?\d*$");
                     if (regex3.IsMatch(value))
                     {
                         this.strtext = value;
@@ -87,7 +87,7 @@ namespace QUADATIA.CoordSetCE
                         }
                         else
                         {
-                            this.num = double.Parse(this.strtext);
+                            double.TryParse(this.strtext, out this.num);
                         }
                     }
                     else
@@ -160,7 +160,7 @@ namespace QUADATIA.CoordSetCE
                 return;
             }
             string input = this.tBox.Text;
-            Regex regex = new Regex("");
+            Regex regex = new Regex(@"\.");
             this.flag = regex.IsMatch(input);
             char c = '.';
             // Digits are always accepted.
@@ -213,7 +213,7 @@ namespace QUADATIA.CoordSetCE
                 this.num = 0.0;
                 return;
             }
-            if (this.strText == "")
+            if (!double.TryParse(this.strText, out this.num))
             {
                 this.num = 0.0;
                 return;

@@ -147,7 +147,7 @@ namespace QUADATIA.CoordSetCE
                     default:
                         break;
                 }
-                if (System.Text.RegularExpressions.Regex.Match(this.Text, @"^[^0-9.-]$").Success)
+                if (System.Text.RegularExpressions.Regex.Match(this.Text, @"^-?(\d+\.?\d*|\.\d+)$").Success)
                     return double.Parse(this.Text);
 
                 // Text mode returns 0 when the pattern above does not match.
