@@ -63,11 +63,11 @@ namespace QUADATIA.CoordSetCE
                     // after them.
                     AddRows(gridFile, gridValue1, gridValue2, gridValue3, gridValue4, gridValue5, gridValue6, gridCount1, gridCount2);
 
-                    // Selects the first entry only when the list has entries; setting index 0 on
-                    // an empty list would fail.
+                    // Selects the stored zone grid, or the first entry when it is not listed, only
+                    // when the list has entries; setting index 0 on an empty list would fail.
                     if (n5NFV8TbheRWjWDLD5l(De4Q3xfHCqcZBYRZGo(M0mZ9k31bl)) > 0)
                     {
-                        IyPm4PIv4HVpiPc9u8U(M0mZ9k31bl, 0);
+                        IyPm4PIv4HVpiPc9u8U(M0mZ9k31bl, Math.Max(0, M0mZ9k31bl.Items.IndexOf(datumPar.mDZone)));
                     }
 
                     GZru8SItYQqvWERWKeO(uOIZaxFFCH, true);

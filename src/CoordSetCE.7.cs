@@ -121,6 +121,8 @@ namespace QUADATIA.CoordSetCE
             this.datumPar.SPs = this.CG6ZbEVEur.SPs.Clone();
             this.r6AZqRxbYQ.ToPolyRegression();
             this.datumPar.PolyRegression = this.r6AZqRxbYQ.PolyRegression.Clone();
+            // The polynomial-fit editor holds datumPar.PolyFit itself, so it is read back in place.
+            SaveEditorFromUI(this.UXYZrSNkCY);
         }
     }
 }
