@@ -242,5 +242,61 @@ namespace QUADATIA.CoordSetCE.Tests
                 Assert.Equal(none, par.LGridFile);
             }
         }
+
+        [Fact]
+        public void ARowIndexLeftFromALongerListIsNotUsed()
+        {
+            using (CoordSetCEHost host = new CoordSetCEHost())
+            {
+                Tab(host, "tabPage6");
+                ComboBox type = host.Find<ComboBox>("cbxNobraK");
+                ListView list = host.Find<ListView>("listView1");
+                type.SelectedIndex = (int)Coord.ProjectionEnum.LCC2;
+                host.SelectRow(list, 9);
+                host.Find<ComboBox>("cbxGaussEllipsoid").SelectedIndex = 0;
+                host.Answer(DialogResult.OK, () =>
+                {
+                    type.SelectedIndex = (int)Coord.ProjectionEnum.NMER;
+                    host.SelectRow(list, 0);
+                });
+                Assert.Empty(host.Messages);
+                Assert.Equal(6, list.Items.Count);
+                Assert.True(host.Datum.PPs.Eath);
+                Assert.True(host.Find<TextBox>("tbxUnknown").Visible);
+            }
+        }
+
+        [Fact]
+        public void AnEmptiedCellGetsTheDefaultTextAndABadNumberIsRefusedOrZero()
+        {
+            using (CoordSetCEHost host = new CoordSetCEHost())
+            {
+                Tab(host, "tabPage6");
+                ListView list = host.Find<ListView>("listView1");
+                TextBox editor = host.Find<TextBox>("tbxUnknown");
+                host.SelectRow(list, 0);
+                editor.Text = "";
+                host.SelectRow(list, 1);
+                Assert.NotEqual("", list.Items[0].SubItems[1].Text);
+                Assert.Equal(list.Items[0].SubItems[1].Text, host.Datum.PPs.szLo);
+                editor.Text = "abc";
+                host.SelectRow(list, 2);
+                Assert.Equal(0, host.Datum.PPs.NF);
+
+                Tab(host, "tabPage1");
+                host.Find<ComboBox>("cbxMolodenskyK").SelectedIndex = (int)Coord.PaneEnum.ppsysCGCS2000;
+                ListView plane = host.Find<ListView>("lvwManuallyScale");
+                TextBox planeEditor = host.Find<TextBox>("tbxPrediction");
+                host.SelectRow(plane, 0);
+                planeEditor.Text = "abc";
+                host.Answer(DialogResult.OK, () => host.SelectRow(plane, 1));
+                host.SelectRow(plane, 2);
+                planeEditor.Text = "9:99:99";
+                host.Answer(DialogResult.OK, () => host.SelectRow(plane, 3));
+                Assert.Equal(2, host.Messages.Count);
+                Assert.Equal("0", plane.Items[0].SubItems[1].Text);
+                Assert.Equal("", host.Datum.TFPs.szT);
+            }
+        }
     }
 }
