@@ -132,7 +132,15 @@ namespace QUADATIA.CoordSetCE
         private void tbxParameters_TextChanged(object sender, EventArgs e) => OnIgnoredEvent2(sender, e);
         private void cbxPredefinedParameters_SelectedIndexChanged(object sender, EventArgs e) => OnDatumFileSelected(sender, e);
         private void btnAddPredefinedParameters_Click(object sender, EventArgs e) => OnOpenDatumFileClick(sender, e);
-        private void buttonSave_Click(object sender, EventArgs e) => SaveDatumFromUI();
+
+        /// <summary>
+        /// 保存当前坐标系统；新保存的名称加入坐标系统列表
+        /// </summary>
+        private void buttonSave_Click(object sender, EventArgs e)
+        {
+            if (SaveDatumFromUI() && !TguONJ77jq && !SPWZMPdRfg.Items.Contains(DatumName))
+                SPWZMPdRfg.Items.Add(DatumName);
+        }
         #endregion
 
         #region 过程的其他名称

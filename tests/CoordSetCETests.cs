@@ -38,6 +38,7 @@ namespace QUADATIA.CoordSetCE.Tests
                 Assert.Equal(2, DatumReader.ReadDatumPar(Path.Combine(host.Geo, "Site.dat"), ref ok, host.Geo).nJzDotType);
                 Assert.True(ok);
                 Assert.Equal(File.ReadAllText(Path.Combine(host.Geo, "Site.dat")), File.ReadAllText(Path.Combine(host.Proj, "Site.dat")));
+                Assert.Contains("Site", host.Find<ComboBox>("cbxPredefinedParameters").Items.Cast<object>());
             }
         }
 
