@@ -53,29 +53,12 @@ namespace QUADATIA.CoordSetCE.Tests
         /// </summary>
         public void Answer(DialogResult result, Action action)
         {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
+            WhileModal(open =>
             {
-                foreach (Form open in Application.OpenForms)
-                {
-                    if (open != Form && open.Modal)
-                    {
-                        FieldInfo text = open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        Messages.Add(text != null ? (string)text.GetValue(open) : open.Text);
-                        open.DialogResult = result;
-                        break;
-                    }
-                }
-            };
-            timer.Start();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                timer.Dispose();
-            }
+                FieldInfo text = open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                Messages.Add(text != null ? (string)text.GetValue(open) : open.Text);
+                open.DialogResult = result;
+            }, action);
         }
 
         /// <summary>
@@ -84,24 +67,36 @@ namespace QUADATIA.CoordSetCE.Tests
         /// </summary>
         public void OpenFile(string file, Action action)
         {
-            Timer timer = new Timer { Interval = 100 };
+            WhileModal(open =>
+            {
+                foreach (Control c in open.Controls)
+                {
+                    if (c.GetType() == typeof(ComboBox) && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown)
+                        c.Text = file;
+                }
+                foreach (Control c in open.Controls)
+                {
+                    if (c is Button && c.Text == "Open")
+                        ((Button)c).PerformClick();
+                }
+            }, action);
+        }
+
+        /// <summary>
+        /// Runs action and hands each modal window that it opens to answer.
+        /// </summary>
+        private void WhileModal(Action<Form> answer, Action action)
+        {
+            Timer timer = new Timer { Interval = 50 };
             timer.Tick += delegate
             {
                 foreach (Form open in Application.OpenForms)
                 {
-                    if (open == Form || !open.Modal)
-                        continue;
-                    Button openButton = null;
-                    foreach (Control c in open.Controls)
+                    if (open != Form && open.Modal)
                     {
-                        if (c.GetType() == typeof(ComboBox) && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown)
-                            c.Text = file;
-                        else if (c is Button && c.Text == "Open")
-                            openButton = (Button)c;
+                        answer(open);
+                        break;
                     }
-                    timer.Stop();
-                    openButton.PerformClick();
-                    break;
                 }
             };
             timer.Start();
