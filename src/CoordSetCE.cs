@@ -102,6 +102,8 @@ namespace QUADATIA.CoordSetCE
             IsSaved = true;
             k7gOyqFXpt = true;
             InitializeComponent();
+            // An open edit is stored while its tab is still shown, before the tab changes.
+            tabCoordSet.Deselecting += new TabControlCancelEventHandler(this.StartClick);
         }
         #endregion
 

@@ -64,6 +64,7 @@ namespace QUADATIA.CoordSetCE.Tests
                 Assert.True(flag.Visible);
                 flag.SelectedIndex = 0;
                 Tab(host, "tabPage2");
+                Assert.True(host.Datum.PPs.bAdd);
                 Tab(host, "tabPage6");
                 host.SelectRow(list, 4);
                 editor.Text = "25:00:00";
