@@ -398,12 +398,6 @@ namespace QUADATIA.CoordSetCE
                 valueS = 0;
                 strAngle = "00:00:00";
             }
-            else
-            {
-                valueD = double.Parse(lamdaM[0]);
-                valueM = double.Parse(lamdaM[1]);
-                valueS = double.Parse(lamdaM[2]);
-            }
 
             doubleAngle = valueD + valueM / 60 + valueS / 3600;
 

@@ -216,9 +216,7 @@ namespace QUADATIA.CoordSetCE
             if (!double.TryParse(this.strText, out this.num))
             {
                 this.num = 0.0;
-                return;
             }
-            this.num = double.Parse(this.strText);
         }
     }
 }

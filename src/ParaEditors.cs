@@ -12,7 +12,7 @@ namespace QUADATIA.CoordSetCE
     public class ctlParaEditorBase : UserControl
     {
         private readonly FieldInfo[] fields;
-        private readonly List<TextBox> boxes = new List<TextBox>();
+        protected readonly List<TextBox> boxes = new List<TextBox>();
         protected object par;
 
         protected ctlParaEditorBase(object parameters)
@@ -81,9 +81,8 @@ namespace QUADATIA.CoordSetCE
         public void Show2UI(bool isten)
         {
             Show2UI();
-            foreach (Control control in Controls)
-                if (control is TextBox)
-                    ((TextBox)control).ReadOnly = !isten;
+            foreach (TextBox box in boxes)
+                box.ReadOnly = !isten;
         }
     }
 
