@@ -168,11 +168,17 @@ namespace QUADATIA.CoordSetCE
         }
         void host_keyup(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            // KeyUp catches text that skipped KeyPress, such as pasted or deleted text. The reset
-            // value "0" is not checked against minvalue or maxvalue.
+            // KeyUp catches text that skipped KeyPress, such as pasted or deleted text, and reads
+            // valid text into the number. The reset value "0" is not checked against minvalue or
+            // maxvalue.
             if (!CheckValid((string)(hostTextBox.Text)))
             {
                 hostTextBox.Text = "0";
+            }
+            else
+            {
+                buffer = hostTextBox.Text;
+                intNumber = int.Parse(buffer);
             }
         }
 

@@ -59,6 +59,14 @@ namespace QUADATIA.CoordSetCE.Tests
         }
 
         [Fact]
+        public void IntKeyUpReadsTheTypedNumber()
+        {
+            var box = new Box(InputType.Int, "0") { Raw = "4207" };
+            box.Up();
+            Assert.Equal(4207, box.data);
+        }
+
+        [Fact]
         public void IntOutsideMinMaxFallsBack()
         {
             var box = new Box(InputType.Int, "") { Min = 10, Max = 100 };
