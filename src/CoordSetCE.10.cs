@@ -62,17 +62,17 @@ namespace QUADATIA.CoordSetCE
                     }
                     else if (editedLabel == icq3j7ILmD3RtFjJe6G())
                     {
-                        // Numeric parameters are converted with sbmjbgRIQ. The other text rows
-                        // keep the raw text.
-                        datumPar.PPs.NF = sbmjbgRIQ(kDCZEelR52.Text);
+                        // Numeric parameters go through ParseValue, whose error on bad text reaches the
+                        // catch before the row changes. The other text rows keep the raw text.
+                        datumPar.PPs.NF = ParseValue(kDCZEelR52.Text);
                     }
                     else if (editedLabel == xWmdcqIn86AC1nqpUFr())
                     {
-                        datumPar.PPs.EF = sbmjbgRIQ(kDCZEelR52.Text);
+                        datumPar.PPs.EF = ParseValue(kDCZEelR52.Text);
                     }
                     else if (editedLabel == iDEkp5IzVYyoyXS6LIn())
                     {
-                        datumPar.PPs.Ko = sbmjbgRIQ(kDCZEelR52.Text);
+                        datumPar.PPs.Ko = ParseValue(kDCZEelR52.Text);
                     }
                     else if (editedLabel == EMwIoITTGYyIjoWVfUS())
                     {
@@ -92,7 +92,7 @@ namespace QUADATIA.CoordSetCE
                     }
                     else if (editedLabel == POqQMTTAt50OHRWOvHU())
                     {
-                        datumPar.PPs.PH = sbmjbgRIQ(kDCZEelR52.Text);
+                        datumPar.PPs.PH = ParseValue(kDCZEelR52.Text);
                     }
                     else if (editedLabel == GqvE2KT2UhB4UQFKGk5())
                     {

@@ -28,7 +28,7 @@ namespace QUADATIA.CoordSetCE
                     if (RaKOUjAes6 >= 0 && RaKOUjAes6 < zFsZCuQN6R.Items.Count && zFsZCuQN6R.SelectedIndices.Count == 0)
                     {
                         // An empty edit box is filled with a fixed text before saving, so an empty
-                        // entry never reaches ParseDouble or the row's value column.
+                        // entry never reaches ParseValue or the row's value column.
                         if (FgyZT5qtUL.Text == "")
                         {
                             FgyZT5qtUL.Text = Q3lrVgfnxDr0bFtMXv.sAvRTMYNQK9wku0CST.O8BYxpLyjI(2618);
@@ -39,24 +39,24 @@ namespace QUADATIA.CoordSetCE
                         // none still gets its displayed value replaced and the settings marked
                         // unsaved, without changing any parameter.
                         if (name == Q3lrVgfnxDr0bFtMXv.sAvRTMYNQK9wku0CST.O8BYxpLyjI(2566))
-                            datumPar.HPs.A = ParseDouble(FgyZT5qtUL.Text);
+                            datumPar.HPs.A = ParseValue(FgyZT5qtUL.Text);
                         else if (name == Q3lrVgfnxDr0bFtMXv.sAvRTMYNQK9wku0CST.O8BYxpLyjI(2572))
-                            datumPar.HPs.B = ParseDouble(FgyZT5qtUL.Text);
+                            datumPar.HPs.B = ParseValue(FgyZT5qtUL.Text);
                         else if (name == Q3lrVgfnxDr0bFtMXv.sAvRTMYNQK9wku0CST.O8BYxpLyjI(2578))
-                            datumPar.HPs.C = ParseDouble(FgyZT5qtUL.Text);
+                            datumPar.HPs.C = ParseValue(FgyZT5qtUL.Text);
                         else if (name == Q3lrVgfnxDr0bFtMXv.sAvRTMYNQK9wku0CST.O8BYxpLyjI(2584))
-                            datumPar.HPs.D = ParseDouble(FgyZT5qtUL.Text);
+                            datumPar.HPs.D = ParseValue(FgyZT5qtUL.Text);
                         else if (name == Q3lrVgfnxDr0bFtMXv.sAvRTMYNQK9wku0CST.O8BYxpLyjI(2590))
-                            datumPar.HPs.E = ParseDouble(FgyZT5qtUL.Text);
+                            datumPar.HPs.E = ParseValue(FgyZT5qtUL.Text);
                         else if (name == Q3lrVgfnxDr0bFtMXv.sAvRTMYNQK9wku0CST.O8BYxpLyjI(2596))
-                            datumPar.HPs.F = ParseDouble(FgyZT5qtUL.Text);
+                            datumPar.HPs.F = ParseValue(FgyZT5qtUL.Text);
                         else if (name == Q3lrVgfnxDr0bFtMXv.sAvRTMYNQK9wku0CST.O8BYxpLyjI(2602))
-                            datumPar.HPs.X0 = ParseDouble(FgyZT5qtUL.Text);
+                            datumPar.HPs.X0 = ParseValue(FgyZT5qtUL.Text);
                         else if (name == Q3lrVgfnxDr0bFtMXv.sAvRTMYNQK9wku0CST.O8BYxpLyjI(2610))
-                            datumPar.HPs.Y0 = ParseDouble(FgyZT5qtUL.Text);
+                            datumPar.HPs.Y0 = ParseValue(FgyZT5qtUL.Text);
 
-                        // The row's shown value takes the raw box text, not the parsed number, so
-                        // text that ParseDouble turns into 0.0 still shows as typed.
+                        // The row's shown value takes the raw box text; text that ParseValue cannot
+                        // read has already sent the pass to the catch, leaving the row as it was.
                         zFsZCuQN6R.Items[RaKOUjAes6].SubItems[1].Text = FgyZT5qtUL.Text;
                         FgyZT5qtUL.Text = "";
                         FgyZT5qtUL.Visible = false;
@@ -90,15 +90,15 @@ namespace QUADATIA.CoordSetCE
                     {
                         string name = zFsZCuQN6R.Items[RaKOUjAes6].SubItems[0].Text;
                         if (name == w8RZjUTDLBS1Vrh7ZBx())
-                            datumPar.THPs.H0 = ParseDouble(FgyZT5qtUL.Text);
+                            datumPar.THPs.H0 = ParseValue(FgyZT5qtUL.Text);
                         else if (name == O2vQWFToorbBSLaHl5Z())
-                            datumPar.THPs.Kb = ParseDouble(FgyZT5qtUL.Text);
+                            datumPar.THPs.Kb = ParseValue(FgyZT5qtUL.Text);
                         else if (name == MMKWHpTeD131FA7QvRd())
-                            datumPar.THPs.Kl = ParseDouble(FgyZT5qtUL.Text);
+                            datumPar.THPs.Kl = ParseValue(FgyZT5qtUL.Text);
                         else if (name == hbl1oTTirWFxMwDv7Ap())
-                            datumPar.THPs.N0 = ParseDouble(FgyZT5qtUL.Text);
+                            datumPar.THPs.N0 = ParseValue(FgyZT5qtUL.Text);
                         else if (name == YUQq6NTUSBixq45Mki3())
-                            datumPar.THPs.E0 = ParseDouble(FgyZT5qtUL.Text);
+                            datumPar.THPs.E0 = ParseValue(FgyZT5qtUL.Text);
 
                         zFsZCuQN6R.Items[RaKOUjAes6].SubItems[1].Text = FgyZT5qtUL.Text;
                         FgyZT5qtUL.Text = "";
@@ -126,11 +126,11 @@ namespace QUADATIA.CoordSetCE
                         // In this set the last two rows keep the box text as given in szB0 and
                         // szL0 instead of parsing it.
                         if (name == vJj4t9lZ8vNl5C3IifC())
-                            datumPar.FHPs.H0 = ParseDouble(FgyZT5qtUL.Text);
+                            datumPar.FHPs.H0 = ParseValue(FgyZT5qtUL.Text);
                         else if (name == E99xjylN2HrrprULN1J())
-                            datumPar.FHPs.Kb = ParseDouble(FgyZT5qtUL.Text);
+                            datumPar.FHPs.Kb = ParseValue(FgyZT5qtUL.Text);
                         else if (name == VXB59elYfweoqMR6csj())
-                            datumPar.FHPs.Kl = ParseDouble(FgyZT5qtUL.Text);
+                            datumPar.FHPs.Kl = ParseValue(FgyZT5qtUL.Text);
                         else if (name == cSnnmGlw8lgRNNbroam())
                             datumPar.FHPs.szB0 = FgyZT5qtUL.Text;
                         else if (name == FWlaAxl9MQDSkKdKHvW())

@@ -104,7 +104,7 @@ namespace QUADATIA.CoordSetCE
         /// <summary>
         /// Shared by the three option handlers. The options are checked in a fixed order and the
         /// first checked one wins. If none is checked, expandmethod keeps its previous value.
-        /// Unlike the grid-file handlers, this never clears IsSaved.
+        /// Like the grid-file handlers, this clears IsSaved.
         /// </summary>
         private void UpdateExpandMethod()
         {
@@ -126,6 +126,7 @@ namespace QUADATIA.CoordSetCE
             {
                 this.datumPar.expandmethod = QUADATIA.CoordLib.ExpandMethod.Erroedepar;
             }
+            this.IsSaved = false;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -166,9 +167,8 @@ namespace QUADATIA.CoordSetCE
             this.lf1OYPd7q8 = (string)jxsiWeI3Nm12XxAJ6ok(this.f4iZnYT5II);
             // Listeners are notified only after a successful read and redraw, so handlers always
             // see the newly shown datum.
-            if (this.ReadDatum(this.lf1OYPd7q8))
+            if (this.ReadDatum(this.lf1OYPd7q8) && this.ShowDatum())
             {
-                this.ShowDatum();
                 this.IsSaved = false;
                 if (this.YOjO2vagm2 != null)
                 {
@@ -177,8 +177,8 @@ namespace QUADATIA.CoordSetCE
             }
             else
             {
-                // On a failed read the previous parameters are replaced with a fresh empty set, so
-                // later grid and method edits never write into stale values.
+                // On a failed read or redraw the previous parameters are replaced with a fresh empty
+                // set, so later grid and method edits never write into stale values.
                 this.datumPar = new QUADATIA.CoordLib.QUADATIADatumPar();
                 L2RlrVIdl0yVtRXh1wP(o5QkvPymhlxOngIXnbd());
             }
@@ -189,7 +189,7 @@ namespace QUADATIA.CoordSetCE
         {
             // The dialog starts in GeoPath, the same folder that is passed to ReadDatumPar for
             // resolving related files.
-            System.Windows.Forms.OpenFileDialog dialog = new System.Windows.Forms.OpenFileDialog();
+            using System.Windows.Forms.OpenFileDialog dialog = new System.Windows.Forms.OpenFileDialog();
             FXC156yEH1v07myl8L5(dialog, Q3lrVgfnxDr0bFtMXv.sAvRTMYNQK9wku0CST.O8BYxpLyjI(2776));
             wpmQ0dypYiuOCqKKF2a(dialog, this.GeoPath);
             if (txq6RVy6orU2NnqJSyO(dialog) != System.Windows.Forms.DialogResult.OK)
@@ -204,8 +204,8 @@ namespace QUADATIA.CoordSetCE
             }
             try
             {
-                // ReadDatumPar reports success through the ref flag, but that flag is never
-                // checked here; only an exception sends the panel to the fallback branch.
+                // ReadDatumPar reports success through the ref flag; a failed read, like a failed
+                // redraw or an exception, sends the panel to the fallback branch.
                 bool ok = false;
                 string fileName = (string)EtjoL0y02U5AYitM4La(dialog);
                 this.datumPar = QUADATIA.CoordLib.DatumReader.ReadDatumPar(fileName, ref ok, this.GeoPath);
@@ -215,7 +215,8 @@ namespace QUADATIA.CoordSetCE
                 this.IsSaved = false;
                 // Unlike the list and menu paths, this path does not notify listeners after
                 // loading.
-                this.ShowDatum();
+                if (!ok || !this.ShowDatum())
+                    throw new System.IO.InvalidDataException(fileName);
             }
             catch (System.Exception)
             {
@@ -224,6 +225,7 @@ namespace QUADATIA.CoordSetCE
                 this.DatumName = (string)cJeVrkyfcrJSoVetIB0(fileName);
                 this.IsSaved = false;
                 this.ShowDatum();
+                L2RlrVIdl0yVtRXh1wP(o5QkvPymhlxOngIXnbd());
             }
         }
 

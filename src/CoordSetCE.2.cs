@@ -24,7 +24,7 @@ namespace QUADATIA.CoordSetCE
                 // The file is "<GeoPath>\<name>.ddf"; a name of "WGS" gives "<GeoPath>\WGS.ddf".
                 string szNewDatumFile = GeoPath + "\\" + szNewDatumName + "." + "ddf";
 
-                StreamWriter sw;
+                StreamWriter sw = null;
                 try
                 {
                     sw = new StreamWriter(szNewDatumFile);
@@ -35,6 +35,7 @@ namespace QUADATIA.CoordSetCE
                 catch (Exception e)
                 {
                     MessageBox.Show("写入基准文件出错...", "CoordSetCE", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    sw?.Close();
                     return false;
                 }
 
@@ -75,7 +76,7 @@ namespace QUADATIA.CoordSetCE
 			string fn=GeoPath + "\\" + DatumName + "." + "ddf";
 			try
 			{
-                StreamWriter sw;
+                StreamWriter sw = null;
                 try
                 {
                     sw = new StreamWriter(fn);
@@ -86,6 +87,7 @@ namespace QUADATIA.CoordSetCE
                 catch (Exception e)
                 {
                     MessageBox.Show("写入基准文件出错...", "CoordSetCE", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    sw?.Close();
                     return false;
                 }
 
@@ -149,7 +151,7 @@ namespace QUADATIA.CoordSetCE
 						return false;
 				}
 
-				StreamWriter sw;
+				StreamWriter sw = null;
 				try
 				{
 					sw=new StreamWriter(szNewDatumFile);
@@ -160,6 +162,7 @@ namespace QUADATIA.CoordSetCE
 				catch(Exception e)
 				{
 					MessageBox.Show("写入基准文件出错...", "CoordSetCE", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+					sw?.Close();
 					return false;
 				}
 

@@ -326,7 +326,7 @@ namespace QUADATIA.CoordSetCE
 
             try
             {     
-                StreamReader pFIReader = new StreamReader(szDatumFileName);
+                using StreamReader pFIReader = new StreamReader(szDatumFileName);
                 StreamWriter pFISaver = null;
                 // The writer is null and the last argument is false, so this call reads the file
                 // into the current datumPar instead of writing it.
@@ -334,8 +334,7 @@ namespace QUADATIA.CoordSetCE
                 pFIReader.Close();
                 DatumName = szDatumName;
                 IsSaved = false;
-                ShowDatum();
-                return true;
+                return ShowDatum();
             }
             catch (Exception)
             {
@@ -360,8 +359,7 @@ namespace QUADATIA.CoordSetCE
                     bOK = false;
                     if (ReadDatum(szDatumName))
                     {
-                        ShowDatum();
-                        bOK = true;
+                        bOK = ShowDatum();
                     }
                 }
                 else
@@ -424,10 +422,9 @@ namespace QUADATIA.CoordSetCE
                 }
 
                 //步骤一：存储*.dat
-                StreamWriter wFISaver;
-                // A failure to write the file only shows a warning and does not leave the method,
-                // so the name is still taken from the text box, the copy below is still attempted
-                // and IsSaved still becomes true.
+                StreamWriter wFISaver = null;
+                // A failure to write the file shows a warning, closes it and fails the save, so the
+                // name, the copy below and IsSaved stay as they were.
                 try
                 {
                     wFISaver = new StreamWriter(szFileName);
@@ -439,6 +436,8 @@ namespace QUADATIA.CoordSetCE
                 {
                     MessageBox.Show(TempMessageBox.mCreateFile, SetCE.TxtSetCECommon.txtShow, MessageBoxButtons.OK, MessageBoxIcon.Warning,
                         MessageBoxDefaultButton.Button1);
+                    wFISaver?.Close();
+                    return false;
                 }
                 DatumName = this.f4iZnYT5II.Text;
 

@@ -53,22 +53,29 @@ namespace QUADATIA.CoordSetCE.Tests
         /// </summary>
         public void Answer(DialogResult result, Action action)
         {
-            WhileModal(open =>
-            {
-                FieldInfo text = open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                Messages.Add(text != null ? (string)text.GetValue(open) : open.Text);
-                open.DialogResult = result;
-            }, action);
+            WhileModal(open => AnswerMessage(open, result), action);
+        }
+
+        private void AnswerMessage(Form open, DialogResult result)
+        {
+            FieldInfo text = open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            Messages.Add(text != null ? (string)text.GetValue(open) : open.Text);
+            open.DialogResult = result;
         }
 
         /// <summary>
         /// Runs action and answers the file dialog it opens with file, as a user types the name
-        /// and presses Open.
+        /// and presses Open; a message box that follows is answered with OK.
         /// </summary>
         public void OpenFile(string file, Action action)
         {
             WhileModal(open =>
             {
+                if (open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance) != null)
+                {
+                    AnswerMessage(open, DialogResult.OK);
+                    return;
+                }
                 foreach (Control c in open.Controls)
                 {
                     if (c.GetType() == typeof(ComboBox) && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown)

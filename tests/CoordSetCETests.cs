@@ -43,6 +43,22 @@ namespace QUADATIA.CoordSetCE.Tests
         }
 
         [Fact]
+        public void ASaveThatCannotWriteTheFileFails()
+        {
+            using (CoordSetCEHost host = new CoordSetCEHost())
+            {
+                Directory.CreateDirectory(Path.Combine(host.Geo, "Site.dat"));
+                host.Find<TextBox>("tbxParameters").Text = "Site";
+                bool saved = true;
+                host.Answer(DialogResult.OK, () => saved = host.Control.SaveDatumFromUI());
+                Assert.False(saved);
+                Assert.Single(host.Messages);
+                Assert.False(host.Control.IsSaved);
+                Assert.False(File.Exists(Path.Combine(host.Proj, "Site.dat")));
+            }
+        }
+
+        [Fact]
         public void SaveAsksBeforeOverwritingAndRefusesAnEmptyName()
         {
             using (CoordSetCEHost host = new CoordSetCEHost())
@@ -121,6 +137,35 @@ namespace QUADATIA.CoordSetCE.Tests
                 Assert.Equal("12.5", host.Find<TextBox>("tbxDX").Text);
                 Assert.True(HasRow(host.Find<ListView>("lvwManuallyScale"), "100.25"));
                 Assert.True(HasRow(host.Find<ListView>("listView2"), "55.5"));
+            }
+        }
+
+        [Theory]
+        [InlineData("LoadDatum", "nJzDotType=99")]
+        [InlineData("LoadDatumFile", "nJzDotType=99")]
+        [InlineData("DatumList", "nJzDotType=99")]
+        [InlineData("OpenButton", "nJzDotType=99")]
+        [InlineData("OpenButton", "PPs.NF=abc")]
+        public void ADatumThatCannotBeReadOrShownFailsToLoad(string job, string line)
+        {
+            using (CoordSetCEHost host = new CoordSetCEHost(false))
+            {
+                File.WriteAllText(Path.Combine(host.Geo, "Bad.dat"), line + "\nnGGSysType=3\n");
+                host.Start();
+                int loaded = 0;
+                host.Control.OnLoadNewFile += delegate { loaded++; };
+                if (job == "LoadDatum")
+                    Assert.False(host.Control.LoadDatum("Bad"));
+                else if (job == "LoadDatumFile")
+                    Assert.False(host.Control.LoadDatumFile("Bad"));
+                else if (job == "DatumList")
+                    host.Answer(DialogResult.OK, () => host.Find<ComboBox>("cbxPredefinedParameters").SelectedItem = "Bad");
+                else
+                    host.OpenFile(Path.Combine(host.Geo, "Bad.dat"), host.Find<Button>("btnAddPredefinedParameters").PerformClick);
+
+                Assert.Equal(job == "LoadDatum" || job == "LoadDatumFile" ? 0 : 1, host.Messages.Count);
+                Assert.Equal(0, loaded);
+                Assert.Equal(0, host.Datum.nGGSysType);
             }
         }
 

@@ -241,6 +241,11 @@ namespace QUADATIA.CoordSetCE.Tests
                 Assert.Equal(none, par.XYZGridFile2);
                 Assert.Equal(none, par.BGridFile);
                 Assert.Equal(none, par.LGridFile);
+
+                host.Answer(DialogResult.OK, host.Find<Button>("buttonSave").PerformClick);
+                Assert.True(host.Control.IsSaved);
+                host.Find<RadioButton>("rdbAnglePrecision").Checked = true;
+                Assert.False(host.Control.IsSaved);
             }
         }
 
@@ -268,7 +273,7 @@ namespace QUADATIA.CoordSetCE.Tests
         }
 
         [Fact]
-        public void AnEmptiedCellGetsTheDefaultTextAndABadNumberIsRefusedOrZero()
+        public void AnEmptiedCellGetsTheDefaultTextAndABadNumberIsRefused()
         {
             using (CoordSetCEHost host = new CoordSetCEHost())
             {
@@ -281,8 +286,17 @@ namespace QUADATIA.CoordSetCE.Tests
                 Assert.NotEqual("", list.Items[0].SubItems[1].Text);
                 Assert.Equal(list.Items[0].SubItems[1].Text, host.Datum.PPs.szLo);
                 editor.Text = "abc";
-                host.SelectRow(list, 2);
+                host.Answer(DialogResult.OK, () => host.SelectRow(list, 2));
+                Assert.Equal("0", list.Items[1].SubItems[1].Text);
                 Assert.Equal(0, host.Datum.PPs.NF);
+
+                Tab(host, "tabPage5");
+                host.Find<ComboBox>("cbxDeltaMethod").SelectedIndex = (int)Coord.HighEnum.THPs;
+                ListView height = host.Find<ListView>("listView2");
+                host.SelectRow(height, 0);
+                host.Find<TextBox>("tbxGaussUnit").Text = "abc";
+                host.Answer(DialogResult.OK, () => host.SelectRow(height, 1));
+                Assert.Equal("0", height.Items[0].SubItems[1].Text);
 
                 Tab(host, "tabPage1");
                 host.Find<ComboBox>("cbxMolodenskyK").SelectedIndex = (int)Coord.PaneEnum.ppsysCGCS2000;
@@ -294,7 +308,7 @@ namespace QUADATIA.CoordSetCE.Tests
                 host.SelectRow(plane, 2);
                 planeEditor.Text = "9:99:99";
                 host.Answer(DialogResult.OK, () => host.SelectRow(plane, 3));
-                Assert.Equal(2, host.Messages.Count);
+                Assert.Equal(4, host.Messages.Count);
                 Assert.Equal("0", plane.Items[0].SubItems[1].Text);
                 Assert.Equal("", host.Datum.TFPs.szT);
             }
