@@ -92,12 +92,13 @@ namespace QUADATIA.CoordSetCE
                     value -= 360;
 
                 doubleAngle = value;
+                doubleRadian = value / 180 * System.Math.PI;
 
                 if (doubleAngle < 0)
                 {
                     strSign = "-";
                     // From here on doubleAngle holds the magnitude. The sign lives only in
-                    // strAngle.
+                    // strAngle and doubleRadian.
                     doubleAngle = System.Math.Abs(doubleAngle);
                 }
                 else

@@ -86,6 +86,12 @@ namespace QUADATIA.CoordSetCE.Tests
         }
 
         [Fact]
+        public void AngleSetsTheRadianToo()
+        {
+            Assert.Equal(-Rad(12, 30, 36), new AngleInput { Angle = -12.51 }.Radian, 12);
+        }
+
+        [Fact]
         public void LatitudeModeReadsNorthAndSouth()
         {
             Assert.Equal(Rad(30, 15, 36), new Box(InputType.Latitude, "30:15:36N").data, 12);
