@@ -103,11 +103,11 @@ namespace QUADATIA.CoordSetCE
                     bool hasHemisphere = last.Equals("N") || last.Equals("S") || last.Equals("s") || last.Equals("n");
                     bool hasPrefix = first.Equals("N") || first.Equals("-") || first.Equals("+");
 
-                    // Requires Regist to have been called first, because MaxLength is read from
-                    // the host box. A leading N or + is turned into a trailing N, a leading - into
+                    // Before Regist there is no host box to read MaxLength from, so nothing is
+                    // cut. A leading N or + is turned into a trailing N, a leading - into
                     // S, and no letter at all defaults to N. For example, "-30:15:10" becomes
                     // "30:15:10S".
-                    if (value.Length < _LatitudeText.MaxLength)
+                    if (_LatitudeText == null || value.Length < _LatitudeText.MaxLength)
                     {
                         if (hasHemisphere)
                         {

@@ -126,9 +126,10 @@ namespace QUADATIA.CoordSetCE
                 string last = value.Substring(value.Length - 1);
                 bool hasSign = last.Equals("+") || last.Equals("-") || last.Equals("E") || last.Equals("W");
 
-                // Input shorter than MaxLength (17 once registered) has its sign moved to the end.
-                // Longer input is cut to MaxLength - 1 body characters plus the sign.
-                if (value.Length < hostTextbox.MaxLength)
+                // Input shorter than MaxLength (17 once registered), or any input before Regist,
+                // has its sign moved to the end. Longer input is cut to MaxLength - 1 body
+                // characters plus the sign.
+                if (hostTextbox == null || value.Length < hostTextbox.MaxLength)
                 {
                     if (hasSign)
                     {

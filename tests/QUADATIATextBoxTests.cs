@@ -92,6 +92,13 @@ namespace QUADATIA.CoordSetCE.Tests
         }
 
         [Fact]
+        public void LatitudeAndLongitudeTakeTextBeforeRegist()
+        {
+            Assert.Equal("120:30:36.000000+", new LongitudeInput { strText = "120:30:36+" }.strText);
+            Assert.Equal("30:15:36.000000N", new LatitudeInput { strText = "30:15:36N" }.strText);
+        }
+
+        [Fact]
         public void LatitudeModeReadsNorthAndSouth()
         {
             Assert.Equal(Rad(30, 15, 36), new Box(InputType.Latitude, "30:15:36N").data, 12);
