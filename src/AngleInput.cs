@@ -14,7 +14,7 @@ namespace QUADATIA.CoordSetCE
 
         public AngleInput()
         {
-            strAngle = "00:00:00";
+            strAngle = "+000:00:00.000000";
         }
 
         /// <summary>
@@ -138,7 +138,7 @@ namespace QUADATIA.CoordSetCE
 
                 if (value == null || value.Length == 0)
                 {
-                    strAngle = "00:00:00";
+                    strAngle = "+000:00:00.000000";
                     doubleAngle = 0;
                     doubleRadian = 0;
                 }
@@ -160,7 +160,7 @@ namespace QUADATIA.CoordSetCE
 
                     if (!regPat1.IsMatch(strLeft))
                     {
-                        strAngle = "00:00:00";
+                        strAngle = "+000:00:00.000000";
                         doubleAngle = 0;
                         doubleRadian = 0;
                     }
@@ -386,7 +386,7 @@ namespace QUADATIA.CoordSetCE
             strAngle = this.addHostTextbox.Text;
 
             if (strAngle.Trim().Length < 2)
-                strAngle = "00:00:00";
+                strAngle = "+000:00:00.000000";
 
             lamdaM = strAngle.Substring(1, strAngle.Length - 1).Split(':');
             // Text that does not split into exactly degrees, minutes and seconds is treated as
@@ -397,7 +397,7 @@ namespace QUADATIA.CoordSetCE
                 valueD = 0;
                 valueM = 0;
                 valueS = 0;
-                strAngle = "00:00:00";
+                strAngle = "+000:00:00.000000";
             }
 
             doubleAngle = valueD + valueM / 60 + valueS / 3600;

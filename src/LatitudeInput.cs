@@ -8,7 +8,7 @@ namespace QUADATIA.CoordSetCE
     {
         double _Latitude;
         double _LatRadian;
-        string _LatText = "0°0′0.000000″";
+        string _LatText = "00:00:00.000000N";
         TextBox _LatitudeText;       
 
         public double latRadian
@@ -92,7 +92,7 @@ namespace QUADATIA.CoordSetCE
                     value = value.Trim();
                 if (value == null || value.Length == 0)
                 {
-                    _LatText = "0°0′0.000000″";
+                    _LatText = "00:00:00.000000N";
                     _Latitude = 0;
                     _LatRadian = 0;
                 }
@@ -145,7 +145,7 @@ namespace QUADATIA.CoordSetCE
                     strTemp = strTemp.Trim(':');
                     if (!re.IsMatch(value))
                     {
-                        _LatText = "0°0′0.000000″";
+                        _LatText = "00:00:00.000000N";
                         _Latitude = 0;
                         _LatRadian = 0;
                     }
@@ -339,28 +339,28 @@ namespace QUADATIA.CoordSetCE
 
             _LatText = _LatitudeText.Text;
             if (_LatText.Trim().Length < 2)
-                _LatText = "0°0′0.000000″";
+                _LatText = "00:00:00.000000N";
 
             strTemp = _LatText.Substring(0, _LatText.Length - 1).Split(':');
             if (strTemp.Length != 3)
             {
                 degree = minute = second = 0;
-                _LatText = "0°0′0.000000″";
+                _LatText = "00:00:00.000000N";
             }
             else if (!int.TryParse(strTemp[0], out intTemp))
             {
                 degree = minute = second = 0;
-                _LatText = "0°0′0.000000″";
+                _LatText = "00:00:00.000000N";
             }
             else if (!int.TryParse(strTemp[1], out intTemp))
             {
                 degree = minute = second = 0;
-                _LatText = "0°0′0.000000″";
+                _LatText = "00:00:00.000000N";
             }
             else if (!double.TryParse(strTemp[2], out second))
             {
                 degree = minute = second = 0;
-                _LatText = "0°0′0.000000″";
+                _LatText = "00:00:00.000000N";
             }
             else
             {
@@ -370,7 +370,7 @@ namespace QUADATIA.CoordSetCE
                 if (degree > 90 || minute >= 60 || second >= 60)
                 {
                     degree = minute = second = 0;
-                    _LatText = "0°0′0.000000″";
+                    _LatText = "00:00:00.000000N";
                 }
             }
 

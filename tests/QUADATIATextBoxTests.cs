@@ -120,15 +120,25 @@ namespace QUADATIA.CoordSetCE.Tests
 
         [Theory]
         [InlineData(InputType.Numeric, "1a", "")]
-        [InlineData(InputType.Angle, "1a", "00:00:00")]
-        [InlineData(InputType.Latitude, "1a", "0°0′0.000000″")]
-        [InlineData(InputType.Latitude, "N", "0°0′0.000000″")]
+        [InlineData(InputType.Angle, "1a", "+000:00:00.000000")]
+        [InlineData(InputType.Latitude, "1a", "00:00:00.000000N")]
+        [InlineData(InputType.Latitude, "N", "00:00:00.000000N")]
         [InlineData(InputType.Longitude, "-", "000:00:00.000000+")]
         public void AHarmlessMistakeFallsBackToTheZeroText(InputType type, string typed, string zero)
         {
             var box = new Box(type, typed);
             Assert.Equal(zero, box.Text);
             Assert.Equal(0, box.data);
+        }
+
+        [Theory]
+        [InlineData(InputType.Angle, "")]
+        [InlineData(InputType.Latitude, "")]
+        public void TypingAtTheEndOfTheTextIsSafe(InputType type, string text)
+        {
+            var box = new Box(type, text);
+            box.SelectionStart = box.Text.Length;
+            box.Press('5');
         }
 
         [Theory]
