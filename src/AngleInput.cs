@@ -193,6 +193,12 @@ namespace QUADATIA.CoordSetCE
                         // Example: "12:30:36" gives 12 + 30/60 + 36/3600 = 12.51 degrees.
                         doubleAngle = angleD + angleM / 60 + angleS / 3600;
                         doubleRadian = doubleAngle / 180 * System.Math.PI;
+                        // Fractions of a degree or minute are carried down for the text, so
+                        // "12.5" shows as 012:30:00 and not as a rounded 013:00:00.
+                        angleM += (angleD % 1) * 60;
+                        angleD -= angleD % 1;
+                        angleS += (angleM % 1) * 60;
+                        angleM -= angleM % 1;
 
                         if (value.Substring(0, 1) == "-")
                         {

@@ -176,6 +176,12 @@ namespace QUADATIA.CoordSetCE
                                 break;
                         }
 
+                        // Fractions of a degree or minute are carried down, so "12.5N" shows whole
+                        // degrees and minutes (12:30) that key-up can read.
+                        minute += (degree % 1) * 60;
+                        degree -= degree % 1;
+                        second += (minute % 1) * 60;
+                        minute -= minute % 1;
                         _LatText = degree.ToString() + ":" + minute.ToString() + ":" + second.ToString("F6") + value.Substring(value.Length - 1);
                         _Latitude = degree + minute / 60 + second / 3600;
                         _LatRadian = _Latitude / 180 * Math.PI;

@@ -119,6 +119,17 @@ namespace QUADATIA.CoordSetCE.Tests
         }
 
         [Theory]
+        [InlineData(InputType.Angle, "12.51", "+012:30:36.000000")]
+        [InlineData(InputType.Latitude, "12.51N", "12:30:36.000000N")]
+        public void FractionalDegreesShowAsMinutesAndSeconds(InputType type, string typed, string shown)
+        {
+            var box = new Box(type, typed);
+            Assert.Equal(shown, box.Text);
+            box.Up();
+            Assert.Equal(Rad(12, 30, 36), box.data, 12);
+        }
+
+        [Theory]
         [InlineData(InputType.Numeric, "1a", "")]
         [InlineData(InputType.Angle, "1a", "+000:00:00.000000")]
         [InlineData(InputType.Latitude, "1a", "00:00:00.000000N")]
