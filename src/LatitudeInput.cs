@@ -33,9 +33,9 @@ namespace QUADATIA.CoordSetCE
                 double second = (latitude - degree - (double)minute / 60) * 3600;
 
                 if (value < 0)
-                    _LatText = degree.ToString() + ":" + minute.ToString() + ":" + second.ToString("F6") + "S";
+                    _LatText = degree.ToString("00") + ":" + minute.ToString("00") + ":" + second.ToString("00.000000") + "S";
                 else
-                    _LatText = degree.ToString() + ":" + minute.ToString() + ":" + second.ToString("F6") + "N";
+                    _LatText = degree.ToString("00") + ":" + minute.ToString("00") + ":" + second.ToString("00.000000") + "N";
                 if (_LatitudeText != null)
                     _LatitudeText.Text = _LatText;
             }
@@ -63,9 +63,9 @@ namespace QUADATIA.CoordSetCE
                 double second = (latitude - degree - (double)minute / 60) * 3600;
 
                 if (value < 0)
-                    _LatText = degree.ToString() + ":" + minute.ToString() + ":" + second.ToString("F6") + "S";
+                    _LatText = degree.ToString("00") + ":" + minute.ToString("00") + ":" + second.ToString("00.000000") + "S";
                 else
-                    _LatText = degree.ToString() + ":" + minute.ToString() + ":" + second.ToString("F6") + "N";
+                    _LatText = degree.ToString("00") + ":" + minute.ToString("00") + ":" + second.ToString("00.000000") + "N";
                 if (_LatitudeText != null)
                     _LatitudeText.Text = _LatText;
             }
@@ -182,7 +182,7 @@ namespace QUADATIA.CoordSetCE
                         degree -= degree % 1;
                         second += (minute % 1) * 60;
                         minute -= minute % 1;
-                        _LatText = degree.ToString() + ":" + minute.ToString() + ":" + second.ToString("F6") + value.Substring(value.Length - 1);
+                        _LatText = degree.ToString("00") + ":" + minute.ToString("00") + ":" + second.ToString("00.000000") + value.Substring(value.Length - 1);
                         _Latitude = degree + minute / 60 + second / 3600;
                         _LatRadian = _Latitude / 180 * Math.PI;
                         // Only an upper-case S negates; a lower-case s stays positive.

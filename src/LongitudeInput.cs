@@ -85,14 +85,14 @@ namespace QUADATIA.CoordSetCE
 
                 if (value < 0)
                 {
-                    // This uses a two-digit degree format, so values of 100 or more produce a
-                    // 17-character string and values below 100 produce a 16-character string.
-                    strTextValue = dd.ToString("00") + ":" + mm.ToString("00") +
+                    // Three degree digits keep the fixed 17-character layout that the key
+                    // handlers rely on, as longRadian and strText do.
+                    strTextValue = dd.ToString("000") + ":" + mm.ToString("00") +
                          ":" + ss.ToString("00.000000") + "-";
                 }
                 else
                 {
-                    strTextValue = dd.ToString("00") + ":" + mm.ToString("00") + ":" +
+                    strTextValue = dd.ToString("000") + ":" + mm.ToString("00") + ":" +
                          ss.ToString("00.000000") + "+";
                 }
                 if (hostTextbox != null)

@@ -99,6 +99,14 @@ namespace QUADATIA.CoordSetCE.Tests
         }
 
         [Fact]
+        public void LatitudeAndLongitudeSettersWriteTheFixedLayout()
+        {
+            Assert.Equal("05:30:00.000000N", new LatitudeInput { latAngle = 5.5 }.strText);
+            Assert.Equal("05:30:00.000000S", new LatitudeInput { latRadian = -Rad(5, 30, 0) }.strText);
+            Assert.Equal("030:30:00.000000+", new LongitudeInput { longAngle = 30.5 }.strText);
+        }
+
+        [Fact]
         public void LatitudeModeReadsNorthAndSouth()
         {
             Assert.Equal(Rad(30, 15, 36), new Box(InputType.Latitude, "30:15:36N").data, 12);
@@ -145,6 +153,7 @@ namespace QUADATIA.CoordSetCE.Tests
         [Theory]
         [InlineData(InputType.Angle, "")]
         [InlineData(InputType.Latitude, "")]
+        [InlineData(InputType.Latitude, "5:30")]
         public void TypingAtTheEndOfTheTextIsSafe(InputType type, string text)
         {
             var box = new Box(type, text);
