@@ -345,12 +345,12 @@ namespace QUADATIA.CoordSetCE
                 return;
             }
 
-            // Keeps digit entry inside the fixed field.
-            if (intC >= this.addHostTextbox.MaxLength - 1)
+            // Keeps digit entry inside the text, which a paste can leave shorter than the field.
+            if (intC >= strR.Length)
                 return;
 
-            // Typing onto a separator skips past it to the next digit.
-            if (intC == 3 || intC == 6 || intC == 9)
+            // Typing onto a separator skips past it to the next digit, if the text has one.
+            if ((intC == 3 || intC == 6 || intC == 9) && intC + 1 < strR.Length)
                 intC++;
 
             strL = strR.Substring(0, intC) + e.KeyChar.ToString() + strR.Substring(intC + 1);

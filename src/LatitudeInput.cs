@@ -294,7 +294,7 @@ namespace QUADATIA.CoordSetCE
 
             if (char.IsNumber(e.KeyChar))
             {
-                if (selectedBegin >= _LatitudeText.MaxLength - 1)
+                if (selectedBegin >= str.Length - 1)
                     return;
                 // Digits are never written over a separator; the caret skips past it.
                 if (selectedBegin == 2 || selectedBegin == 5 || selectedBegin == 8)

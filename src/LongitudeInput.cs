@@ -332,9 +332,9 @@ namespace QUADATIA.CoordSetCE
 
             if (Char.IsNumber(e.KeyChar))
             {//数字字符
-                // The last index, MaxLength - 1, holds the sign character, so digits are not
-                // accepted there or beyond.
-                if (Position >= hostTextbox.MaxLength - 1)
+                // The last index, MaxLength - 1 in the fixed layout, holds the sign character, so
+                // digits are not accepted there or beyond, even in a shorter pasted text.
+                if (Position >= value.Length - 1)
                     return;
 
                 // Positions 3, 6 and 9 hold the ':' separators; the caret steps over them so a

@@ -151,13 +151,18 @@ namespace QUADATIA.CoordSetCE.Tests
         }
 
         [Theory]
-        [InlineData(InputType.Angle, "")]
-        [InlineData(InputType.Latitude, "")]
-        [InlineData(InputType.Latitude, "5:30")]
-        public void TypingAtTheEndOfTheTextIsSafe(InputType type, string text)
+        [InlineData(InputType.Angle, "", null, 0)]
+        [InlineData(InputType.Latitude, "", null, 0)]
+        [InlineData(InputType.Latitude, "5:30", null, 0)]
+        [InlineData(InputType.Angle, "", "+12:30:36", 0)]
+        [InlineData(InputType.Angle, "", "+1:23:45", 1)]
+        [InlineData(InputType.Latitude, "", "30:15:36N", 0)]
+        [InlineData(InputType.Longitude, "", "120:30:36+", 0)]
+        public void TypingAtTheEndOfTheTextIsSafe(InputType type, string text, string pasted, int back)
         {
             var box = new Box(type, text);
-            box.SelectionStart = box.Text.Length;
+            if (pasted != null) { box.Raw = pasted; box.Up(); }
+            box.SelectionStart = box.Text.Length - back;
             box.Press('5');
         }
 
