@@ -392,18 +392,18 @@ namespace QUADATIA.CoordSetCE
             strAngle = this.addHostTextbox.Text;
 
             if (strAngle.Trim().Length < 2)
-                strAngle = "+000:00:00.000000";
+                addHostTextbox.Text = strAngle = "+000:00:00.000000";
 
             lamdaM = strAngle.Substring(1, strAngle.Length - 1).Split(':');
             // Text that does not split into exactly degrees, minutes and seconds is treated as
-            // zero.
+            // zero, and the box then shows the zero text.
             if (lamdaM.Length != 3 || !double.TryParse(lamdaM[0], out valueD) ||
                 !double.TryParse(lamdaM[1], out valueM) || !double.TryParse(lamdaM[2], out valueS))
             {
                 valueD = 0;
                 valueM = 0;
                 valueS = 0;
-                strAngle = "+000:00:00.000000";
+                addHostTextbox.Text = strAngle = "+000:00:00.000000";
             }
 
             doubleAngle = valueD + valueM / 60 + valueS / 3600;

@@ -335,7 +335,8 @@ namespace QUADATIA.CoordSetCE
         /// <summary>
         /// Re-parses the whole box after every key. It needs exactly three colon fields with whole
         /// degrees and minutes; anything else, or degrees over 90, or minutes or seconds of 60 or
-        /// more, gives zero. The box text itself is not rewritten here.
+        /// more, gives zero. Text that does not parse is replaced in the box by the zero text;
+        /// out-of-range text stays, so overwriting digits may pass through it (45, 95, 90).
         /// </summary>
         private void _LatitudeText_KeyUp(object sender, KeyEventArgs e)
         {
@@ -345,28 +346,28 @@ namespace QUADATIA.CoordSetCE
 
             _LatText = _LatitudeText.Text;
             if (_LatText.Trim().Length < 2)
-                _LatText = "00:00:00.000000N";
+                _LatitudeText.Text = _LatText = "00:00:00.000000N";
 
             strTemp = _LatText.Substring(0, _LatText.Length - 1).Split(':');
             if (strTemp.Length != 3)
             {
                 degree = minute = second = 0;
-                _LatText = "00:00:00.000000N";
+                _LatitudeText.Text = _LatText = "00:00:00.000000N";
             }
             else if (!int.TryParse(strTemp[0], out intTemp))
             {
                 degree = minute = second = 0;
-                _LatText = "00:00:00.000000N";
+                _LatitudeText.Text = _LatText = "00:00:00.000000N";
             }
             else if (!int.TryParse(strTemp[1], out intTemp))
             {
                 degree = minute = second = 0;
-                _LatText = "00:00:00.000000N";
+                _LatitudeText.Text = _LatText = "00:00:00.000000N";
             }
             else if (!double.TryParse(strTemp[2], out second))
             {
                 degree = minute = second = 0;
-                _LatText = "00:00:00.000000N";
+                _LatitudeText.Text = _LatText = "00:00:00.000000N";
             }
             else
             {

@@ -394,23 +394,25 @@ namespace QUADATIA.CoordSetCE
             string[] MyArray;
 
             // Every key release re-reads the box and recomputes both numeric values; text that
-            // does not parse, or whose fields are out of range, gives zero.
+            // does not parse, or whose fields are out of range, gives zero. Text that does not
+            // parse is replaced in the box by the zero text; out-of-range text stays, so
+            // overwriting digits may pass through it (090, 190, 180).
             strTextValue = hostTextbox.Text;
 
             if (strTextValue.Trim().Length < 2)
-                strTextValue = "000:00:00.000000+";
+                hostTextbox.Text = strTextValue = "000:00:00.000000+";
 
             MyArray = strTextValue.Substring(0, strTextValue.Length - 1).Split(new char[] { ':' });
 
             if (MyArray.Length != 3)
             {
-                strTextValue = "000:00:00.000000+";
+                hostTextbox.Text = strTextValue = "000:00:00.000000+";
             }
             else if (!int.TryParse(MyArray[0], out i) || !int.TryParse(MyArray[1], out i) ||
                 !double.TryParse(MyArray[2], out ss))
             {
                 ss = 0.0;
-                strTextValue = "000:00:00.000000+";
+                hostTextbox.Text = strTextValue = "000:00:00.000000+";
             }
             else
             {

@@ -176,5 +176,18 @@ namespace QUADATIA.CoordSetCE.Tests
             box.Up();
             Assert.Equal(0, box.data);
         }
+
+        [Theory]
+        [InlineData(InputType.Angle, "abc", "+000:00:00.000000")]
+        [InlineData(InputType.Latitude, "abc", "00:00:00.000000N")]
+        [InlineData(InputType.Longitude, "abc", "000:00:00.000000+")]
+        [InlineData(InputType.Longitude, "", "000:00:00.000000+")]
+        public void KeyUpShowsTheZeroTextForAnUnparsablePaste(InputType type, string pasted, string zero)
+        {
+            var box = new Box(type, "5") { Raw = pasted };
+            box.Up();
+            Assert.Equal(zero, box.Text);
+            Assert.Equal(0, box.data);
+        }
     }
 }
