@@ -182,11 +182,11 @@ namespace QUADATIA.CoordSetCE
                         degree -= degree % 1;
                         second += (minute % 1) * 60;
                         minute -= minute % 1;
-                        _LatText = degree.ToString("00") + ":" + minute.ToString("00") + ":" + second.ToString("00.000000") + value.Substring(value.Length - 1);
+                        _LatText = degree.ToString("00") + ":" + minute.ToString("00") + ":" + second.ToString("00.000000") + value.Substring(value.Length - 1).ToUpper();
                         _Latitude = degree + minute / 60 + second / 3600;
                         _LatRadian = _Latitude / 180 * Math.PI;
-                        // Only an upper-case S negates; a lower-case s stays positive.
-                        if (value.Substring(value.Length - 1).Equals("S"))
+                        // A lower-case n or s is shown and taken as N or S, as a typed one is.
+                        if (value.Substring(value.Length - 1).ToUpper().Equals("S"))
                         {
                             _Latitude = -_Latitude;
                             _LatRadian = -_LatRadian;
@@ -384,7 +384,7 @@ namespace QUADATIA.CoordSetCE
             // For example, "30:15:36.000000N" gives 30 + 15/60 + 36/3600 = 30.26°.
             _Latitude = degree + minute / 60 + second / 3600;
             _LatRadian = _Latitude / 180 * Math.PI;
-            if (_LatText.Substring(_LatText.Length - 1).Equals("S"))
+            if (_LatText.Substring(_LatText.Length - 1).ToUpper().Equals("S"))
             {
                 _Latitude = -_Latitude;
                 _LatRadian = -_LatRadian;

@@ -112,6 +112,12 @@ namespace QUADATIA.CoordSetCE.Tests
             Assert.Equal(Rad(30, 15, 36), new Box(InputType.Latitude, "30:15:36N").data, 12);
             var box = new Box(InputType.Latitude, "30:15:36S");
             Assert.Equal(-Rad(30, 15, 36), box.data, 12);
+            box.Text = "30:15:36s";
+            Assert.Equal(-Rad(30, 15, 36), box.data, 12);
+            Assert.Equal("30:15:36.000000S", box.Text);
+            box.Raw = "30:15:36.000000s";
+            box.Up();
+            Assert.Equal(-Rad(30, 15, 36), box.data, 12);
             box.data = -Rad(30, 15, 36);
             Assert.Equal("30:15:36.000000S", box.Text);
         }
