@@ -145,7 +145,7 @@ namespace QUADATIA.CoordSetCE
                 else
                 {
                     if (addHostTextbox != null && value.Length > addHostTextbox.MaxLength)
-                        value = value.Substring(0, addHostTextbox.MaxLength - 1);
+                        value = value.Substring(0, addHostTextbox.MaxLength);
 
                     regPat1 = new Regex(@"^(\d+\.?\d*|\.\d+)(:(\d+\.?\d*|\.\d+))*$");
 
