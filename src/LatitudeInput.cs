@@ -175,6 +175,9 @@ namespace QUADATIA.CoordSetCE
                                 degree = minute = second = 0;
                                 break;
                         }
+                        // Fields out of range, as key-up judges them, count as zero.
+                        if (degree > 90 || minute >= 60 || second >= 60)
+                            degree = minute = second = 0;
 
                         // Fractions of a degree or minute are carried down, so "12.5N" shows whole
                         // degrees and minutes (12:30) that key-up can read.

@@ -210,6 +210,9 @@ namespace QUADATIA.CoordSetCE
                         ss = 0.0;
                         break;
                 }
+                // Fields out of range, as key-up judges them, count as zero.
+                if (dd > 180 || mm >= 60 || ss >= 60)
+                    dd = mm = ss = 0;
                 strTextValue = dd.ToString("000") + ":" + mm.ToString("00") + ":" +
                     ss.ToString("00.000000") + value.Substring(value.Length - 1);
 
