@@ -355,7 +355,7 @@ namespace QUADATIA.CoordSetCE
 
             strL = strR.Substring(0, intC) + e.KeyChar.ToString() + strR.Substring(intC + 1);
 
-            regPat = new Regex(@"^[\d:.]");
+            regPat = new Regex(@"^\d*:[0-5]?\d:[0-5]?\d(\.\d*)?$");
             if (regPat.IsMatch(strL))
             {
                 this.addHostTextbox.Text = this.addHostTextbox.Text.Substring(0, 1) + strL;

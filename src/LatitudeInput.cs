@@ -303,7 +303,7 @@ namespace QUADATIA.CoordSetCE
                 if (selectedBegin == 2 || selectedBegin == 5 || selectedBegin == 8)
                     selectedBegin++;
                 strTemp = str.Substring(0, selectedBegin) + e.KeyChar.ToString() + str.Substring(selectedBegin + 1);
-                re = new Regex(@"^-?(\d)*(\.(\d)*)?");
+                re = new Regex(@"^\d*:[0-5]?\d:[0-5]?\d(\.\d*)?[NSns]?$");
                 if (re.IsMatch(strTemp))
                 {
                     // Overtype: the character under the caret is removed here and the default

@@ -349,7 +349,7 @@ namespace QUADATIA.CoordSetCE
                 // inserted, so the text keeps its fixed 17-character layout.
                 TempString = value.Substring(0, Position) + e.KeyChar.ToString() + value.Substring(Position + 1);
 
-                Regex r = new Regex((@"^(\d{1,3}\:[0-5]?\d{1,3}\:([0-5]?\d{1,3}[.]\d*|[0-5]?\d{1,3}))[+\-EW]$"));
+                Regex r = new Regex((@"^(\d{1,3}\:[0-5]?\d\:([0-5]?\d[.]\d*|[0-5]?\d))[+\-EW]$"));
                 if (r.IsMatch(TempString))
                 {
                     // On a valid result, one character is removed here and the keystroke is left
