@@ -102,14 +102,14 @@ namespace QUADATIA.CoordSetCE
                     {
                          // A failed project copy is only logged; the method still returns true
                          // because the shared file was written.
-                         WriteErrMsgToErrReportFile("日志报告：\r\nCoordSetce控件中检测到" + e.Message);
+                         PublicClass.Log2Txt("日志报告：\r\nCoordSetce控件中检测到" + e.Message);
                     }
 				}
                 return true;
 			}
             catch (Exception e)
             {
-                WriteErrMsgToErrReportFile("日志报告：\r\nCoordSetce控件中检测到"+ e.Message);
+                PublicClass.Log2Txt("日志报告：\r\nCoordSetce控件中检测到"+ e.Message);
 				return false;
 			}
 		}
@@ -132,7 +132,7 @@ namespace QUADATIA.CoordSetCE
 			{
                 // Form values are pulled into the parameters first so the file matches what is on
                 // screen.
-                EnterValue();
+                CommitEdits(this, EventArgs.Empty);
                 
 				if(!IsDatumNameLegal(szFullDatumName))
 				{

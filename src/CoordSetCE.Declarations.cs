@@ -108,19 +108,19 @@ namespace QUADATIA.CoordSetCE
         #endregion
 
         #region 设计器连接的事件
-        private void tabCoordSet_SelectedIndexChanged(object sender, EventArgs e) => StartClick(sender, e);
+        private void tabCoordSet_SelectedIndexChanged(object sender, EventArgs e) => CommitEdits(sender, e);
         private void cbxVRSPolyOrder_SelectedIndexChanged(object sender, EventArgs e) => OnSrcEllipseChanged(sender, e);
         private void cbxPolynomialVRS_SelectedIndexChanged(object sender, EventArgs e) => OnDstEllipseChanged(sender, e);
         private void cbxNobraK_SelectedIndexChanged(object sender, EventArgs e) => ProjType_SelectedIndexChanged(sender, e);
-        private void listView1_SelectedIndexChanged(object sender, EventArgs e) => jwkcu0CST(sender, e);
+        private void listView1_SelectedIndexChanged(object sender, EventArgs e) => OnProjParamSelectionChanged(sender, e);
         private void cbxLinearHeight_SelectedIndexChanged(object sender, EventArgs e) => ConvertType_SelectedIndexChanged(sender, e);
-        private void cbxMolodenskyK_SelectedIndexChanged(object sender, EventArgs e) => TDjYPpVsb(sender, e);
-        private void cbxLambda0_SelectedIndexChanged(object sender, EventArgs e) => NLR92BcJE(sender, e);
-        private void lvwManuallyScale_SelectedIndexChanged(object sender, EventArgs e) => OnParameterSelectionChanged(sender, e);
+        private void cbxMolodenskyK_SelectedIndexChanged(object sender, EventArgs e) => OnPlaneMethodChanged(sender, e);
+        private void cbxLambda0_SelectedIndexChanged(object sender, EventArgs e) => OnZoneGridChanged(sender, e);
+        private void lvwManuallyScale_SelectedIndexChanged(object sender, EventArgs e) => OnPlaneParamSelectionChanged(sender, e);
         private void cbxDeltaMethod_SelectedIndexChanged(object sender, EventArgs e) => OnHeightModeChanged(sender, e);
-        private void cbxDeltaHeight_SelectedIndexChanged(object sender, EventArgs e) => uxrFT7r4L(sender, e);
-        private void cbxTriEllipsoid_SelectedIndexChanged(object sender, EventArgs e) => Io7aeCCEJ(sender, e);
-        private void listView2_SelectedIndexChanged(object sender, EventArgs e) => ParList_SelectedIndexChanged(sender, e);
+        private void cbxDeltaHeight_SelectedIndexChanged(object sender, EventArgs e) => OnHeightModelChanged(sender, e);
+        private void cbxTriEllipsoid_SelectedIndexChanged(object sender, EventArgs e) => OnHeightGridChanged(sender, e);
+        private void listView2_SelectedIndexChanged(object sender, EventArgs e) => OnHeightParamSelectionChanged(sender, e);
         private void cbxPolyRegression_SelectedIndexChanged(object sender, EventArgs e) => OnXYGridFile2Changed(sender, e);
         private void cbxMSCEllipsoid_SelectedIndexChanged(object sender, EventArgs e) => OnXYZGridFile2Changed(sender, e);
         private void cbxMolodenskyEllipsoid_SelectedIndexChanged(object sender, EventArgs e) => OnBGridFileChanged(sender, e);
@@ -144,24 +144,6 @@ namespace QUADATIA.CoordSetCE
         #endregion
 
         #region 过程的其他名称
-        private void fvRuTMNQK() => SetValueToGridView();
-        private void aoNv24ktj() => ApplyEditValue();
-        private void d0eUAGjSR() => CommitEditValue();
-        private void UpdateDatumPar() => CommitEditValue();
-        private void eZpWJGUVp() => CollectParameters();
-        private void EnterValue() => StartClick(this, EventArgs.Empty);
-        private void BvmReg4rg() => ShowFixGrid();
-        private void q1SBIfG1r() => ShowFixGrid(uOIZaxFFCH);
-        private void SetReadOnlyState(bool locked) => SetControlsLocked(locked);
-        private void WriteErrMsgToErrReportFile(string text) => PublicClass.Log2Txt(text);
-        private void ComboSetCE_RefreshEllipserCbs(object sender, EventArgs e) => ProjType_SelectedIndexChanged(sender, e);
-        private void CbProjectType_SelectedIndexChanged(object sender, EventArgs e) => OnHeightModeChanged(sender, e);
-        private void CbDateTime_SelectedIndexChanged(object sender) => uxrFT7r4L(sender, EventArgs.Empty);
-        private void InitProjTypeCB() => FillTypeList();
-        private void InitOldInfos() => SysFileLVUpdate();
-        private void RefreshDatumInfos() => SysFileLVUpdate();
-        private void SetGroupBoxByProjType() => TDjYPpVsb(this, EventArgs.Empty);
-        private void CbProjenctType_SetLabels() => ConvertType_SelectedIndexChanged(this, EventArgs.Empty);
 
         /// <summary>
         /// 分带格网列表列出 GeoPath 中的格网文件，再填充其余格网列表
@@ -176,7 +158,7 @@ namespace QUADATIA.CoordSetCE
 
         private void InitOtherCbs()
         {
-            CBSDBTypeUpdata();
+            FillHeightModelList();
             FillModeList();
         }
 
@@ -190,9 +172,6 @@ namespace QUADATIA.CoordSetCE
         #endregion
 
         #region 数值换算的其他名称
-        private double sbmjbgRIQ(string text) => ParseDouble(text);
-        private double StringToDecimal(string text) => ParseDouble(text);
-        private double StrToDouble(string text) => ParseDouble(text);
         private static double ParseValue(string text) => ParseDouble((object)text);
         #endregion
 
@@ -229,8 +208,6 @@ namespace QUADATIA.CoordSetCE
         internal static object cJeVrkyfcrJSoVetIB0(object path) => GetNameWithoutExtension(path);
         internal static bool HJMbPPlVT3ltFdusvlA(object control) => FocusControl(control);
         internal static void wyV8p2laCbOPNf5lvsj(object textBox) => SelectAllText(textBox);
-        internal static double MnBImPlpapLFMUP8pZk(int format, object text, bool check) => ToRadian(format, text, check);
-        internal static double CheckText(int format, object text, bool check) => ToRadian(format, text, check);
         internal static int VNBRnQIMmMltRou6PAV(object datumPar) => GetProjModel(datumPar);
         internal static int cDmlZpIQHRqv7OBIJWY(object datumPar) => GetConvertModel(datumPar);
         internal static int HLi1ovImB0a6RilaUyY(object datumPar) => GetPaneModel(datumPar);

@@ -39,28 +39,28 @@ namespace QUADATIA.CoordSetCE
                 switch (zFsZCuQN6R.Items[aGeOiLMCa2].Text)
                 {
                     case var name when name == Q3lrVgfnxDr0bFtMXv.sAvRTMYNQK9wku0CST.O8BYxpLyjI(2566):
-                        datumPar.HPs.A = StringToDecimal(FgyZT5qtUL.Text);
+                        datumPar.HPs.A = ParseDouble(FgyZT5qtUL.Text);
                         break;
                     case var name when name == Q3lrVgfnxDr0bFtMXv.sAvRTMYNQK9wku0CST.O8BYxpLyjI(2572):
-                        datumPar.HPs.B = StringToDecimal(FgyZT5qtUL.Text);
+                        datumPar.HPs.B = ParseDouble(FgyZT5qtUL.Text);
                         break;
                     case var name when name == Q3lrVgfnxDr0bFtMXv.sAvRTMYNQK9wku0CST.O8BYxpLyjI(2578):
-                        datumPar.HPs.C = StringToDecimal(FgyZT5qtUL.Text);
+                        datumPar.HPs.C = ParseDouble(FgyZT5qtUL.Text);
                         break;
                     case var name when name == Q3lrVgfnxDr0bFtMXv.sAvRTMYNQK9wku0CST.O8BYxpLyjI(2584):
-                        datumPar.HPs.D = StringToDecimal(FgyZT5qtUL.Text);
+                        datumPar.HPs.D = ParseDouble(FgyZT5qtUL.Text);
                         break;
                     case var name when name == Q3lrVgfnxDr0bFtMXv.sAvRTMYNQK9wku0CST.O8BYxpLyjI(2590):
-                        datumPar.HPs.E = StringToDecimal(FgyZT5qtUL.Text);
+                        datumPar.HPs.E = ParseDouble(FgyZT5qtUL.Text);
                         break;
                     case var name when name == Q3lrVgfnxDr0bFtMXv.sAvRTMYNQK9wku0CST.O8BYxpLyjI(2596):
-                        datumPar.HPs.F = StringToDecimal(FgyZT5qtUL.Text);
+                        datumPar.HPs.F = ParseDouble(FgyZT5qtUL.Text);
                         break;
                     case var name when name == Q3lrVgfnxDr0bFtMXv.sAvRTMYNQK9wku0CST.O8BYxpLyjI(2602):
-                        datumPar.HPs.X0 = StringToDecimal(FgyZT5qtUL.Text);
+                        datumPar.HPs.X0 = ParseDouble(FgyZT5qtUL.Text);
                         break;
                     case var name when name == Q3lrVgfnxDr0bFtMXv.sAvRTMYNQK9wku0CST.O8BYxpLyjI(2610):
-                        datumPar.HPs.Y0 = StringToDecimal(FgyZT5qtUL.Text);
+                        datumPar.HPs.Y0 = ParseDouble(FgyZT5qtUL.Text);
                         break;
                     default:
                         break;
@@ -80,23 +80,23 @@ namespace QUADATIA.CoordSetCE
                 }
                 if (zFsZCuQN6R.Items[aGeOiLMCa2].Text == w8RZjUTDLBS1Vrh7ZBx())
                 {
-                    datumPar.THPs.H0 = StringToDecimal(FgyZT5qtUL.Text);
+                    datumPar.THPs.H0 = ParseDouble(FgyZT5qtUL.Text);
                 }
                 else if (zFsZCuQN6R.Items[aGeOiLMCa2].Text == O2vQWFToorbBSLaHl5Z())
                 {
-                    datumPar.THPs.Kb = StringToDecimal(FgyZT5qtUL.Text);
+                    datumPar.THPs.Kb = ParseDouble(FgyZT5qtUL.Text);
                 }
                 else if (zFsZCuQN6R.Items[aGeOiLMCa2].Text == MMKWHpTeD131FA7QvRd())
                 {
-                    datumPar.THPs.Kl = StringToDecimal(FgyZT5qtUL.Text);
+                    datumPar.THPs.Kl = ParseDouble(FgyZT5qtUL.Text);
                 }
                 else if (zFsZCuQN6R.Items[aGeOiLMCa2].Text == hbl1oTTirWFxMwDv7Ap())
                 {
-                    datumPar.THPs.N0 = StringToDecimal(FgyZT5qtUL.Text);
+                    datumPar.THPs.N0 = ParseDouble(FgyZT5qtUL.Text);
                 }
                 else if (zFsZCuQN6R.Items[aGeOiLMCa2].Text == YUQq6NTUSBixq45Mki3())
                 {
-                    datumPar.THPs.E0 = StringToDecimal(FgyZT5qtUL.Text);
+                    datumPar.THPs.E0 = ParseDouble(FgyZT5qtUL.Text);
                 }
                 zFsZCuQN6R.Items[aGeOiLMCa2].SubItems[1].Text = FgyZT5qtUL.Text;
                 FgyZT5qtUL.Visible = false;
@@ -111,15 +111,15 @@ namespace QUADATIA.CoordSetCE
                 }
                 if (zFsZCuQN6R.Items[aGeOiLMCa2].Text == vJj4t9lZ8vNl5C3IifC())
                 {
-                    datumPar.FHPs.H0 = StringToDecimal(FgyZT5qtUL.Text);
+                    datumPar.FHPs.H0 = ParseDouble(FgyZT5qtUL.Text);
                 }
                 else if (zFsZCuQN6R.Items[aGeOiLMCa2].Text == E99xjylN2HrrprULN1J())
                 {
-                    datumPar.FHPs.Kb = StringToDecimal(FgyZT5qtUL.Text);
+                    datumPar.FHPs.Kb = ParseDouble(FgyZT5qtUL.Text);
                 }
                 else if (zFsZCuQN6R.Items[aGeOiLMCa2].Text == VXB59elYfweoqMR6csj())
                 {
-                    datumPar.FHPs.Kl = StringToDecimal(FgyZT5qtUL.Text);
+                    datumPar.FHPs.Kl = ParseDouble(FgyZT5qtUL.Text);
                 }
                 else if (zFsZCuQN6R.Items[aGeOiLMCa2].Text == cSnnmGlw8lgRNNbroam())
                 {

@@ -15,7 +15,7 @@ namespace QUADATIA.CoordSetCE
         /// </summary>
         /// <param name="e"></param>
         /// <param name="o"></param>
-        private void ParList_SelectedIndexChanged(object e, EventArgs o)
+        private void OnHeightParamSelectionChanged(object e, EventArgs o)
         {
             try
             {
@@ -168,19 +168,19 @@ namespace QUADATIA.CoordSetCE
             }
         }
 
-        private void StartClick(object e, EventArgs o)
+        private void CommitEdits(object e, EventArgs o)
         {
             // Setting -1 stops a later selection change from committing the box text to a stale
             // row.
             RaKOUjAes6 = -1;
 
-            d0eUAGjSR();
-            fvRuTMNQK();
-            eZpWJGUVp();
-            aoNv24ktj();
-            // fvRuTMNQK is called a second time after the last two steps, and the order of these
+            CommitEditValue();
+            SetValueToGridView();
+            CollectParameters();
+            ApplyEditValue();
+            // SetValueToGridView is called a second time after the last two steps, and the order of these
             // calls is kept as it is.
-            fvRuTMNQK();
+            SetValueToGridView();
         }
 
         double ParseDouble(string e)

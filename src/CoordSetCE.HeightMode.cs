@@ -10,7 +10,7 @@ namespace QUADATIA.CoordSetCE
         {
             // Everything is reset before the switch so rows and grid text from the previously
             // chosen mode never carry over. Each case then only adds what it needs.
-            fvRuTMNQK();
+            SetValueToGridView();
             this.zFsZCuQN6R.Items.Clear();
             this.FgyZT5qtUL.Visible = false;
             this.FgyZT5qtUL.Text = "";
@@ -33,7 +33,7 @@ namespace QUADATIA.CoordSetCE
                     // SelectedIndexChanged. The handler is therefore called directly on the next
                     // line so the model inputs always refresh.
                     this.RThZcU4sTp.SelectedIndex = datumPar.ModelIndex;
-                    uxrFT7r4L(this, e);
+                    OnHeightModelChanged(this, e);
                     this.KHQZHG3VcB.Visible = false;
                     break;
                 case Coord.HighEnum.THPs:
@@ -111,7 +111,7 @@ namespace QUADATIA.CoordSetCE
                                 // Assigning Text does not reliably raise the selection handler, so
                                 // it is invoked explicitly to load the grid details for that name.
                                 this.KHQZHG3VcB.Text = datumPar.HFixGridFile;
-                                Io7aeCCEJ(sender, e);
+                                OnHeightGridChanged(sender, e);
                             }
                             else
                             {

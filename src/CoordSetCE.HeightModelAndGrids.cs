@@ -11,7 +11,7 @@ namespace QUADATIA.CoordSetCE
         /// index 1. All eight rows are built each time, and the chosen model decides which of them
         /// are shown.
         /// </summary>
-        private void uxrFT7r4L(object e, EventArgs o)
+        private void OnHeightModelChanged(object e, EventArgs o)
         {
             ListViewItem hInfor;
             ListViewItem xyInfor;
@@ -99,7 +99,7 @@ namespace QUADATIA.CoordSetCE
             }
         }
 
-        private void NLR92BcJE(object e, EventArgs o)
+        private void OnZoneGridChanged(object e, EventArgs o)
         {
             // An index of -1 means nothing is selected. Returning here keeps SelectedItem, which
             // would be null, from being read.
@@ -113,12 +113,12 @@ namespace QUADATIA.CoordSetCE
                 // datumPar is passed by ref, so the reader may replace the instance. The geoid id
                 // is set on it beforehand.
                 DatumReader.GetXYGridHead(GeoPath, ref datumPar);
-                q1SBIfG1r();
+                ShowFixGrid(uOIZaxFFCH);
                 IsSaved = false;
             }
         }
 
-        private void Io7aeCCEJ(object e, EventArgs o)
+        private void OnHeightGridChanged(object e, EventArgs o)
         {
             if (WtQZNOFOhL.SelectedIndex == 3)
             {
@@ -127,7 +127,7 @@ namespace QUADATIA.CoordSetCE
                 {
                     datumPar.setHGridId(KHQZHG3VcB.SelectedItem.ToString());
                     DatumReader.GetHGridHead(SysPath, ref datumPar);
-                    BvmReg4rg();
+                    ShowFixGrid();
                     IsSaved = false;
                 }
                 else

@@ -7,7 +7,7 @@ namespace QUADATIA.CoordSetCE
 {
     public partial class CoordSetCE : UserControl
     {
-        private void SysFileLVUpdate()
+        private void FillHeightLists()
         {
             WtQZNOFOhL.Items.Clear();
             WtQZNOFOhL.Items.Add(NoneText());
@@ -63,7 +63,7 @@ namespace QUADATIA.CoordSetCE
             }
         }
 
-        private void CBSDBTypeUpdata()
+        private void FillHeightModelList()
         {
             RThZcU4sTp.Items.Clear();
             RThZcU4sTp.Items.Add(NoneText());

@@ -29,11 +29,11 @@ namespace QUADATIA.CoordSetCE
                     ListViewItem item = uOIZaxFFCH.Items[hd4OcXHZn5];
                     string parName = item.SubItems[0].Text;
                     if (parName == I7Pe7iTK1yL7fiH9tbL())
-                        datumPar.FPs.DX = sbmjbgRIQ(this.WnBZ3v7tbZ.Text);
+                        datumPar.FPs.DX = ParseDouble(this.WnBZ3v7tbZ.Text);
                     else if (parName == nMUmUeTHZJx5H6eye9K())
-                        datumPar.FPs.DY = sbmjbgRIQ(this.WnBZ3v7tbZ.Text);
+                        datumPar.FPs.DY = ParseDouble(this.WnBZ3v7tbZ.Text);
                     else if (parName == yscWYHTMDLTI1reOwpQ())
-                        datumPar.FPs.K = sbmjbgRIQ(this.WnBZ3v7tbZ.Text);
+                        datumPar.FPs.K = ParseDouble(this.WnBZ3v7tbZ.Text);
                     else if (parName == OsZcUuTQ5b7UCSInbZZ())
                         datumPar.FPs.szT = this.WnBZ3v7tbZ.Text;
 
@@ -55,22 +55,22 @@ namespace QUADATIA.CoordSetCE
                 // The ellipsoid and fixed datums match rows by the same name set. The flat datum
                 // uses its own names.
                 if (parName == A168cbTmuc89624AJV9())
-                    datumPar.TFPs.DX = sbmjbgRIQ(this.WnBZ3v7tbZ.Text);
+                    datumPar.TFPs.DX = ParseDouble(this.WnBZ3v7tbZ.Text);
                 else if (parName == h65dlsTE3mgVBbVBML3())
-                    datumPar.TFPs.DY = sbmjbgRIQ(this.WnBZ3v7tbZ.Text);
+                    datumPar.TFPs.DY = ParseDouble(this.WnBZ3v7tbZ.Text);
                 else if (parName == sSNrwnTpV4PUrgEmHXw())
-                    datumPar.TFPs.K = sbmjbgRIQ(this.WnBZ3v7tbZ.Text);
+                    datumPar.TFPs.K = ParseDouble(this.WnBZ3v7tbZ.Text);
                 else if (parName == xWkE7lT6KOBag4HdNMV())
                 {
                     // This runs with the raw text before szT is stored, so it does not see the new
                     // value in the model.
-                    MnBImPlpapLFMUP8pZk(1, this.WnBZ3v7tbZ.Text, true);
+                    ToRadian(1, this.WnBZ3v7tbZ.Text, true);
                     datumPar.TFPs.szT = this.WnBZ3v7tbZ.Text;
                 }
                 else if (parName == L4MfjqT0mvpYoUdMsw4())
-                    datumPar.TFPs.X0 = sbmjbgRIQ(this.WnBZ3v7tbZ.Text);
+                    datumPar.TFPs.X0 = ParseDouble(this.WnBZ3v7tbZ.Text);
                 else if (parName == cNoP1cTfH2UJq23XyXN())
-                    datumPar.TFPs.Y0 = sbmjbgRIQ(this.WnBZ3v7tbZ.Text);
+                    datumPar.TFPs.Y0 = ParseDouble(this.WnBZ3v7tbZ.Text);
 
                 // The row shows the typed text, not the parsed number. A name that matches no
                 // parameter still updates the row and marks the settings unsaved.
@@ -86,20 +86,20 @@ namespace QUADATIA.CoordSetCE
                 ListViewItem item = uOIZaxFFCH.Items[hd4OcXHZn5];
                 string parName = item.SubItems[0].Text;
                 if (parName == A168cbTmuc89624AJV9())
-                    datumPar.FFPs.DX = sbmjbgRIQ(this.WnBZ3v7tbZ.Text);
+                    datumPar.FFPs.DX = ParseDouble(this.WnBZ3v7tbZ.Text);
                 else if (parName == h65dlsTE3mgVBbVBML3())
-                    datumPar.FFPs.DY = sbmjbgRIQ(this.WnBZ3v7tbZ.Text);
+                    datumPar.FFPs.DY = ParseDouble(this.WnBZ3v7tbZ.Text);
                 else if (parName == sSNrwnTpV4PUrgEmHXw())
-                    datumPar.FFPs.K = sbmjbgRIQ(this.WnBZ3v7tbZ.Text);
+                    datumPar.FFPs.K = ParseDouble(this.WnBZ3v7tbZ.Text);
                 else if (parName == xWkE7lT6KOBag4HdNMV())
                 {
-                    MnBImPlpapLFMUP8pZk(1, this.WnBZ3v7tbZ.Text, true);
+                    ToRadian(1, this.WnBZ3v7tbZ.Text, true);
                     datumPar.FFPs.szT = this.WnBZ3v7tbZ.Text;
                 }
                 else if (parName == L4MfjqT0mvpYoUdMsw4())
-                    datumPar.FFPs.X0 = sbmjbgRIQ(this.WnBZ3v7tbZ.Text);
+                    datumPar.FFPs.X0 = ParseDouble(this.WnBZ3v7tbZ.Text);
                 else if (parName == cNoP1cTfH2UJq23XyXN())
-                    datumPar.FFPs.Y0 = sbmjbgRIQ(this.WnBZ3v7tbZ.Text);
+                    datumPar.FFPs.Y0 = ParseDouble(this.WnBZ3v7tbZ.Text);
 
                 item.SubItems[1].Text = this.WnBZ3v7tbZ.Text;
                 WnBZ3v7tbZ.Visible = false;

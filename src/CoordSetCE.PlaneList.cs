@@ -8,7 +8,7 @@ namespace QUADATIA.CoordSetCE
     public partial class CoordSetCE : UserControl
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnParameterSelectionChanged(object sender, EventArgs e)
+        private void OnPlaneParamSelectionChanged(object sender, EventArgs e)
         {
             try
             {
@@ -107,9 +107,9 @@ namespace QUADATIA.CoordSetCE
                         }
                         else if (key == LabelT())
                         {
-                            // CheckText is called before szT is assigned, and its result is not
+                            // ToRadian is called before szT is assigned, and its result is not
                             // used.
-                            CheckText(1, WnBZ3v7tbZ.Text, true);
+                            ToRadian(1, WnBZ3v7tbZ.Text, true);
                             datumPar.TFPs.szT = WnBZ3v7tbZ.Text;
                         }
                         else if (key == LabelX0())
@@ -167,7 +167,7 @@ namespace QUADATIA.CoordSetCE
                         }
                         else if (key == LabelT())
                         {
-                            CheckText(1, WnBZ3v7tbZ.Text, true);
+                            ToRadian(1, WnBZ3v7tbZ.Text, true);
                             datumPar.FFPs.szT = WnBZ3v7tbZ.Text;
                         }
                         else if (key == LabelX0())

@@ -7,12 +7,12 @@ namespace QUADATIA.CoordSetCE
     public partial class CoordSetCE : UserControl
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void TDjYPpVsb(object e, EventArgs o)
+        private void OnPlaneMethodChanged(object e, EventArgs o)
         {
             // Resets the panel before the chosen method is shown: all four views start hidden and
             // the parameter list is emptied, so rows from the previously chosen method never
             // remain.
-            aoNv24ktj();
+            ApplyEditValue();
             GZru8SItYQqvWERWKeO(uOIZaxFFCH, false);
             GZru8SItYQqvWERWKeO(UXYZrSNkCY, false);
             GZru8SItYQqvWERWKeO(HblZFuBGTP, false);

@@ -15,7 +15,7 @@ namespace QUADATIA.CoordSetCE
         {
             // Runs before the rows are built so every ListViewItem below reads the current
             // datumPar.PPs values rather than those of the previous selection.
-            UpdateDatumPar();
+            CommitEditValue();
             kDCZEelR52.Visible = false;
             EIGZzf6uCE.Visible = false;
             // The list is cleared first because every selection rebuilds the full row set; without

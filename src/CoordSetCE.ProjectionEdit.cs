@@ -45,15 +45,15 @@ namespace QUADATIA.CoordSetCE
             }
             else if (name == icq3j7ILmD3RtFjJe6G())
             {
-                this.datumPar.PPs.NF = this.StrToDouble(this.kDCZEelR52.Text);
+                this.datumPar.PPs.NF = this.ParseDouble(this.kDCZEelR52.Text);
             }
             else if (name == xWmdcqIn86AC1nqpUFr())
             {
-                this.datumPar.PPs.EF = this.StrToDouble(this.kDCZEelR52.Text);
+                this.datumPar.PPs.EF = this.ParseDouble(this.kDCZEelR52.Text);
             }
             else if (name == iDEkp5IzVYyoyXS6LIn())
             {
-                this.datumPar.PPs.Ko = this.StrToDouble(this.kDCZEelR52.Text);
+                this.datumPar.PPs.Ko = this.ParseDouble(this.kDCZEelR52.Text);
             }
             else if (name == EMwIoITTGYyIjoWVfUS())
             {
@@ -73,7 +73,7 @@ namespace QUADATIA.CoordSetCE
             }
             else if (name == POqQMTTAt50OHRWOvHU())
             {
-                this.datumPar.PPs.PH = this.StrToDouble(this.kDCZEelR52.Text);
+                this.datumPar.PPs.PH = this.ParseDouble(this.kDCZEelR52.Text);
             }
             else if (name == GqvE2KT2UhB4UQFKGk5())
             {

@@ -103,7 +103,7 @@ namespace QUADATIA.CoordSetCE
             k7gOyqFXpt = true;
             InitializeComponent();
             // An open edit is stored while its tab is still shown, before the tab changes.
-            tabCoordSet.Deselecting += new TabControlCancelEventHandler(this.StartClick);
+            tabCoordSet.Deselecting += new TabControlCancelEventHandler(this.CommitEdits);
         }
         #endregion
 
@@ -125,10 +125,10 @@ namespace QUADATIA.CoordSetCE
                 // The ellipsoid and projection lists are filled before the old values are shown,
                 // because those steps set SelectedIndex and need the items to exist first.
                 InitEllipserCbs();
-                InitProjTypeCB();
+                FillTypeList();
                 InitDatumLists();
                 KeepInTheMiddle();
-                InitOldInfos();
+                FillHeightLists();
                 InitOtherCbs();
                 GetDatums4Country(SetCE.TxtSetCECommon.txtDatumFilter);
             }
@@ -236,7 +236,7 @@ namespace QUADATIA.CoordSetCE
                 if (this.B0VZp7auO3.SelectedIndex == datumPar.nEllipserType)
                 {
                     EventArgs e1 = new EventArgs();
-                    ComboSetCE_RefreshEllipserCbs(this, e1);
+                    ProjType_SelectedIndexChanged(this, e1);
                 }
                 else
                 {
@@ -244,10 +244,10 @@ namespace QUADATIA.CoordSetCE
                 }
 
                 this.pnPZ2kJHpP.SelectedIndex = datumPar.XYCoordOrder;
-                CbProjenctType_SetLabels();
+                ConvertType_SelectedIndexChanged(this, EventArgs.Empty);
 
                 this.NVIZfLvjyk.SelectedIndex = (int)datumPar.ProjType;
-                SetGroupBoxByProjType();
+                OnPlaneMethodChanged(this, EventArgs.Empty);
                 // Only the projection type at index 3 uses a zone list; a stored zone that is not
                 // in the list falls back to the first entry, which assumes the list is not empty.
                 if (this.NVIZfLvjyk.SelectedIndex == 3)
@@ -272,10 +272,10 @@ namespace QUADATIA.CoordSetCE
                 this.WtQZNOFOhL.SelectedIndex = datumPar.nPrjScale;
 
                 EventArgs e = new EventArgs();
-                CbProjectType_SelectedIndexChanged(this, e);
+                OnHeightModeChanged(this, e);
                 this.RThZcU4sTp.SelectedIndex = datumPar.nRefHour;
-                CbDateTime_SelectedIndexChanged(this.RThZcU4sTp);
-                RefreshDatumInfos();
+                OnHeightModelChanged(this.RThZcU4sTp, EventArgs.Empty);
+                FillHeightLists();
 
                 // A file marked read-only on disk puts the panel into read-only state; a writable
                 // file clears it. When the file does not exist the current state is left
@@ -292,11 +292,11 @@ namespace QUADATIA.CoordSetCE
                     else
                     {
                         fleReadOnly = false;
-                        SetReadOnlyState(fleReadOnly);
+                        SetControlsLocked(fleReadOnly);
                     }
                     if (fleReadOnly)
                     {
-                        SetReadOnlyState(fleReadOnly);
+                        SetControlsLocked(fleReadOnly);
                     }
                 }
 
@@ -388,7 +388,7 @@ namespace QUADATIA.CoordSetCE
             {
                 // The entered values are copied into datumPar before anything is checked, so
                 // datumPar already holds them even when the name check below stops the save.
-                EnterValue();
+                CommitEdits(this, EventArgs.Empty);
 
                 if (!IsDatumNameLegal(this.f4iZnYT5II.Text)) 
                 {
