@@ -94,10 +94,10 @@ namespace QUADATIA.CoordSetCE
         #endregion
 
         #region 状态
-        private string lf1OYPd7q8, kMtOf6eZJN, pwEOFdfXXZ, xV7O9jaO8S, omgOauoahW, dtUOWVoh26;
-        private int mSYOuRfNKr, cBCountrysSelectedIndex, hd4OcXHZn5, aGeOiLMCa2, RaKOUjAes6, JwWOvYkMfc;
-        private bool k7gOyqFXpt, TguONJ77jq, vsmOCCkar2;
-        private EventHandler YOjO2vagm2;
+        private string datumName, ellipserFile, pwEOFdfXXZ, geoPath, sysPath, projPath;
+        private int mSYOuRfNKr, cBCountrysSelectedIndex, planeEditRow, heightEditRow, editRow, projEditRow;
+        private bool k7gOyqFXpt, saveStopped, overwriteCancelled;
+        private EventHandler loadNewFileHandlers;
         private QUADATIATempPar tempPar;
         private QUADATIADatumPar datumPar;
 
@@ -138,7 +138,7 @@ namespace QUADATIA.CoordSetCE
         /// </summary>
         private void buttonSave_Click(object sender, EventArgs e)
         {
-            if (SaveDatumFromUI() && !TguONJ77jq && !SPWZMPdRfg.Items.Contains(DatumName))
+            if (SaveDatumFromUI() && !saveStopped && !SPWZMPdRfg.Items.Contains(DatumName))
                 SPWZMPdRfg.Items.Add(DatumName);
         }
         #endregion

@@ -35,10 +35,10 @@ namespace QUADATIA.CoordSetCE
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnDatumMenuItemClick(object e, System.EventArgs o)
         {
-            this.lf1OYPd7q8 = (string)HU3Ef7yMcAtVBtS0dTE(e as System.Windows.Forms.MenuItem);
+            this.datumName = (string)HU3Ef7yMcAtVBtS0dTE(e as System.Windows.Forms.MenuItem);
             // A failed read leaves the panel, the saved state and the listeners untouched; only
             // the chosen name has already changed.
-            if (!this.ReadDatum(this.lf1OYPd7q8))
+            if (!this.ReadDatum(this.datumName))
             {
                 return;
             }
@@ -46,9 +46,9 @@ namespace QUADATIA.CoordSetCE
             this.IsSaved = false;
             // The original sender and arguments are passed through, so handlers receive the menu
             // item rather than this control.
-            if (this.YOjO2vagm2 != null)
+            if (this.loadNewFileHandlers != null)
             {
-                YPVLXNyQpWX1k9ukFlB(this.YOjO2vagm2, e, o);
+                YPVLXNyQpWX1k9ukFlB(this.loadNewFileHandlers, e, o);
             }
         }
 
@@ -164,15 +164,15 @@ namespace QUADATIA.CoordSetCE
             // Copies the list selection into the second control first, because the file name is
             // then read back from that control rather than from the list.
             IdFJSDIK0FdP6HPYiEf(this.f4iZnYT5II, jxsiWeI3Nm12XxAJ6ok(this.SPWZMPdRfg));
-            this.lf1OYPd7q8 = (string)jxsiWeI3Nm12XxAJ6ok(this.f4iZnYT5II);
+            this.datumName = (string)jxsiWeI3Nm12XxAJ6ok(this.f4iZnYT5II);
             // Listeners are notified only after a successful read and redraw, so handlers always
             // see the newly shown datum.
-            if (this.ReadDatum(this.lf1OYPd7q8) && this.ShowDatum())
+            if (this.ReadDatum(this.datumName) && this.ShowDatum())
             {
                 this.IsSaved = false;
-                if (this.YOjO2vagm2 != null)
+                if (this.loadNewFileHandlers != null)
                 {
-                    YPVLXNyQpWX1k9ukFlB(this.YOjO2vagm2, e, o);
+                    YPVLXNyQpWX1k9ukFlB(this.loadNewFileHandlers, e, o);
                 }
             }
             else

@@ -29,14 +29,14 @@ namespace QUADATIA.CoordSetCE
                 // The editor is hidden before the row-index check, so a stale or out-of-range row
                 // still closes it without writing anything.
                 FgyZT5qtUL.Visible = false;
-                if (aGeOiLMCa2 < 0 || aGeOiLMCa2 >= zFsZCuQN6R.Items.Count)
+                if (heightEditRow < 0 || heightEditRow >= zFsZCuQN6R.Items.Count)
                 {
                     return;
                 }
                 // Rows are matched by their displayed first-column text, so renaming a row label
                 // stops its value being stored. An unmatched label still updates the row's shown
                 // value and clears IsSaved.
-                switch (zFsZCuQN6R.Items[aGeOiLMCa2].Text)
+                switch (zFsZCuQN6R.Items[heightEditRow].Text)
                 {
                     case var name when name == Q3lrVgfnxDr0bFtMXv.sAvRTMYNQK9wku0CST.O8BYxpLyjI(2566):
                         datumPar.HPs.A = ParseDouble(FgyZT5qtUL.Text);
@@ -67,70 +67,70 @@ namespace QUADATIA.CoordSetCE
                 }
                 // The second column shows the raw typed text, not the converted decimal, so the
                 // display can differ from the stored value.
-                zFsZCuQN6R.Items[aGeOiLMCa2].SubItems[1].Text = FgyZT5qtUL.Text;
+                zFsZCuQN6R.Items[heightEditRow].SubItems[1].Text = FgyZT5qtUL.Text;
                 FgyZT5qtUL.Visible = false;
                 IsSaved = false;
             }
             else if (WtQZNOFOhL.SelectedIndex == 2)
             {
                 FgyZT5qtUL.Visible = false;
-                if (aGeOiLMCa2 < 0 || aGeOiLMCa2 >= zFsZCuQN6R.Items.Count)
+                if (heightEditRow < 0 || heightEditRow >= zFsZCuQN6R.Items.Count)
                 {
                     return;
                 }
-                if (zFsZCuQN6R.Items[aGeOiLMCa2].Text == w8RZjUTDLBS1Vrh7ZBx())
+                if (zFsZCuQN6R.Items[heightEditRow].Text == w8RZjUTDLBS1Vrh7ZBx())
                 {
                     datumPar.THPs.H0 = ParseDouble(FgyZT5qtUL.Text);
                 }
-                else if (zFsZCuQN6R.Items[aGeOiLMCa2].Text == O2vQWFToorbBSLaHl5Z())
+                else if (zFsZCuQN6R.Items[heightEditRow].Text == O2vQWFToorbBSLaHl5Z())
                 {
                     datumPar.THPs.Kb = ParseDouble(FgyZT5qtUL.Text);
                 }
-                else if (zFsZCuQN6R.Items[aGeOiLMCa2].Text == MMKWHpTeD131FA7QvRd())
+                else if (zFsZCuQN6R.Items[heightEditRow].Text == MMKWHpTeD131FA7QvRd())
                 {
                     datumPar.THPs.Kl = ParseDouble(FgyZT5qtUL.Text);
                 }
-                else if (zFsZCuQN6R.Items[aGeOiLMCa2].Text == hbl1oTTirWFxMwDv7Ap())
+                else if (zFsZCuQN6R.Items[heightEditRow].Text == hbl1oTTirWFxMwDv7Ap())
                 {
                     datumPar.THPs.N0 = ParseDouble(FgyZT5qtUL.Text);
                 }
-                else if (zFsZCuQN6R.Items[aGeOiLMCa2].Text == YUQq6NTUSBixq45Mki3())
+                else if (zFsZCuQN6R.Items[heightEditRow].Text == YUQq6NTUSBixq45Mki3())
                 {
                     datumPar.THPs.E0 = ParseDouble(FgyZT5qtUL.Text);
                 }
-                zFsZCuQN6R.Items[aGeOiLMCa2].SubItems[1].Text = FgyZT5qtUL.Text;
+                zFsZCuQN6R.Items[heightEditRow].SubItems[1].Text = FgyZT5qtUL.Text;
                 FgyZT5qtUL.Visible = false;
                 IsSaved = false;
             }
             else if (WtQZNOFOhL.SelectedIndex == 4)
             {
                 FgyZT5qtUL.Visible = false;
-                if (aGeOiLMCa2 < 0 || aGeOiLMCa2 >= zFsZCuQN6R.Items.Count)
+                if (heightEditRow < 0 || heightEditRow >= zFsZCuQN6R.Items.Count)
                 {
                     return;
                 }
-                if (zFsZCuQN6R.Items[aGeOiLMCa2].Text == vJj4t9lZ8vNl5C3IifC())
+                if (zFsZCuQN6R.Items[heightEditRow].Text == vJj4t9lZ8vNl5C3IifC())
                 {
                     datumPar.FHPs.H0 = ParseDouble(FgyZT5qtUL.Text);
                 }
-                else if (zFsZCuQN6R.Items[aGeOiLMCa2].Text == E99xjylN2HrrprULN1J())
+                else if (zFsZCuQN6R.Items[heightEditRow].Text == E99xjylN2HrrprULN1J())
                 {
                     datumPar.FHPs.Kb = ParseDouble(FgyZT5qtUL.Text);
                 }
-                else if (zFsZCuQN6R.Items[aGeOiLMCa2].Text == VXB59elYfweoqMR6csj())
+                else if (zFsZCuQN6R.Items[heightEditRow].Text == VXB59elYfweoqMR6csj())
                 {
                     datumPar.FHPs.Kl = ParseDouble(FgyZT5qtUL.Text);
                 }
-                else if (zFsZCuQN6R.Items[aGeOiLMCa2].Text == cSnnmGlw8lgRNNbroam())
+                else if (zFsZCuQN6R.Items[heightEditRow].Text == cSnnmGlw8lgRNNbroam())
                 {
                     // The two FHPs point fields keep the raw string, not a decimal.
                     datumPar.FHPs.szB0 = FgyZT5qtUL.Text;
                 }
-                else if (zFsZCuQN6R.Items[aGeOiLMCa2].Text == FWlaAxl9MQDSkKdKHvW())
+                else if (zFsZCuQN6R.Items[heightEditRow].Text == FWlaAxl9MQDSkKdKHvW())
                 {
                     datumPar.FHPs.szL0 = FgyZT5qtUL.Text;
                 }
-                zFsZCuQN6R.Items[aGeOiLMCa2].SubItems[1].Text = FgyZT5qtUL.Text;
+                zFsZCuQN6R.Items[heightEditRow].SubItems[1].Text = FgyZT5qtUL.Text;
                 FgyZT5qtUL.Visible = false;
                 IsSaved = false;
             }

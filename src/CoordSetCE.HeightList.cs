@@ -25,7 +25,7 @@ namespace QUADATIA.CoordSetCE
                     // The edit box's value is committed only when the list has no selection, so a
                     // selection change fires this handler twice and the save happens on the pass
                     // that clears the old selection.
-                    if (RaKOUjAes6 >= 0 && RaKOUjAes6 < zFsZCuQN6R.Items.Count && zFsZCuQN6R.SelectedIndices.Count == 0)
+                    if (editRow >= 0 && editRow < zFsZCuQN6R.Items.Count && zFsZCuQN6R.SelectedIndices.Count == 0)
                     {
                         // An empty edit box is filled with a fixed text before saving, so an empty
                         // entry never reaches ParseValue or the row's value column.
@@ -34,7 +34,7 @@ namespace QUADATIA.CoordSetCE
                             FgyZT5qtUL.Text = Q3lrVgfnxDr0bFtMXv.sAvRTMYNQK9wku0CST.O8BYxpLyjI(2618);
                         }
 
-                        string name = zFsZCuQN6R.Items[RaKOUjAes6].SubItems[0].Text;
+                        string name = zFsZCuQN6R.Items[editRow].SubItems[0].Text;
                         // Row names are matched against fixed strings, so a row whose name matches
                         // none still gets its displayed value replaced and the settings marked
                         // unsaved, without changing any parameter.
@@ -57,7 +57,7 @@ namespace QUADATIA.CoordSetCE
 
                         // The row's shown value takes the raw box text; text that ParseValue cannot
                         // read has already sent the pass to the catch, leaving the row as it was.
-                        zFsZCuQN6R.Items[RaKOUjAes6].SubItems[1].Text = FgyZT5qtUL.Text;
+                        zFsZCuQN6R.Items[editRow].SubItems[1].Text = FgyZT5qtUL.Text;
                         FgyZT5qtUL.Text = "";
                         FgyZT5qtUL.Visible = false;
                         // Any commit marks the settings unsaved, even when the value did not
@@ -77,8 +77,8 @@ namespace QUADATIA.CoordSetCE
                         FgyZT5qtUL.Text = zFsZCuQN6R.Items[index].SubItems[1].Text;
                         // The stored index lets the next pass, which has no selection, find which
                         // row to commit to.
-                        RaKOUjAes6 = index;
-                        aGeOiLMCa2 = index;
+                        editRow = index;
+                        heightEditRow = index;
                     }
                 }
                 else if (WtQZNOFOhL.SelectedIndex == 2)
@@ -86,9 +86,9 @@ namespace QUADATIA.CoordSetCE
                     FgyZT5qtUL.Visible = false;
                     // Same commit rule as above, with the other set of row names writing into
                     // THPs.
-                    if (RaKOUjAes6 >= 0 && RaKOUjAes6 < zFsZCuQN6R.Items.Count && zFsZCuQN6R.SelectedIndices.Count == 0)
+                    if (editRow >= 0 && editRow < zFsZCuQN6R.Items.Count && zFsZCuQN6R.SelectedIndices.Count == 0)
                     {
-                        string name = zFsZCuQN6R.Items[RaKOUjAes6].SubItems[0].Text;
+                        string name = zFsZCuQN6R.Items[editRow].SubItems[0].Text;
                         if (name == w8RZjUTDLBS1Vrh7ZBx())
                             datumPar.THPs.H0 = ParseValue(FgyZT5qtUL.Text);
                         else if (name == O2vQWFToorbBSLaHl5Z())
@@ -100,7 +100,7 @@ namespace QUADATIA.CoordSetCE
                         else if (name == YUQq6NTUSBixq45Mki3())
                             datumPar.THPs.E0 = ParseValue(FgyZT5qtUL.Text);
 
-                        zFsZCuQN6R.Items[RaKOUjAes6].SubItems[1].Text = FgyZT5qtUL.Text;
+                        zFsZCuQN6R.Items[editRow].SubItems[1].Text = FgyZT5qtUL.Text;
                         FgyZT5qtUL.Text = "";
                         FgyZT5qtUL.Visible = false;
                         IsSaved = false;
@@ -113,16 +113,16 @@ namespace QUADATIA.CoordSetCE
                         FgyZT5qtUL.Width = zFsZCuQN6R.Columns[1].Width - 5;
                         FgyZT5qtUL.Location = new Point(zFsZCuQN6R.Location.X + zFsZCuQN6R.Columns[0].Width + 7, zFsZCuQN6R.Location.Y + zFsZCuQN6R.Items[index].Bounds.Location.Y + 4);
                         FgyZT5qtUL.Text = zFsZCuQN6R.Items[index].SubItems[1].Text;
-                        RaKOUjAes6 = index;
-                        aGeOiLMCa2 = index;
+                        editRow = index;
+                        heightEditRow = index;
                     }
                 }
                 else if (WtQZNOFOhL.SelectedIndex == 4)
                 {
                     FgyZT5qtUL.Visible = false;
-                    if (RaKOUjAes6 >= 0 && RaKOUjAes6 < zFsZCuQN6R.Items.Count && zFsZCuQN6R.SelectedIndices.Count == 0)
+                    if (editRow >= 0 && editRow < zFsZCuQN6R.Items.Count && zFsZCuQN6R.SelectedIndices.Count == 0)
                     {
-                        string name = zFsZCuQN6R.Items[RaKOUjAes6].SubItems[0].Text;
+                        string name = zFsZCuQN6R.Items[editRow].SubItems[0].Text;
                         // In this set the last two rows keep the box text as given in szB0 and
                         // szL0 instead of parsing it.
                         if (name == vJj4t9lZ8vNl5C3IifC())
@@ -136,7 +136,7 @@ namespace QUADATIA.CoordSetCE
                         else if (name == FWlaAxl9MQDSkKdKHvW())
                             datumPar.FHPs.szL0 = FgyZT5qtUL.Text;
 
-                        zFsZCuQN6R.Items[RaKOUjAes6].SubItems[1].Text = FgyZT5qtUL.Text;
+                        zFsZCuQN6R.Items[editRow].SubItems[1].Text = FgyZT5qtUL.Text;
                         FgyZT5qtUL.Text = "";
                         FgyZT5qtUL.Visible = false;
                         IsSaved = false;
@@ -149,8 +149,8 @@ namespace QUADATIA.CoordSetCE
                         FgyZT5qtUL.Width = zFsZCuQN6R.Columns[1].Width - 5;
                         FgyZT5qtUL.Location = new Point(zFsZCuQN6R.Location.X + zFsZCuQN6R.Columns[0].Width + 7, zFsZCuQN6R.Location.Y + zFsZCuQN6R.Items[index].Bounds.Location.Y + 4);
                         FgyZT5qtUL.Text = zFsZCuQN6R.Items[index].SubItems[1].Text;
-                        RaKOUjAes6 = index;
-                        aGeOiLMCa2 = index;
+                        editRow = index;
+                        heightEditRow = index;
                     }
                 }
                 else
@@ -172,7 +172,7 @@ namespace QUADATIA.CoordSetCE
         {
             // Setting -1 stops a later selection change from committing the box text to a stale
             // row.
-            RaKOUjAes6 = -1;
+            editRow = -1;
 
             CommitEditValue();
             SetValueToGridView();

@@ -19,8 +19,8 @@ namespace QUADATIA.CoordSetCE
                     // passes through while moving from one row to another. The range check keeps
                     // an index left from a list that has since shrunk from being used.
                     if (
-                        RaKOUjAes6 >= 0
-                        && RaKOUjAes6 < uOIZaxFFCH.Items.Count
+                        editRow >= 0
+                        && editRow < uOIZaxFFCH.Items.Count
                         && uOIZaxFFCH.SelectedIndices.Count == 0
                     )
                     {
@@ -35,7 +35,7 @@ namespace QUADATIA.CoordSetCE
                         // reordering rows does not change which field is written. A label that
                         // matches no case still has its display text updated and the settings
                         // marked unsaved.
-                        string key = uOIZaxFFCH.Items[RaKOUjAes6].SubItems[0].Text;
+                        string key = uOIZaxFFCH.Items[editRow].SubItems[0].Text;
                         if (key == LabelFpDX())
                         {
                             datumPar.FPs.DX = ParseValue(WnBZ3v7tbZ.Text);
@@ -56,7 +56,7 @@ namespace QUADATIA.CoordSetCE
                         // The list is updated only after the parameter field has been set. If
                         // ParseValue throws, the catch shows an error and leaves both the list
                         // cell and the saved flag unchanged.
-                        uOIZaxFFCH.Items[RaKOUjAes6].SubItems[1].Text = WnBZ3v7tbZ.Text;
+                        uOIZaxFFCH.Items[editRow].SubItems[1].Text = WnBZ3v7tbZ.Text;
                         WnBZ3v7tbZ.Text = "";
                         WnBZ3v7tbZ.Visible = false;
                         IsSaved = false;
@@ -79,20 +79,20 @@ namespace QUADATIA.CoordSetCE
                         WnBZ3v7tbZ.Text = uOIZaxFFCH.Items[index].SubItems[1].Text;
                         // Remembering the row here lets the next empty-selection event know which
                         // row to commit.
-                        RaKOUjAes6 = index;
-                        hd4OcXHZn5 = index;
+                        editRow = index;
+                        planeEditRow = index;
                     }
                 }
                 else if (NVIZfLvjyk.SelectedIndex == 2)
                 {
                     WnBZ3v7tbZ.Visible = false;
                     if (
-                        RaKOUjAes6 >= 0
-                        && RaKOUjAes6 < uOIZaxFFCH.Items.Count
+                        editRow >= 0
+                        && editRow < uOIZaxFFCH.Items.Count
                         && uOIZaxFFCH.SelectedIndices.Count == 0
                     )
                     {
-                        string key = uOIZaxFFCH.Items[RaKOUjAes6].SubItems[0].Text;
+                        string key = uOIZaxFFCH.Items[editRow].SubItems[0].Text;
                         if (key == LabelDX())
                         {
                             datumPar.TFPs.DX = ParseValue(WnBZ3v7tbZ.Text);
@@ -120,7 +120,7 @@ namespace QUADATIA.CoordSetCE
                         {
                             datumPar.TFPs.Y0 = ParseValue(WnBZ3v7tbZ.Text);
                         }
-                        uOIZaxFFCH.Items[RaKOUjAes6].SubItems[1].Text = WnBZ3v7tbZ.Text;
+                        uOIZaxFFCH.Items[editRow].SubItems[1].Text = WnBZ3v7tbZ.Text;
                         WnBZ3v7tbZ.Text = "";
                         WnBZ3v7tbZ.Visible = false;
                         IsSaved = false;
@@ -135,8 +135,8 @@ namespace QUADATIA.CoordSetCE
                             uOIZaxFFCH.Location.Y + uOIZaxFFCH.Items[index].Bounds.Y + 4
                         );
                         WnBZ3v7tbZ.Text = uOIZaxFFCH.Items[index].SubItems[1].Text;
-                        RaKOUjAes6 = index;
-                        hd4OcXHZn5 = index;
+                        editRow = index;
+                        planeEditRow = index;
                     }
                 }
                 else if (NVIZfLvjyk.SelectedIndex == 3)
@@ -147,12 +147,12 @@ namespace QUADATIA.CoordSetCE
                 {
                     WnBZ3v7tbZ.Visible = false;
                     if (
-                        RaKOUjAes6 >= 0
-                        && RaKOUjAes6 < uOIZaxFFCH.Items.Count
+                        editRow >= 0
+                        && editRow < uOIZaxFFCH.Items.Count
                         && uOIZaxFFCH.SelectedIndices.Count == 0
                     )
                     {
-                        string key = uOIZaxFFCH.Items[RaKOUjAes6].SubItems[0].Text;
+                        string key = uOIZaxFFCH.Items[editRow].SubItems[0].Text;
                         if (key == LabelDX())
                         {
                             datumPar.FFPs.DX = ParseValue(WnBZ3v7tbZ.Text);
@@ -178,7 +178,7 @@ namespace QUADATIA.CoordSetCE
                         {
                             datumPar.FFPs.Y0 = ParseValue(WnBZ3v7tbZ.Text);
                         }
-                        uOIZaxFFCH.Items[RaKOUjAes6].SubItems[1].Text = WnBZ3v7tbZ.Text;
+                        uOIZaxFFCH.Items[editRow].SubItems[1].Text = WnBZ3v7tbZ.Text;
                         WnBZ3v7tbZ.Text = "";
                         WnBZ3v7tbZ.Visible = false;
                         IsSaved = false;
@@ -193,8 +193,8 @@ namespace QUADATIA.CoordSetCE
                             uOIZaxFFCH.Location.Y + uOIZaxFFCH.Items[index].Bounds.Y + 4
                         );
                         WnBZ3v7tbZ.Text = uOIZaxFFCH.Items[index].SubItems[1].Text;
-                        RaKOUjAes6 = index;
-                        hd4OcXHZn5 = index;
+                        editRow = index;
+                        planeEditRow = index;
                     }
                 }
             }

@@ -21,12 +21,12 @@ namespace QUADATIA.CoordSetCE
             }
             // The stored row index can be -1 or out of range once the list changes, so it is
             // checked before indexing Items.
-            if ((this.JwWOvYkMfc < 0) || (this.JwWOvYkMfc >= this.uAcZvIG2RX.Items.Count))
+            if ((this.projEditRow < 0) || (this.projEditRow >= this.uAcZvIG2RX.Items.Count))
             {
                 return;
             }
 
-            ListViewItem item = this.uAcZvIG2RX.Items[this.JwWOvYkMfc];
+            ListViewItem item = this.uAcZvIG2RX.Items[this.projEditRow];
             string name = item.SubItems[0].Text;
 
             // The row is identified by its first-column caption. A caption matching none of these

@@ -33,8 +33,8 @@ namespace QUADATIA.CoordSetCE
                 // a select. The edit is stored only on the deselect step, so the value lands on
                 // the row it was typed for. The bounds check skips the store when the remembered
                 // row index is not a valid row.
-                if (RaKOUjAes6 >= 0
-                    && RaKOUjAes6 < uAcZvIG2RX.Items.Count
+                if (editRow >= 0
+                    && editRow < uAcZvIG2RX.Items.Count
                     && uAcZvIG2RX.SelectedIndices.Count == 0
                     && !noEditorOpen)
                 {
@@ -45,7 +45,7 @@ namespace QUADATIA.CoordSetCE
                         kDCZEelR52.Text = Q3lrVgfnxDr0bFtMXv.sAvRTMYNQK9wku0CST.O8BYxpLyjI(2618);
                     }
 
-                    ListViewItem.ListViewSubItemCollection editedRow = uAcZvIG2RX.Items[RaKOUjAes6].SubItems;
+                    ListViewItem.ListViewSubItemCollection editedRow = uAcZvIG2RX.Items[editRow].SubItems;
                     string editedLabel = editedRow[0].Text;
 
                     if (editedLabel == qXT55vIPfjBMk4pTgZL())
@@ -134,8 +134,8 @@ namespace QUADATIA.CoordSetCE
 
                 selected = uAcZvIG2RX.SelectedIndices[0];
                 // The stored index is the row the next deselect step writes back to.
-                RaKOUjAes6 = selected;
-                JwWOvYkMfc = selected;
+                editRow = selected;
+                projEditRow = selected;
 
                 string label = uAcZvIG2RX.Items[selected].SubItems[0].Text;
 
@@ -183,7 +183,7 @@ namespace QUADATIA.CoordSetCE
             {
                 // On any failure, the text box is reset from the list cell of the remembered row.
                 L2RlrVIdl0yVtRXh1wP(GotBaql4y6DjWHygsky());
-                kDCZEelR52.Text = uAcZvIG2RX.Items[RaKOUjAes6].SubItems[1].Text;
+                kDCZEelR52.Text = uAcZvIG2RX.Items[editRow].SubItems[1].Text;
             }
         }
 

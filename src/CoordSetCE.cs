@@ -22,8 +22,8 @@ namespace QUADATIA.CoordSetCE
         /// </summary>
         public event EventHandler OnLoadNewFile         //装载椭球时发生的事件
         {
-            add { YOjO2vagm2 += value; }
-            remove { YOjO2vagm2 -= value; }
+            add { loadNewFileHandlers += value; }
+            remove { loadNewFileHandlers -= value; }
         }
         #endregion
         #endregion
@@ -34,9 +34,9 @@ namespace QUADATIA.CoordSetCE
         /// </summary>
         public string DatumName
         {
-            get { return lf1OYPd7q8; }
+            get { return datumName; }
             set {
-                lf1OYPd7q8=value;
+                datumName=value;
             }
         }
 
@@ -45,8 +45,8 @@ namespace QUADATIA.CoordSetCE
         /// </summary>
         public string GeoPath
         {
-            get { return xV7O9jaO8S; }
-            set { xV7O9jaO8S = value; }
+            get { return geoPath; }
+            set { geoPath = value; }
         }
 
         /// <summary>
@@ -54,8 +54,8 @@ namespace QUADATIA.CoordSetCE
         /// </summary>
         public string SysPath
         {
-            get { return omgOauoahW; }
-            set { omgOauoahW = value; }
+            get { return sysPath; }
+            set { sysPath = value; }
         }
 
         /// <summary>
@@ -63,8 +63,8 @@ namespace QUADATIA.CoordSetCE
         /// </summary>
         public string ProjPath
         {
-            get { return dtUOWVoh26; }
-            set { dtUOWVoh26 = value; }
+            get { return projPath; }
+            set { projPath = value; }
         }
 
         /// <summary>
@@ -84,18 +84,18 @@ namespace QUADATIA.CoordSetCE
         /// </summary>
         public CoordSetCE()
         {
-            lf1OYPd7q8 = string.Empty;
-            kMtOf6eZJN = string.Empty;
+            datumName = string.Empty;
+            ellipserFile = string.Empty;
             pwEOFdfXXZ = string.Empty;
-            xV7O9jaO8S = string.Empty;
-            omgOauoahW = string.Empty;
-            dtUOWVoh26 = string.Empty;
+            geoPath = string.Empty;
+            sysPath = string.Empty;
+            projPath = string.Empty;
             mSYOuRfNKr = -1;
             cBCountrysSelectedIndex = -1;
-            hd4OcXHZn5 = -1;
-            aGeOiLMCa2 = -1;
-            RaKOUjAes6 = -1;
-            JwWOvYkMfc = -1;
+            planeEditRow = -1;
+            heightEditRow = -1;
+            editRow = -1;
+            projEditRow = -1;
 
             tempPar = new QUADATIATempPar();
             datumPar = new QUADATIADatumPar();         
@@ -117,10 +117,10 @@ namespace QUADATIA.CoordSetCE
             {
                 // The ellipsoid file is read only while pEllipser is still null, so later calls
                 // reuse the list already in memory.
-                this.kMtOf6eZJN = this.SysPath + SetCE.TxtSetCECommon.txtUserEllipsers;
+                this.ellipserFile = this.SysPath + SetCE.TxtSetCECommon.txtUserEllipsers;
                 if (this.tempPar.pEllipser == null)
                 {
-                    this.tempPar.pEllipser = QUADATIAEllipser.ReadEllipsersFromFile(this.kMtOf6eZJN);
+                    this.tempPar.pEllipser = QUADATIAEllipser.ReadEllipsersFromFile(this.ellipserFile);
                 }
                 // The ellipsoid and projection lists are filled before the old values are shown,
                 // because those steps set SelectedIndex and need the items to exist first.
@@ -383,7 +383,7 @@ namespace QUADATIA.CoordSetCE
         {
             // Cleared on every call and set only on the early exits for an illegal name or a
             // cancelled overwrite.
-            TguONJ77jq = false;
+            saveStopped = false;
             try
             {
                 // The entered values are copied into datumPar before anything is checked, so
@@ -393,7 +393,7 @@ namespace QUADATIA.CoordSetCE
                 if (!IsDatumNameLegal(this.f4iZnYT5II.Text)) 
                 {
                     PublicClass.ShowInfo(SetCE.TxtSetCECommon.txtSaveDatumFiltrateFormer, SetCE.TxtSetCECommon.txtShow);
-                    TguONJ77jq = true;
+                    saveStopped = true;
                     return false; 
                 }
                 string szDatumName = f4iZnYT5II.Text;
@@ -409,12 +409,12 @@ namespace QUADATIA.CoordSetCE
                 if (blnExisted && IsReadOnlyDatumName == false)
                 {
                     szMessage = this.f4iZnYT5II.Text + SetCE.TxtSetCECommon.txtDatumExisted;
-                    vsmOCCkar2 = false;
+                    overwriteCancelled = false;
                     if (MessageBox.Show(szMessage, SetCE.TxtSetCECommon.txtShow, MessageBoxButtons.OKCancel, MessageBoxIcon.Question,
                         MessageBoxDefaultButton.Button2) == DialogResult.Cancel)
                     {
-                        TguONJ77jq = true;
-                        vsmOCCkar2 = true;
+                        saveStopped = true;
+                        overwriteCancelled = true;
                         // Cancelling returns true although nothing was written; the two flags set
                         // just above are what tell a cancel apart from a real save.
                         return true;
