@@ -176,57 +176,7 @@ namespace QUADATIA.CoordSetCE
         #endregion
 
         #region 包装方法的其他名称
-        internal static void GZru8SItYQqvWERWKeO(object control, bool value) => SetVisible(control, value);
-        internal static void fVlfsRI8S1bPMVHESpg(object items) => ClearListViewItems(items);
-        internal static object RP7cKeIU8F2lAeOoMY1(object listView) => GetListViewItems(listView);
-        internal static void IdFJSDIK0FdP6HPYiEf(object control, object text) => SetText(control, text);
-        internal static int SNqUnLIHeYcTIiGXqkA(object listControl) => GetSelectedIndex(listControl);
-        internal static int n5NFV8TbheRWjWDLD5l(object items) => GetComboItemCount(items);
-        internal static object De4Q3xfHCqcZBYRZGo(object comboBox) => GetComboItems(comboBox);
-        internal static void IyPm4PIv4HVpiPc9u8U(object listControl, int index) => SetSelectedIndex(listControl, index);
-        internal static void jX9EgSTqhL3gyInelXr(object editor) => ShowEditorUI(editor);
-        internal static void KkRnXCIWsw1Tf4sKZ8m(object control) => RefreshControl(control);
-        internal static void uaDbndTry4cCeXx2QaK(object datumPar, int value) => SetPaneModel(datumPar, value);
-        internal static object h8MNCoIS3aj4Gyn6s2F(object subItems, object text) => AddSubItem(subItems, text);
-        internal static object Q8pVOOIjZnSD7h7MCUw(object item) => GetSubItems(item);
-        internal static object aUt9quTwobbZaPsH7vJ(object items, object item) => AddListViewItem(items, item);
-        internal static void vgEoCqlMfP9Vl8YZTI5(object subItem, object text) => SetSubItemText(subItem, text);
-        internal static object msQTLKlHJQBynOAHjW1(object subItems, int index) => GetSubItem(subItems, index);
-        internal static object YXdJ8FlKYOU3xv6AGvK(object items, int index) => GetListItem(items, index);
-        internal static object TQTyd8l5iCv1UhTRbgS(object comboBox) => GetComboSelectedItem(comboBox);
-        internal static bool NguiGIlOiA8FwoDHdQD(object radioButton) => IsRadioButtonChecked(radioButton);
-        internal static object HU3Ef7yMcAtVBtS0dTE(object menuItem) => GetMenuItemText(menuItem);
-        internal static void YPVLXNyQpWX1k9ukFlB(object handler, object sender, object args) => InvokeEventHandler(handler, sender, args);
-        internal static object jxsiWeI3Nm12XxAJ6ok(object control) => GetControlText(control);
-        internal static DialogResult L2RlrVIdl0yVtRXh1wP(object text) => ShowMessage(text);
-        internal static void FXC156yEH1v07myl8L5(object dialog, object filter) => SetDialogFilter(dialog, filter);
-        internal static void wpmQ0dypYiuOCqKKF2a(object dialog, object directory) => SetDialogInitialDirectory(dialog, directory);
-        internal static DialogResult txq6RVy6orU2NnqJSyO(object dialog) => ShowCommonDialog(dialog);
-        internal static bool nRmwnxIqXdolPDtxjtF(object first, object second) => StringNotEquals(first, second);
-        internal static bool uOClAYIBrK8cqhCLay8(object first, object second) => StringNotEquals(first, second);
-        internal static object EtjoL0y02U5AYitM4La(object dialog) => GetDialogFileName(dialog);
-        internal static object cJeVrkyfcrJSoVetIB0(object path) => GetNameWithoutExtension(path);
-        internal static bool HJMbPPlVT3ltFdusvlA(object control) => FocusControl(control);
-        internal static void wyV8p2laCbOPNf5lvsj(object textBox) => SelectAllText(textBox);
-        internal static int VNBRnQIMmMltRou6PAV(object datumPar) => GetProjModel(datumPar);
-        internal static int cDmlZpIQHRqv7OBIJWY(object datumPar) => GetConvertModel(datumPar);
-        internal static int HLi1ovImB0a6RilaUyY(object datumPar) => GetPaneModel(datumPar);
         internal static int WriteDatumPar(object datumPar, object writer, object reader, bool write) => DataTextOut(datumPar, writer, reader, write);
-        internal static string plRcbLT7qxicjb1Y5Lp(object head) => (string)GetHeadName(head);
-        internal static double NHVZpeTWAsue7BL9hkU(object head) => GetHeadGLAMN(head);
-        internal static double DxY5iuTutwB75jhdFwj(object head) => GetHeadGLOMN(head);
-        internal static double MaWUnyTa0c707tMhIiG(object head) => GetHeadGLAMX(head);
-        internal static double xpK7pbTBlbDmO8koAXr(object head) => GetHeadGLOMX(head);
-        internal static double htSIk3TOfpVrfTIgm47(object head) => GetHeadDLA(head);
-        internal static double RT0cinTh47fkxwqfHE8(object head) => GetHeadDLO(head);
-        internal static int lY0dVsTxHhTK69yDiss(object head) => GetHeadNLA(head);
-        internal static int RA7qvHTkuq68AhfSja9(object head) => GetHeadNLO(head);
-        internal static object QdYHqiTjKYG0gheNw9Q(object head) => GetHeadGLAMNText(head);
-        internal static object zercPkT1vtrWAO2blqQ(object head) => GetHeadGLOMNText(head);
-        internal static object k4nUJfTnWoTttPvt9AU(object head) => GetHeadGLAMXText(head);
-        internal static object CocG9ZlAvEV9XcpeNwa(object head) => GetHeadGLOMXText(head);
-        internal static object WOKW3olyeCr5PKUN0MH(object head) => GetHeadDLAText(head);
-        internal static object Ms60Uil21kVGC3sWVef(object head) => GetHeadDLOText(head);
         #endregion
 
         #region 文本

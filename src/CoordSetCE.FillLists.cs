@@ -52,7 +52,7 @@ namespace QUADATIA.CoordSetCE
             typeComboBox.Items.Add(CkN88ayAYB282Fr4PN5());
             // The index derived from datumPar must lie in 0..14 to match the fifteen entries
             // above, or setting SelectedIndex throws.
-            typeComboBox.SelectedIndex = VNBRnQIMmMltRou6PAV(datumPar);
+            typeComboBox.SelectedIndex = GetProjModel(datumPar);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -66,7 +66,7 @@ namespace QUADATIA.CoordSetCE
             modeComboBox.Items.Add(xYZEhHydeYpdlH4WkV9());
             modeComboBox.Items.Add(AAYWlUy2fsEJp3HFn84());
             // The index derived from datumPar must lie in 0..5 to match the six mode entries.
-            modeComboBox.SelectedIndex = cDmlZpIQHRqv7OBIJWY(datumPar);
+            modeComboBox.SelectedIndex = GetConvertModel(datumPar);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -83,7 +83,7 @@ namespace QUADATIA.CoordSetCE
             optionComboBox.Items.Add(oxrrvOywDtrOOZEpItC());
             // The saved option index must fall within the six entries, or setting SelectedIndex
             // throws.
-            optionComboBox.SelectedIndex = HLi1ovImB0a6RilaUyY(datumPar);
+            optionComboBox.SelectedIndex = GetPaneModel(datumPar);
 
             // GetFiles throws if the SysPath folder does not exist, and the lists are left partly
             // filled.
@@ -161,7 +161,7 @@ namespace QUADATIA.CoordSetCE
             {
                 // Only XYZ grid files whose names pass this test are offered as the second XYZ
                 // grid.
-                if (uOClAYIBrK8cqhCLay8(file.Name, Q3lrVgfnxDr0bFtMXv.sAvRTMYNQK9wku0CST.O8BYxpLyjI(2746)))
+                if (StringNotEquals(file.Name, Q3lrVgfnxDr0bFtMXv.sAvRTMYNQK9wku0CST.O8BYxpLyjI(2746)))
                 {
                     xyzGrid2ComboBox.Items.Add(file.Name);
                 }

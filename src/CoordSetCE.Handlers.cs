@@ -16,26 +16,26 @@ namespace QUADATIA.CoordSetCE
             // Fills the fixed-grid table (the height list unless another is given) in a fixed order
             // of nine rows, 0 to 8, writing each value into column 1; the rows must already exist,
             // or the index lookup fails.
-            var rows = RP7cKeIU8F2lAeOoMY1(list ?? zFsZCuQN6R);
+            var rows = GetListViewItems(list ?? zFsZCuQN6R);
             var grid = this.datumPar.pHFixGrid;
-            vgEoCqlMfP9Vl8YZTI5(msQTLKlHJQBynOAHjW1(Q8pVOOIjZnSD7h7MCUw(YXdJ8FlKYOU3xv6AGvK(rows, 0)), 1), plRcbLT7qxicjb1Y5Lp(grid));
-            vgEoCqlMfP9Vl8YZTI5(msQTLKlHJQBynOAHjW1(Q8pVOOIjZnSD7h7MCUw(YXdJ8FlKYOU3xv6AGvK(rows, 1)), 1), QdYHqiTjKYG0gheNw9Q(grid));
-            vgEoCqlMfP9Vl8YZTI5(msQTLKlHJQBynOAHjW1(Q8pVOOIjZnSD7h7MCUw(YXdJ8FlKYOU3xv6AGvK(rows, 2)), 1), zercPkT1vtrWAO2blqQ(grid));
-            vgEoCqlMfP9Vl8YZTI5(msQTLKlHJQBynOAHjW1(Q8pVOOIjZnSD7h7MCUw(YXdJ8FlKYOU3xv6AGvK(rows, 3)), 1), k4nUJfTnWoTttPvt9AU(grid));
-            vgEoCqlMfP9Vl8YZTI5(msQTLKlHJQBynOAHjW1(Q8pVOOIjZnSD7h7MCUw(YXdJ8FlKYOU3xv6AGvK(rows, 4)), 1), CocG9ZlAvEV9XcpeNwa(grid));
-            vgEoCqlMfP9Vl8YZTI5(msQTLKlHJQBynOAHjW1(Q8pVOOIjZnSD7h7MCUw(YXdJ8FlKYOU3xv6AGvK(rows, 5)), 1), WOKW3olyeCr5PKUN0MH(grid));
-            vgEoCqlMfP9Vl8YZTI5(msQTLKlHJQBynOAHjW1(Q8pVOOIjZnSD7h7MCUw(YXdJ8FlKYOU3xv6AGvK(rows, 6)), 1), Ms60Uil21kVGC3sWVef(grid));
+            SetSubItemText(GetSubItem(GetSubItems(GetListItem(rows, 0)), 1), (string)GetHeadName(grid));
+            SetSubItemText(GetSubItem(GetSubItems(GetListItem(rows, 1)), 1), GetHeadGLAMNText(grid));
+            SetSubItemText(GetSubItem(GetSubItems(GetListItem(rows, 2)), 1), GetHeadGLOMNText(grid));
+            SetSubItemText(GetSubItem(GetSubItems(GetListItem(rows, 3)), 1), GetHeadGLAMXText(grid));
+            SetSubItemText(GetSubItem(GetSubItems(GetListItem(rows, 4)), 1), GetHeadGLOMXText(grid));
+            SetSubItemText(GetSubItem(GetSubItems(GetListItem(rows, 5)), 1), GetHeadDLAText(grid));
+            SetSubItemText(GetSubItem(GetSubItems(GetListItem(rows, 6)), 1), GetHeadDLOText(grid));
             // The last two values are not strings and are converted with ToString before display.
-            vgEoCqlMfP9Vl8YZTI5(msQTLKlHJQBynOAHjW1(Q8pVOOIjZnSD7h7MCUw(YXdJ8FlKYOU3xv6AGvK(rows, 7)), 1), lY0dVsTxHhTK69yDiss(grid).ToString());
-            vgEoCqlMfP9Vl8YZTI5(msQTLKlHJQBynOAHjW1(Q8pVOOIjZnSD7h7MCUw(YXdJ8FlKYOU3xv6AGvK(rows, 8)), 1), RA7qvHTkuq68AhfSja9(grid).ToString());
+            SetSubItemText(GetSubItem(GetSubItems(GetListItem(rows, 7)), 1), GetHeadNLA(grid).ToString());
+            SetSubItemText(GetSubItem(GetSubItems(GetListItem(rows, 8)), 1), GetHeadNLO(grid).ToString());
             // Runs once after all nine cells are written, not once per row.
-            KkRnXCIWsw1Tf4sKZ8m(list ?? zFsZCuQN6R);
+            RefreshControl(list ?? zFsZCuQN6R);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnDatumMenuItemClick(object e, System.EventArgs o)
         {
-            this.datumName = (string)HU3Ef7yMcAtVBtS0dTE(e as System.Windows.Forms.MenuItem);
+            this.datumName = (string)GetMenuItemText(e as System.Windows.Forms.MenuItem);
             // A failed read leaves the panel, the saved state and the listeners untouched; only
             // the chosen name has already changed.
             if (!this.ReadDatum(this.datumName))
@@ -48,7 +48,7 @@ namespace QUADATIA.CoordSetCE
             // item rather than this control.
             if (this.loadNewFileHandlers != null)
             {
-                YPVLXNyQpWX1k9ukFlB(this.loadNewFileHandlers, e, o);
+                InvokeEventHandler(this.loadNewFileHandlers, e, o);
             }
         }
 
@@ -62,24 +62,24 @@ namespace QUADATIA.CoordSetCE
         {
             // A selected index of -1 means nothing is selected; returning keeps the stored grid
             // file and the saved state unchanged instead of converting a missing item.
-            if (SNqUnLIHeYcTIiGXqkA(this.JifZX3g5hT) == -1)
+            if (GetSelectedIndex(this.JifZX3g5hT) == -1)
             {
                 return;
             }
             // The file name is stored as the display text of the selected item, so the item's
             // ToString must return the name expected by the datum parameters.
-            this.datumPar.XYGridFile2 = TQTyd8l5iCv1UhTRbgS(this.JifZX3g5hT).ToString();
+            this.datumPar.XYGridFile2 = GetComboSelectedItem(this.JifZX3g5hT).ToString();
             this.IsSaved = false;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnXYZGridFile2Changed(object e, System.EventArgs o)
         {
-            if (SNqUnLIHeYcTIiGXqkA(this.jvfO1w9wWy) == -1)
+            if (GetSelectedIndex(this.jvfO1w9wWy) == -1)
             {
                 return;
             }
-            this.datumPar.XYZGridFile2 = TQTyd8l5iCv1UhTRbgS(this.jvfO1w9wWy).ToString();
+            this.datumPar.XYZGridFile2 = GetComboSelectedItem(this.jvfO1w9wWy).ToString();
             this.IsSaved = false;
         }
 
@@ -110,19 +110,19 @@ namespace QUADATIA.CoordSetCE
         {
             // Option order maps to Threedepar, Fourdepar, Sevendepar, then Erroedepar; reordering
             // these branches changes which method wins if more than one reads as checked.
-            if (NguiGIlOiA8FwoDHdQD(this.kEGZghU9WC))
+            if (IsRadioButtonChecked(this.kEGZghU9WC))
             {
                 this.datumPar.expandmethod = QUADATIA.CoordLib.ExpandMethod.Threedepar;
             }
-            else if (NguiGIlOiA8FwoDHdQD(this.XQTZSVRuWe))
+            else if (IsRadioButtonChecked(this.XQTZSVRuWe))
             {
                 this.datumPar.expandmethod = QUADATIA.CoordLib.ExpandMethod.Fourdepar;
             }
-            else if (NguiGIlOiA8FwoDHdQD(this.zyrZwYn6hl))
+            else if (IsRadioButtonChecked(this.zyrZwYn6hl))
             {
                 this.datumPar.expandmethod = QUADATIA.CoordLib.ExpandMethod.Sevendepar;
             }
-            else if (NguiGIlOiA8FwoDHdQD(this.Nt8ZP5KC3L))
+            else if (IsRadioButtonChecked(this.Nt8ZP5KC3L))
             {
                 this.datumPar.expandmethod = QUADATIA.CoordLib.ExpandMethod.Erroedepar;
             }
@@ -139,22 +139,22 @@ namespace QUADATIA.CoordSetCE
         {
             // The same rule as the other grid-file combos applies here: an empty selection is
             // ignored.
-            if (SNqUnLIHeYcTIiGXqkA(this.aqoZ7dyFak) == -1)
+            if (GetSelectedIndex(this.aqoZ7dyFak) == -1)
             {
                 return;
             }
-            this.datumPar.BGridFile = TQTyd8l5iCv1UhTRbgS(this.aqoZ7dyFak).ToString();
+            this.datumPar.BGridFile = GetComboSelectedItem(this.aqoZ7dyFak).ToString();
             this.IsSaved = false;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnLGridFileChanged(object e, System.EventArgs o)
         {
-            if (SNqUnLIHeYcTIiGXqkA(this.evLZsQal0w) == -1)
+            if (GetSelectedIndex(this.evLZsQal0w) == -1)
             {
                 return;
             }
-            this.datumPar.LGridFile = TQTyd8l5iCv1UhTRbgS(this.evLZsQal0w).ToString();
+            this.datumPar.LGridFile = GetComboSelectedItem(this.evLZsQal0w).ToString();
             this.IsSaved = false;
         }
 
@@ -163,8 +163,8 @@ namespace QUADATIA.CoordSetCE
         {
             // Copies the list selection into the second control first, because the file name is
             // then read back from that control rather than from the list.
-            IdFJSDIK0FdP6HPYiEf(this.f4iZnYT5II, jxsiWeI3Nm12XxAJ6ok(this.SPWZMPdRfg));
-            this.datumName = (string)jxsiWeI3Nm12XxAJ6ok(this.f4iZnYT5II);
+            SetText(this.f4iZnYT5II, GetControlText(this.SPWZMPdRfg));
+            this.datumName = (string)GetControlText(this.f4iZnYT5II);
             // Listeners are notified only after a successful read and redraw, so handlers always
             // see the newly shown datum.
             if (this.ReadDatum(this.datumName) && this.ShowDatum())
@@ -172,7 +172,7 @@ namespace QUADATIA.CoordSetCE
                 this.IsSaved = false;
                 if (this.loadNewFileHandlers != null)
                 {
-                    YPVLXNyQpWX1k9ukFlB(this.loadNewFileHandlers, e, o);
+                    InvokeEventHandler(this.loadNewFileHandlers, e, o);
                 }
             }
             else
@@ -180,7 +180,7 @@ namespace QUADATIA.CoordSetCE
                 // On a failed read or redraw the previous parameters are replaced with a fresh empty
                 // set, so later grid and method edits never write into stale values.
                 this.datumPar = new QUADATIA.CoordLib.QUADATIADatumPar();
-                L2RlrVIdl0yVtRXh1wP(o5QkvPymhlxOngIXnbd());
+                ShowMessage(o5QkvPymhlxOngIXnbd());
             }
         }
 
@@ -190,15 +190,15 @@ namespace QUADATIA.CoordSetCE
             // The dialog starts in GeoPath, the same folder that is passed to ReadDatumPar for
             // resolving related files.
             using System.Windows.Forms.OpenFileDialog dialog = new System.Windows.Forms.OpenFileDialog();
-            FXC156yEH1v07myl8L5(dialog, Q3lrVgfnxDr0bFtMXv.sAvRTMYNQK9wku0CST.O8BYxpLyjI(2776));
-            wpmQ0dypYiuOCqKKF2a(dialog, this.GeoPath);
-            if (txq6RVy6orU2NnqJSyO(dialog) != System.Windows.Forms.DialogResult.OK)
+            SetDialogFilter(dialog, Q3lrVgfnxDr0bFtMXv.sAvRTMYNQK9wku0CST.O8BYxpLyjI(2776));
+            SetDialogInitialDirectory(dialog, this.GeoPath);
+            if (ShowCommonDialog(dialog) != System.Windows.Forms.DialogResult.OK)
             {
                 return;
             }
             // Continues only when the chosen file name is non-empty, though the dialog result can
             // be OK with an empty FileName.
-            if (!nRmwnxIqXdolPDtxjtF(EtjoL0y02U5AYitM4La(dialog), ""))
+            if (!StringNotEquals(GetDialogFileName(dialog), ""))
             {
                 return;
             }
@@ -207,11 +207,11 @@ namespace QUADATIA.CoordSetCE
                 // ReadDatumPar reports success through the ref flag; a failed read, like a failed
                 // redraw or an exception, sends the panel to the fallback branch.
                 bool ok = false;
-                string fileName = (string)EtjoL0y02U5AYitM4La(dialog);
+                string fileName = (string)GetDialogFileName(dialog);
                 this.datumPar = QUADATIA.CoordLib.DatumReader.ReadDatumPar(fileName, ref ok, this.GeoPath);
                 // The datum name is derived from the chosen path, so it always follows the file,
                 // whether or not reading succeeded.
-                this.DatumName = (string)cJeVrkyfcrJSoVetIB0(fileName);
+                this.DatumName = (string)GetNameWithoutExtension(fileName);
                 this.IsSaved = false;
                 // Unlike the list and menu paths, this path does not notify listeners after
                 // loading.
@@ -220,12 +220,12 @@ namespace QUADATIA.CoordSetCE
             }
             catch (System.Exception)
             {
-                string fileName = (string)EtjoL0y02U5AYitM4La(dialog);
+                string fileName = (string)GetDialogFileName(dialog);
                 this.datumPar = new QUADATIA.CoordLib.QUADATIADatumPar();
-                this.DatumName = (string)cJeVrkyfcrJSoVetIB0(fileName);
+                this.DatumName = (string)GetNameWithoutExtension(fileName);
                 this.IsSaved = false;
                 this.ShowDatum();
-                L2RlrVIdl0yVtRXh1wP(o5QkvPymhlxOngIXnbd());
+                ShowMessage(o5QkvPymhlxOngIXnbd());
             }
         }
 

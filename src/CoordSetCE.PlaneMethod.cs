@@ -13,15 +13,15 @@ namespace QUADATIA.CoordSetCE
             // the parameter list is emptied, so rows from the previously chosen method never
             // remain.
             ApplyEditValue();
-            GZru8SItYQqvWERWKeO(uOIZaxFFCH, false);
-            GZru8SItYQqvWERWKeO(UXYZrSNkCY, false);
-            GZru8SItYQqvWERWKeO(HblZFuBGTP, false);
-            GZru8SItYQqvWERWKeO(M0mZ9k31bl, false);
-            fVlfsRI8S1bPMVHESpg(RP7cKeIU8F2lAeOoMY1(uOIZaxFFCH));
-            GZru8SItYQqvWERWKeO(WnBZ3v7tbZ, false);
-            IdFJSDIK0FdP6HPYiEf(WnBZ3v7tbZ, "");
+            SetVisible(uOIZaxFFCH, false);
+            SetVisible(UXYZrSNkCY, false);
+            SetVisible(HblZFuBGTP, false);
+            SetVisible(M0mZ9k31bl, false);
+            ClearListViewItems(GetListViewItems(uOIZaxFFCH));
+            SetVisible(WnBZ3v7tbZ, false);
+            SetText(WnBZ3v7tbZ, "");
 
-            switch ((QUADATIA.CoordLib.Coord.PaneEnum)SNqUnLIHeYcTIiGXqkA(NVIZfLvjyk))
+            switch ((QUADATIA.CoordLib.Coord.PaneEnum)GetSelectedIndex(NVIZfLvjyk))
             {
                 case QUADATIA.CoordLib.Coord.PaneEnum.ppsysDRF:
                 {
@@ -33,7 +33,7 @@ namespace QUADATIA.CoordSetCE
                     // order the rows are built in; the caption of each row travels with its value,
                     // so reordering here only changes the display.
                     AddRows(deltaX, deltaY, rotation, scale);
-                    GZru8SItYQqvWERWKeO(uOIZaxFFCH, true);
+                    SetVisible(uOIZaxFFCH, true);
                     break;
                 }
                 case QUADATIA.CoordLib.Coord.PaneEnum.ppsysCGCS2000:
@@ -45,34 +45,34 @@ namespace QUADATIA.CoordSetCE
                     ListViewItem originX = CreateRow(L4MfjqT0mvpYoUdMsw4(), datumPar.TFPs.X0.ToString());
                     ListViewItem originY = CreateRow(cNoP1cTfH2UJq23XyXN(), datumPar.TFPs.Y0.ToString());
                     AddRows(deltaX, deltaY, rotation, scale, originX, originY);
-                    GZru8SItYQqvWERWKeO(uOIZaxFFCH, true);
+                    SetVisible(uOIZaxFFCH, true);
                     break;
                 }
                 case QUADATIA.CoordLib.Coord.PaneEnum.ppsysP90:
                 {
-                    ListViewItem gridFile = CreateRow(zuNWqFTsWdIt0uAC51M(), plRcbLT7qxicjb1Y5Lp(datumPar.pHFixGrid));
-                    ListViewItem gridValue1 = CreateRow(CBUClRTJb0G590inDkc(), NHVZpeTWAsue7BL9hkU(datumPar.pHFixGrid).ToString());
-                    ListViewItem gridValue2 = CreateRow(hQ0PMpTcOulPOu5B12j(), DxY5iuTutwB75jhdFwj(datumPar.pHFixGrid).ToString());
-                    ListViewItem gridValue3 = CreateRow(yGE4wSTVPFfWBygO39Y(), MaWUnyTa0c707tMhIiG(datumPar.pHFixGrid).ToString());
-                    ListViewItem gridValue4 = CreateRow(w8K8bxT4HDTBnfVp9GF(), xpK7pbTBlbDmO8koAXr(datumPar.pHFixGrid).ToString());
-                    ListViewItem gridCount1 = CreateRow(OJueo8T3U4CCfWm9px9(), lY0dVsTxHhTK69yDiss(datumPar.pHFixGrid).ToString());
-                    ListViewItem gridCount2 = CreateRow(hQBErbTXpLDXW5EXLW0(), RA7qvHTkuq68AhfSja9(datumPar.pHFixGrid).ToString());
-                    ListViewItem gridValue5 = CreateRow(aZoWtnTgLbUBWBwjvtL(), htSIk3TOfpVrfTIgm47(datumPar.pHFixGrid).ToString());
-                    ListViewItem gridValue6 = CreateRow(abTaZ3TRfThmp9OjZfl(), RT0cinTh47fkxwqfHE8(datumPar.pHFixGrid).ToString());
+                    ListViewItem gridFile = CreateRow(zuNWqFTsWdIt0uAC51M(), (string)GetHeadName(datumPar.pHFixGrid));
+                    ListViewItem gridValue1 = CreateRow(CBUClRTJb0G590inDkc(), GetHeadGLAMN(datumPar.pHFixGrid).ToString());
+                    ListViewItem gridValue2 = CreateRow(hQ0PMpTcOulPOu5B12j(), GetHeadGLOMN(datumPar.pHFixGrid).ToString());
+                    ListViewItem gridValue3 = CreateRow(yGE4wSTVPFfWBygO39Y(), GetHeadGLAMX(datumPar.pHFixGrid).ToString());
+                    ListViewItem gridValue4 = CreateRow(w8K8bxT4HDTBnfVp9GF(), GetHeadGLOMX(datumPar.pHFixGrid).ToString());
+                    ListViewItem gridCount1 = CreateRow(OJueo8T3U4CCfWm9px9(), GetHeadNLA(datumPar.pHFixGrid).ToString());
+                    ListViewItem gridCount2 = CreateRow(hQBErbTXpLDXW5EXLW0(), GetHeadNLO(datumPar.pHFixGrid).ToString());
+                    ListViewItem gridValue5 = CreateRow(aZoWtnTgLbUBWBwjvtL(), GetHeadDLA(datumPar.pHFixGrid).ToString());
+                    ListViewItem gridValue6 = CreateRow(abTaZ3TRfThmp9OjZfl(), GetHeadDLO(datumPar.pHFixGrid).ToString());
                     // The two count rows are built before the last two value rows but are listed
                     // after them.
                     AddRows(gridFile, gridValue1, gridValue2, gridValue3, gridValue4, gridValue5, gridValue6, gridCount1, gridCount2);
 
                     // Selects the stored zone grid, or the first entry when it is not listed, only
                     // when the list has entries; setting index 0 on an empty list would fail.
-                    if (n5NFV8TbheRWjWDLD5l(De4Q3xfHCqcZBYRZGo(M0mZ9k31bl)) > 0)
+                    if (GetComboItemCount(GetComboItems(M0mZ9k31bl)) > 0)
                     {
-                        IyPm4PIv4HVpiPc9u8U(M0mZ9k31bl, Math.Max(0, M0mZ9k31bl.Items.IndexOf(datumPar.mDZone)));
+                        SetSelectedIndex(M0mZ9k31bl, Math.Max(0, M0mZ9k31bl.Items.IndexOf(datumPar.mDZone)));
                     }
 
-                    GZru8SItYQqvWERWKeO(uOIZaxFFCH, true);
-                    GZru8SItYQqvWERWKeO(HblZFuBGTP, true);
-                    GZru8SItYQqvWERWKeO(M0mZ9k31bl, true);
+                    SetVisible(uOIZaxFFCH, true);
+                    SetVisible(HblZFuBGTP, true);
+                    SetVisible(M0mZ9k31bl, true);
                     break;
                 }
                 case QUADATIA.CoordLib.Coord.PaneEnum.ppsysWGS84:
@@ -84,23 +84,23 @@ namespace QUADATIA.CoordSetCE
                     ListViewItem originX = CreateRow(L4MfjqT0mvpYoUdMsw4(), datumPar.FFPs.X0.ToString());
                     ListViewItem originY = CreateRow(cNoP1cTfH2UJq23XyXN(), datumPar.FFPs.Y0.ToString());
                     AddRows(deltaX, deltaY, rotation, scale, originX, originY);
-                    GZru8SItYQqvWERWKeO(uOIZaxFFCH, true);
+                    SetVisible(uOIZaxFFCH, true);
                     break;
                 }
                 case QUADATIA.CoordLib.Coord.PaneEnum.ppsysCRS80:
                     // Polynomial fitting shows an editor instead of the parameter list; the editor
                     // is given the stored PolyFit object before it is refreshed and shown.
                     UXYZrSNkCY.PolyFit = datumPar.PolyFit;
-                    jX9EgSTqhL3gyInelXr(UXYZrSNkCY);
-                    GZru8SItYQqvWERWKeO(UXYZrSNkCY, true);
+                    ShowEditorUI(UXYZrSNkCY);
+                    SetVisible(UXYZrSNkCY, true);
                     break;
             }
 
             // Runs for every method, including the polynomial case, which leaves the list empty.
-            KkRnXCIWsw1Tf4sKZ8m(uOIZaxFFCH);
+            RefreshControl(uOIZaxFFCH);
             // Stores the chosen method into datumPar only after the panel has been filled, so the
             // rows above show the values held before the switch.
-            uaDbndTry4cCeXx2QaK(datumPar, SNqUnLIHeYcTIiGXqkA(NVIZfLvjyk));
+            SetPaneModel(datumPar, GetSelectedIndex(NVIZfLvjyk));
             // The newly chosen method has not been persisted yet, so the settings are flagged as
             // unsaved.
             IsSaved = false;
@@ -111,7 +111,7 @@ namespace QUADATIA.CoordSetCE
             // The caption becomes the first column and the value is added as a second sub-item, so
             // each row has exactly two columns.
             ListViewItem item = new ListViewItem((string)caption);
-            h8MNCoIS3aj4Gyn6s2F(Q8pVOOIjZnSD7h7MCUw(item), value);
+            AddSubItem(GetSubItems(item), value);
             return item;
         }
 
@@ -119,7 +119,7 @@ namespace QUADATIA.CoordSetCE
         {
             foreach (ListViewItem row in rows)
             {
-                aUt9quTwobbZaPsH7vJ(RP7cKeIU8F2lAeOoMY1(uOIZaxFFCH), row);
+                AddListViewItem(GetListViewItems(uOIZaxFFCH), row);
             }
         }
     }

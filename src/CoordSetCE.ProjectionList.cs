@@ -150,8 +150,8 @@ namespace QUADATIA.CoordSetCE
                     kDCZEelR52.Location = new Point(uAcZvIG2RX.Location.X + uAcZvIG2RX.Columns[0].Width + 7,
                                                     uAcZvIG2RX.Location.Y + uAcZvIG2RX.Items[selected].Bounds.Location.Y + 4);
                     kDCZEelR52.Text = uAcZvIG2RX.Items[selected].SubItems[1].Text;
-                    HJMbPPlVT3ltFdusvlA(kDCZEelR52);
-                    wyV8p2laCbOPNf5lvsj(kDCZEelR52);
+                    FocusControl(kDCZEelR52);
+                    SelectAllText(kDCZEelR52);
                 }
                 else if (IsChoiceRow(label))
                 {
@@ -182,7 +182,7 @@ namespace QUADATIA.CoordSetCE
             catch (System.Exception)
             {
                 // On any failure, the text box is reset from the list cell of the remembered row.
-                L2RlrVIdl0yVtRXh1wP(GotBaql4y6DjWHygsky());
+                ShowMessage(GotBaql4y6DjWHygsky());
                 kDCZEelR52.Text = uAcZvIG2RX.Items[editRow].SubItems[1].Text;
             }
         }
