@@ -14,13 +14,13 @@ namespace QUADATIA.CoordSetCE
 
             try
             {
-                if (!IsDatumNameLegal(f4iZnYT5II.Text.Trim()))
+                if (!IsDatumNameLegal(datumNameTextBox.Text.Trim()))
                 {
                     MessageBox.Show("请输入有效的基准名称！", "CoordSetCE");
                     return false;
                 }
 
-                string szNewDatumName = f4iZnYT5II.Text.Trim();
+                string szNewDatumName = datumNameTextBox.Text.Trim();
                 // The file is "<GeoPath>\<name>.ddf"; a name of "WGS" gives "<GeoPath>\WGS.ddf".
                 string szNewDatumFile = GeoPath + "\\" + szNewDatumName + "." + "ddf";
 
@@ -41,7 +41,7 @@ namespace QUADATIA.CoordSetCE
 
                 // DatumName changes only after the shared-folder write succeeds, so a failed write
                 // leaves the old name in place.
-                DatumName = f4iZnYT5II.Text.Trim();
+                DatumName = datumNameTextBox.Text.Trim();
 
                 // The project copy is best-effort: a failed copy is swallowed and the save still
                 // counts as successful.
@@ -194,9 +194,9 @@ namespace QUADATIA.CoordSetCE
 		private void OnSrcEllipseChanged(object sender, EventArgs e)
 		{
 			//椭球元素更改 
-			datumPar.SetSrcEllipse(fstPAJ2uu.SelectedIndex);
-			FuHZhVqZtw.Text=tempPar.pEllipser[fstPAJ2uu.SelectedIndex].e.ToString();
-			B4nZOyyUhL.Text=tempPar.pEllipser[fstPAJ2uu.SelectedIndex].a.ToString();
+			datumPar.SetSrcEllipse(srcEllipsoidComboBox.SelectedIndex);
+			srcEccentricityTextBox.Text=tempPar.pEllipser[srcEllipsoidComboBox.SelectedIndex].e.ToString();
+			srcSemiMajorAxisTextBox.Text=tempPar.pEllipser[srcEllipsoidComboBox.SelectedIndex].a.ToString();
 			// Any ellipsoid change marks the datum unsaved until SaveDatumWithoutCheck runs.
 			IsSaved=false;
 		}
@@ -204,9 +204,9 @@ namespace QUADATIA.CoordSetCE
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void OnDstEllipseChanged(object sender, EventArgs e)
 		{
-			datumPar.SetDstEllipse(CDIZZykXyr.SelectedIndex);
-			uHd75UQbh.Text=tempPar.pEllipser[CDIZZykXyr.SelectedIndex].e.ToString();
-			oJusxpyFc.Text=tempPar.pEllipser[CDIZZykXyr.SelectedIndex].a.ToString();
+			datumPar.SetDstEllipse(dstEllipsoidComboBox.SelectedIndex);
+			dstEccentricityTextBox.Text=tempPar.pEllipser[dstEllipsoidComboBox.SelectedIndex].e.ToString();
+			dstSemiMajorAxisTextBox.Text=tempPar.pEllipser[dstEllipsoidComboBox.SelectedIndex].a.ToString();
 
 			IsSaved=false;
 		}

@@ -29,65 +29,58 @@ namespace QUADATIA.CoordSetCE
         #endregion
 
         #region 事件代码中的控件名称
-        private ComboBox fstPAJ2uu => cbxVRSPolyOrder;
-        private ComboBox CDIZZykXyr => cbxPolynomialVRS;
-        private TextBox FuHZhVqZtw => tbxHeightAnomalyPara;
-        private TextBox B4nZOyyUhL => tbxTranslation;
-        private TextBox uHd75UQbh => tbxSeconds;
-        private TextBox oJusxpyFc => tbxScaleFactor;
-        private ComboBox B0VZp7auO3 => cbxNobraK;
+        private ComboBox srcEllipsoidComboBox => cbxVRSPolyOrder;
+        private ComboBox dstEllipsoidComboBox => cbxPolynomialVRS;
+        private TextBox srcEccentricityTextBox => tbxHeightAnomalyPara;
+        private TextBox srcSemiMajorAxisTextBox => tbxTranslation;
+        private TextBox dstEccentricityTextBox => tbxSeconds;
+        private TextBox dstSemiMajorAxisTextBox => tbxScaleFactor;
         private ComboBox typeComboBox => cbxNobraK;
         private ListView uAcZvIG2RX => listView1;
         private TextBox kDCZEelR52 => tbxUnknown;
         private ComboBox EIGZzf6uCE => cbxGaussEllipsoid;
-        private ComboBox NVIZfLvjyk => cbxMolodenskyK;
         private ComboBox optionComboBox => cbxMolodenskyK;
-        private ComboBox M0mZ9k31bl => cbxLambda0;
+        private ComboBox zoneGridComboBox => cbxLambda0;
         private ListView uOIZaxFFCH => lvwManuallyScale;
         private TextBox WnBZ3v7tbZ => tbxPrediction;
-        private ctlParaPolyFitEditor UXYZrSNkCY => ctlFitPolynomial;
-        private Label HblZFuBGTP => lblPi1;
+        private ctlParaPolyFitEditor polyFitEditor => ctlFitPolynomial;
+        private Label zoneGridLabel => lblPi1;
         private ComboBox WtQZNOFOhL => cbxDeltaMethod;
         private ComboBox RThZcU4sTp => cbxDeltaHeight;
         private ComboBox KHQZHG3VcB => cbxTriEllipsoid;
         private ComboBox paramFileComboBox => cbxTriEllipsoid;
         private ListView zFsZCuQN6R => listView2;
         private TextBox FgyZT5qtUL => tbxGaussUnit;
-        private Label wYKZuyx8RQ => lblTriEllipsoid;
-        private ComboBox pnPZ2kJHpP => cbxLinearHeight;
+        private Label heightGridLabel => lblTriEllipsoid;
         private ComboBox modeComboBox => cbxLinearHeight;
-        private ctl7ParaEditor CG6ZbEVEur => ctl7GaussParameters;
-        private ctlParaPolyRegressionEditor r6AZqRxbYQ => ctlPolyRegressionEditor;
-        private ComboBox JifZX3g5hT => cbxPolyRegression;
+        private ctl7ParaEditor sevenParaEditor => ctl7GaussParameters;
+        private ctlParaPolyRegressionEditor polyRegressionEditor => ctlPolyRegressionEditor;
         private ComboBox xyGrid2ComboBox => cbxPolyRegression;
-        private ComboBox jvfO1w9wWy => cbxMSCEllipsoid;
         private ComboBox xyzGrid2ComboBox => cbxMSCEllipsoid;
-        private ComboBox aqoZ7dyFak => cbxMolodenskyEllipsoid;
         private ComboBox bGridComboBox => cbxMolodenskyEllipsoid;
-        private ComboBox evLZsQal0w => cbxDeltaPhi;
         private ComboBox lGridComboBox => cbxDeltaPhi;
         private CheckBox xyGrid2Control => chkUnknown;
         private CheckBox xyzGrid2Control => chkOrthometricHeight;
         private CheckBox bGridControl => chkShowBursa;
         private CheckBox lGridControl => chkShowMolodensky;
-        private RadioButton kEGZghU9WC => rdbPolyRegress;
-        private RadioButton XQTZSVRuWe => rdbDefault;
-        private RadioButton zyrZwYn6hl => rdbAngularVRS;
-        private RadioButton Nt8ZP5KC3L => rdbAnglePrecision;
-        private TextBox f4iZnYT5II => tbxParameters;
-        private ComboBox SPWZMPdRfg => cbxPredefinedParameters;
-        private Control inputControl1 => fstPAJ2uu;
-        private Control inputControl2 => CDIZZykXyr;
+        private RadioButton threeParRadioButton => rdbPolyRegress;
+        private RadioButton fourParRadioButton => rdbDefault;
+        private RadioButton sevenParRadioButton => rdbAngularVRS;
+        private RadioButton errorParRadioButton => rdbAnglePrecision;
+        private TextBox datumNameTextBox => tbxParameters;
+        private ComboBox datumListComboBox => cbxPredefinedParameters;
+        private Control inputControl1 => srcEllipsoidComboBox;
+        private Control inputControl2 => dstEllipsoidComboBox;
         private Control inputControl3 => WtQZNOFOhL;
         private Control inputControl4 => RThZcU4sTp;
-        private Control inputControl5 => M0mZ9k31bl;
+        private Control inputControl5 => zoneGridComboBox;
         private Control inputControl6 => kDCZEelR52;
         private Control inputControl7 => EIGZzf6uCE;
         private Control inputControl8 => WnBZ3v7tbZ;
         private Control inputControl9 => FgyZT5qtUL;
-        private Control inputControl10 => CG6ZbEVEur;
-        private Control inputControl11 => r6AZqRxbYQ;
-        private Control inputControl12 => UXYZrSNkCY;
+        private Control inputControl10 => sevenParaEditor;
+        private Control inputControl11 => polyRegressionEditor;
+        private Control inputControl12 => polyFitEditor;
         private Control inputControl13 => uAcZvIG2RX;
         private Control inputControl14 => uOIZaxFFCH;
         private Control inputControl15 => zFsZCuQN6R;
@@ -138,8 +131,8 @@ namespace QUADATIA.CoordSetCE
         /// </summary>
         private void buttonSave_Click(object sender, EventArgs e)
         {
-            if (SaveDatumFromUI() && !saveStopped && !SPWZMPdRfg.Items.Contains(DatumName))
-                SPWZMPdRfg.Items.Add(DatumName);
+            if (SaveDatumFromUI() && !saveStopped && !datumListComboBox.Items.Contains(DatumName))
+                datumListComboBox.Items.Add(DatumName);
         }
         #endregion
 
@@ -150,9 +143,9 @@ namespace QUADATIA.CoordSetCE
         /// </summary>
         private void InitDatumLists()
         {
-            M0mZ9k31bl.Items.Clear();
+            zoneGridComboBox.Items.Clear();
             foreach (FileInfo file in new DirectoryInfo(GeoPath).GetFiles(Coord.Common.InitCoord.G2BinFileName))
-                M0mZ9k31bl.Items.Add(file.Name);
+                zoneGridComboBox.Items.Add(file.Name);
             FillGridFileLists();
         }
 

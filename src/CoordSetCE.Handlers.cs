@@ -62,24 +62,24 @@ namespace QUADATIA.CoordSetCE
         {
             // A selected index of -1 means nothing is selected; returning keeps the stored grid
             // file and the saved state unchanged instead of converting a missing item.
-            if (GetSelectedIndex(this.JifZX3g5hT) == -1)
+            if (GetSelectedIndex(this.xyGrid2ComboBox) == -1)
             {
                 return;
             }
             // The file name is stored as the display text of the selected item, so the item's
             // ToString must return the name expected by the datum parameters.
-            this.datumPar.XYGridFile2 = GetComboSelectedItem(this.JifZX3g5hT).ToString();
+            this.datumPar.XYGridFile2 = GetComboSelectedItem(this.xyGrid2ComboBox).ToString();
             this.IsSaved = false;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnXYZGridFile2Changed(object e, System.EventArgs o)
         {
-            if (GetSelectedIndex(this.jvfO1w9wWy) == -1)
+            if (GetSelectedIndex(this.xyzGrid2ComboBox) == -1)
             {
                 return;
             }
-            this.datumPar.XYZGridFile2 = GetComboSelectedItem(this.jvfO1w9wWy).ToString();
+            this.datumPar.XYZGridFile2 = GetComboSelectedItem(this.xyzGrid2ComboBox).ToString();
             this.IsSaved = false;
         }
 
@@ -110,19 +110,19 @@ namespace QUADATIA.CoordSetCE
         {
             // Option order maps to Threedepar, Fourdepar, Sevendepar, then Erroedepar; reordering
             // these branches changes which method wins if more than one reads as checked.
-            if (IsRadioButtonChecked(this.kEGZghU9WC))
+            if (IsRadioButtonChecked(this.threeParRadioButton))
             {
                 this.datumPar.expandmethod = QUADATIA.CoordLib.ExpandMethod.Threedepar;
             }
-            else if (IsRadioButtonChecked(this.XQTZSVRuWe))
+            else if (IsRadioButtonChecked(this.fourParRadioButton))
             {
                 this.datumPar.expandmethod = QUADATIA.CoordLib.ExpandMethod.Fourdepar;
             }
-            else if (IsRadioButtonChecked(this.zyrZwYn6hl))
+            else if (IsRadioButtonChecked(this.sevenParRadioButton))
             {
                 this.datumPar.expandmethod = QUADATIA.CoordLib.ExpandMethod.Sevendepar;
             }
-            else if (IsRadioButtonChecked(this.Nt8ZP5KC3L))
+            else if (IsRadioButtonChecked(this.errorParRadioButton))
             {
                 this.datumPar.expandmethod = QUADATIA.CoordLib.ExpandMethod.Erroedepar;
             }
@@ -139,22 +139,22 @@ namespace QUADATIA.CoordSetCE
         {
             // The same rule as the other grid-file combos applies here: an empty selection is
             // ignored.
-            if (GetSelectedIndex(this.aqoZ7dyFak) == -1)
+            if (GetSelectedIndex(this.bGridComboBox) == -1)
             {
                 return;
             }
-            this.datumPar.BGridFile = GetComboSelectedItem(this.aqoZ7dyFak).ToString();
+            this.datumPar.BGridFile = GetComboSelectedItem(this.bGridComboBox).ToString();
             this.IsSaved = false;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnLGridFileChanged(object e, System.EventArgs o)
         {
-            if (GetSelectedIndex(this.evLZsQal0w) == -1)
+            if (GetSelectedIndex(this.lGridComboBox) == -1)
             {
                 return;
             }
-            this.datumPar.LGridFile = GetComboSelectedItem(this.evLZsQal0w).ToString();
+            this.datumPar.LGridFile = GetComboSelectedItem(this.lGridComboBox).ToString();
             this.IsSaved = false;
         }
 
@@ -163,8 +163,8 @@ namespace QUADATIA.CoordSetCE
         {
             // Copies the list selection into the second control first, because the file name is
             // then read back from that control rather than from the list.
-            SetText(this.f4iZnYT5II, GetControlText(this.SPWZMPdRfg));
-            this.datumName = (string)GetControlText(this.f4iZnYT5II);
+            SetText(this.datumNameTextBox, GetControlText(this.datumListComboBox));
+            this.datumName = (string)GetControlText(this.datumNameTextBox);
             // Listeners are notified only after a successful read and redraw, so handlers always
             // see the newly shown datum.
             if (this.ReadDatum(this.datumName) && this.ShowDatum())

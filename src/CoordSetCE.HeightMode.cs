@@ -22,12 +22,12 @@ namespace QUADATIA.CoordSetCE
             switch (highMode)
             {
                 case Coord.HighEnum.None:
-                    this.wYKZuyx8RQ.Visible = false;
+                    this.heightGridLabel.Visible = false;
                     this.RThZcU4sTp.Visible = false;
                     this.KHQZHG3VcB.Visible = false;
                     break;
                 case Coord.HighEnum.Model:
-                    this.wYKZuyx8RQ.Visible = true;
+                    this.heightGridLabel.Visible = true;
                     this.RThZcU4sTp.Visible = true;
                     // Setting SelectedIndex to the index it already has raises no
                     // SelectedIndexChanged. The handler is therefore called directly on the next
@@ -52,7 +52,7 @@ namespace QUADATIA.CoordSetCE
                         ListViewItem eastItem = new ListViewItem(YUQq6NTUSBixq45Mki3());
                         eastItem.SubItems.Add(datumPar.THPs.E0.ToString());
 
-                        this.wYKZuyx8RQ.Visible = false;
+                        this.heightGridLabel.Visible = false;
                         this.RThZcU4sTp.Visible = false;
                         this.KHQZHG3VcB.Visible = false;
 
@@ -84,7 +84,7 @@ namespace QUADATIA.CoordSetCE
                         ListViewItem lonIntervalItem = new ListViewItem("");
                         lonIntervalItem.SubItems.Add(datumPar.pHFixGrid.LonInterval);
 
-                        this.wYKZuyx8RQ.Visible = true;
+                        this.heightGridLabel.Visible = true;
                         this.RThZcU4sTp.Visible = false;
                         this.KHQZHG3VcB.Visible = true;
 
@@ -135,7 +135,7 @@ namespace QUADATIA.CoordSetCE
                         ListViewItem originLItem = new ListViewItem(FWlaAxl9MQDSkKdKHvW());
                         originLItem.SubItems.Add(datumPar.FHPs.szL0);
 
-                        this.wYKZuyx8RQ.Visible = false;
+                        this.heightGridLabel.Visible = false;
                         this.RThZcU4sTp.Visible = false;
                         this.KHQZHG3VcB.Visible = false;
 

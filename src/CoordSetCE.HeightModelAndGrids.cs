@@ -103,13 +103,13 @@ namespace QUADATIA.CoordSetCE
         {
             // An index of -1 means nothing is selected. Returning here keeps SelectedItem, which
             // would be null, from being read.
-            if (M0mZ9k31bl.SelectedIndex == -1)
+            if (zoneGridComboBox.SelectedIndex == -1)
             {
                 return;
             }
-            if (NVIZfLvjyk.SelectedIndex == 3)
+            if (optionComboBox.SelectedIndex == 3)
             {
-                datumPar.setGeoId(M0mZ9k31bl.SelectedItem.ToString());
+                datumPar.setGeoId(zoneGridComboBox.SelectedItem.ToString());
                 // datumPar is passed by ref, so the reader may replace the instance. The geoid id
                 // is set on it beforehand.
                 DatumReader.GetXYGridHead(GeoPath, ref datumPar);

@@ -79,7 +79,7 @@ namespace QUADATIA.CoordSetCE
             // The projection list's selected index is cast straight to ProjectionEnum, so its item
             // order must match the enum order, and an index with no matching case leaves every row
             // unchanged.
-            QUADATIA.CoordLib.Coord.ProjectionEnum projection = (QUADATIA.CoordLib.Coord.ProjectionEnum)B0VZp7auO3.SelectedIndex;
+            QUADATIA.CoordLib.Coord.ProjectionEnum projection = (QUADATIA.CoordLib.Coord.ProjectionEnum)typeComboBox.SelectedIndex;
             // The parameter rows must already exist with at least two columns each; Lambert2
             // writes rows 0 to 6, so the list needs seven rows or it throws.
             ListView.ListViewItemCollection items = uAcZvIG2RX.Items;

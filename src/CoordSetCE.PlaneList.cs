@@ -12,7 +12,7 @@ namespace QUADATIA.CoordSetCE
         {
             try
             {
-                if (NVIZfLvjyk.SelectedIndex == 1)
+                if (optionComboBox.SelectedIndex == 1)
                 {
                     WnBZ3v7tbZ.Visible = false;
                     // A commit happens only when the selection is empty, the moment a list view
@@ -83,7 +83,7 @@ namespace QUADATIA.CoordSetCE
                         planeEditRow = index;
                     }
                 }
-                else if (NVIZfLvjyk.SelectedIndex == 2)
+                else if (optionComboBox.SelectedIndex == 2)
                 {
                     WnBZ3v7tbZ.Visible = false;
                     if (
@@ -139,11 +139,11 @@ namespace QUADATIA.CoordSetCE
                         planeEditRow = index;
                     }
                 }
-                else if (NVIZfLvjyk.SelectedIndex == 3)
+                else if (optionComboBox.SelectedIndex == 3)
                 {
                     WnBZ3v7tbZ.Visible = false;
                 }
-                else if (NVIZfLvjyk.SelectedIndex == 4)
+                else if (optionComboBox.SelectedIndex == 4)
                 {
                     WnBZ3v7tbZ.Visible = false;
                     if (

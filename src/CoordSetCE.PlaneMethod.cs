@@ -14,14 +14,14 @@ namespace QUADATIA.CoordSetCE
             // remain.
             ApplyEditValue();
             SetVisible(uOIZaxFFCH, false);
-            SetVisible(UXYZrSNkCY, false);
-            SetVisible(HblZFuBGTP, false);
-            SetVisible(M0mZ9k31bl, false);
+            SetVisible(polyFitEditor, false);
+            SetVisible(zoneGridLabel, false);
+            SetVisible(zoneGridComboBox, false);
             ClearListViewItems(GetListViewItems(uOIZaxFFCH));
             SetVisible(WnBZ3v7tbZ, false);
             SetText(WnBZ3v7tbZ, "");
 
-            switch ((QUADATIA.CoordLib.Coord.PaneEnum)GetSelectedIndex(NVIZfLvjyk))
+            switch ((QUADATIA.CoordLib.Coord.PaneEnum)GetSelectedIndex(optionComboBox))
             {
                 case QUADATIA.CoordLib.Coord.PaneEnum.ppsysDRF:
                 {
@@ -65,14 +65,14 @@ namespace QUADATIA.CoordSetCE
 
                     // Selects the stored zone grid, or the first entry when it is not listed, only
                     // when the list has entries; setting index 0 on an empty list would fail.
-                    if (GetComboItemCount(GetComboItems(M0mZ9k31bl)) > 0)
+                    if (GetComboItemCount(GetComboItems(zoneGridComboBox)) > 0)
                     {
-                        SetSelectedIndex(M0mZ9k31bl, Math.Max(0, M0mZ9k31bl.Items.IndexOf(datumPar.mDZone)));
+                        SetSelectedIndex(zoneGridComboBox, Math.Max(0, zoneGridComboBox.Items.IndexOf(datumPar.mDZone)));
                     }
 
                     SetVisible(uOIZaxFFCH, true);
-                    SetVisible(HblZFuBGTP, true);
-                    SetVisible(M0mZ9k31bl, true);
+                    SetVisible(zoneGridLabel, true);
+                    SetVisible(zoneGridComboBox, true);
                     break;
                 }
                 case QUADATIA.CoordLib.Coord.PaneEnum.ppsysWGS84:
@@ -90,9 +90,9 @@ namespace QUADATIA.CoordSetCE
                 case QUADATIA.CoordLib.Coord.PaneEnum.ppsysCRS80:
                     // Polynomial fitting shows an editor instead of the parameter list; the editor
                     // is given the stored PolyFit object before it is refreshed and shown.
-                    UXYZrSNkCY.PolyFit = datumPar.PolyFit;
-                    ShowEditorUI(UXYZrSNkCY);
-                    SetVisible(UXYZrSNkCY, true);
+                    polyFitEditor.PolyFit = datumPar.PolyFit;
+                    ShowEditorUI(polyFitEditor);
+                    SetVisible(polyFitEditor, true);
                     break;
             }
 
@@ -100,7 +100,7 @@ namespace QUADATIA.CoordSetCE
             RefreshControl(uOIZaxFFCH);
             // Stores the chosen method into datumPar only after the panel has been filled, so the
             // rows above show the values held before the switch.
-            SetPaneModel(datumPar, GetSelectedIndex(NVIZfLvjyk));
+            SetPaneModel(datumPar, GetSelectedIndex(optionComboBox));
             // The newly chosen method has not been persisted yet, so the settings are flagged as
             // unsaved.
             IsSaved = false;

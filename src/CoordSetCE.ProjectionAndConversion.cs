@@ -57,7 +57,7 @@ namespace QUADATIA.CoordSetCE
             // The combo's SelectedIndex is cast straight to Coord.ProjectionEnum, so the combo
             // items must stay in the same order as the enum members or the wrong parameter rows
             // appear.
-            Coord.ProjectionEnum projType = (Coord.ProjectionEnum)B0VZp7auO3.SelectedIndex;
+            Coord.ProjectionEnum projType = (Coord.ProjectionEnum)typeComboBox.SelectedIndex;
             switch (projType)
             {
                 case Coord.ProjectionEnum.GAUS:
@@ -125,7 +125,7 @@ namespace QUADATIA.CoordSetCE
             // Index 4 is compared against the raw SelectedIndex, not an enum member, so reordering
             // the combo or the enum changes which projection hides the hemisphere and surface-fit
             // rows.
-            if (B0VZp7auO3.SelectedIndex != 4)
+            if (typeComboBox.SelectedIndex != 4)
             {
                 uAcZvIG2RX.Items.Add(itemNorth);
                 uAcZvIG2RX.Items.Add(itemEath);
@@ -134,7 +134,7 @@ namespace QUADATIA.CoordSetCE
             uAcZvIG2RX.Refresh();
             // Called after the list is built, so the displayed values come from the parameters
             // before this call changes them to the new projection index.
-            datumPar.ChangeDatumPar(B0VZp7auO3.SelectedIndex);
+            datumPar.ChangeDatumPar(typeComboBox.SelectedIndex);
             // Any projection change counts as an unsaved edit, even reselecting the same entry.
             IsSaved = false;
         }
@@ -148,46 +148,46 @@ namespace QUADATIA.CoordSetCE
         {
             // Both editors are cleared and hidden first so at most one of them is visible after
             // the switch, and none for types without a case.
-            CG6ZbEVEur.Clear();
-            r6AZqRxbYQ.Clear();
-            CG6ZbEVEur.Visible = false;
-            r6AZqRxbYQ.Visible = false;
+            sevenParaEditor.Clear();
+            polyRegressionEditor.Clear();
+            sevenParaEditor.Visible = false;
+            polyRegressionEditor.Visible = false;
 
             // As with the projection combo, SelectedIndex is cast directly to Coord.ConvertEnum
             // and the item order must match the enum.
-            QUADATIA.CoordLib.Coord.ConvertEnum coordType = (QUADATIA.CoordLib.Coord.ConvertEnum)pnPZ2kJHpP.SelectedIndex;
+            QUADATIA.CoordLib.Coord.ConvertEnum coordType = (QUADATIA.CoordLib.Coord.ConvertEnum)modeComboBox.SelectedIndex;
 
             switch (coordType)
             {
                 case QUADATIA.CoordLib.Coord.ConvertEnum.LOCAL2BLH:
-                    CG6ZbEVEur.Visible = true;
-                    CG6ZbEVEur.SPs = datumPar.SPs;
-                    CG6ZbEVEur.Enabled = true;
+                    sevenParaEditor.Visible = true;
+                    sevenParaEditor.SPs = datumPar.SPs;
+                    sevenParaEditor.Enabled = true;
                     break;
 
                 case QUADATIA.CoordLib.Coord.ConvertEnum.PRJ2XYZ:
                 case QUADATIA.CoordLib.Coord.ConvertEnum.XYZ2PRJ:
                 case QUADATIA.CoordLib.Coord.ConvertEnum.COORD2COORD:
-                    CG6ZbEVEur.Visible = true;
-                    CG6ZbEVEur.SPs = datumPar.SPs;
+                    sevenParaEditor.Visible = true;
+                    sevenParaEditor.SPs = datumPar.SPs;
                     // The seven-parameter values are shown for these conversion types but cannot
                     // be edited here.
-                    CG6ZbEVEur.Enabled = false;
+                    sevenParaEditor.Enabled = false;
                     break;
 
                 case QUADATIA.CoordLib.Coord.ConvertEnum.BLH2LOCAL:
-                    r6AZqRxbYQ.Visible = true;
-                    r6AZqRxbYQ.PolyRegression = datumPar.PolyRegression;
+                    polyRegressionEditor.Visible = true;
+                    polyRegressionEditor.PolyRegression = datumPar.PolyRegression;
                     // UpdateView is called after assigning PolyRegression so the editor shows the
                     // newly assigned fit parameters.
-                    r6AZqRxbYQ.UpdateView();
+                    polyRegressionEditor.UpdateView();
                     break;
 
                 default:
                     break;
             }
 
-            datumPar.SetConvertType(pnPZ2kJHpP.SelectedIndex);
+            datumPar.SetConvertType(modeComboBox.SelectedIndex);
             IsSaved = false;
         }
     }

@@ -117,12 +117,12 @@ namespace QUADATIA.CoordSetCE
         {
             // Each editor is told to fill its own parameters first, so the datum receives their
             // current values.
-            this.CG6ZbEVEur.ToSPs();
-            this.datumPar.SPs = this.CG6ZbEVEur.SPs.Clone();
-            this.r6AZqRxbYQ.ToPolyRegression();
-            this.datumPar.PolyRegression = this.r6AZqRxbYQ.PolyRegression.Clone();
+            this.sevenParaEditor.ToSPs();
+            this.datumPar.SPs = this.sevenParaEditor.SPs.Clone();
+            this.polyRegressionEditor.ToPolyRegression();
+            this.datumPar.PolyRegression = this.polyRegressionEditor.PolyRegression.Clone();
             // The polynomial-fit editor holds datumPar.PolyFit itself, so it is read back in place.
-            SaveEditorFromUI(this.UXYZrSNkCY);
+            SaveEditorFromUI(this.polyFitEditor);
         }
     }
 }

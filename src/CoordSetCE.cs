@@ -72,8 +72,8 @@ namespace QUADATIA.CoordSetCE
         /// </summary>
         public bool IsReadOnlyDatumName
         {
-            get { return f4iZnYT5II.ReadOnly; }
-            set { f4iZnYT5II.ReadOnly = value; }
+            get { return datumNameTextBox.ReadOnly; }
+            set { datumNameTextBox.ReadOnly = value; }
         }
         #endregion
                
@@ -149,13 +149,13 @@ namespace QUADATIA.CoordSetCE
             {
                 DirectoryInfo pDIR = new DirectoryInfo(GeoPath);
                 FileInfo[] MyFIs = pDIR.GetFiles(szCountryName);
-                SPWZMPdRfg.Items.Clear();
+                datumListComboBox.Items.Clear();
                 for (int i = 0; i < MyFIs.Length; i++)
                 {
                     // Drops the last four characters of each file name, so a name such as
                     // "Local.dat" is listed as "Local"; the match pattern should keep every listed
                     // file ending in a four-character extension.
-                    SPWZMPdRfg.Items.Add(MyFIs[i].Name.Substring(0, MyFIs[i].Name.Length - 4));
+                    datumListComboBox.Items.Add(MyFIs[i].Name.Substring(0, MyFIs[i].Name.Length - 4));
                 }
             }
             catch (Exception ex)
@@ -171,17 +171,17 @@ namespace QUADATIA.CoordSetCE
         private void InitEllipserCbs()
         {
             int i;
-            this.fstPAJ2uu.Items.Clear();
-            this.CDIZZykXyr.Items.Clear();
+            this.srcEllipsoidComboBox.Items.Clear();
+            this.dstEllipsoidComboBox.Items.Clear();
             for (i = 0; i < tempPar.pEllipser.Length; i++)
             {
-                this.fstPAJ2uu.Items.Add(tempPar.pEllipser[i].Name);
-                this.CDIZZykXyr.Items.Add(tempPar.pEllipser[i].Name);
+                this.srcEllipsoidComboBox.Items.Add(tempPar.pEllipser[i].Name);
+                this.dstEllipsoidComboBox.Items.Add(tempPar.pEllipser[i].Name);
             }
             // In a new instance both indexes are whatever a fresh QUADATIADatumPar holds, and an
             // index outside the item range makes this throw into InitControl's catch.
-            this.fstPAJ2uu.SelectedIndex = datumPar.nJzDotType;
-            this.CDIZZykXyr.SelectedIndex = datumPar.nGGSysType;
+            this.srcEllipsoidComboBox.SelectedIndex = datumPar.nJzDotType;
+            this.dstEllipsoidComboBox.SelectedIndex = datumPar.nGGSysType;
         }
 
         /// <summary>
@@ -227,38 +227,38 @@ namespace QUADATIA.CoordSetCE
             this.kDCZEelR52.Text = "";
             try
             {
-                this.fstPAJ2uu.SelectedIndex = datumPar.nJzDotType;
-                this.CDIZZykXyr.SelectedIndex = datumPar.nGGSysType;
+                this.srcEllipsoidComboBox.SelectedIndex = datumPar.nJzDotType;
+                this.dstEllipsoidComboBox.SelectedIndex = datumPar.nGGSysType;
 
                 // Setting SelectedIndex to the value it already has does not raise a change, so
                 // the ellipsoid refresh is called directly; otherwise assigning the new index lets
                 // the combo box's own handler do it.
-                if (this.B0VZp7auO3.SelectedIndex == datumPar.nEllipserType)
+                if (this.typeComboBox.SelectedIndex == datumPar.nEllipserType)
                 {
                     EventArgs e1 = new EventArgs();
                     ProjType_SelectedIndexChanged(this, e1);
                 }
                 else
                 {
-                    this.B0VZp7auO3.SelectedIndex = datumPar.nEllipserType;
+                    this.typeComboBox.SelectedIndex = datumPar.nEllipserType;
                 }
 
-                this.pnPZ2kJHpP.SelectedIndex = datumPar.XYCoordOrder;
+                this.modeComboBox.SelectedIndex = datumPar.XYCoordOrder;
                 ConvertType_SelectedIndexChanged(this, EventArgs.Empty);
 
-                this.NVIZfLvjyk.SelectedIndex = (int)datumPar.ProjType;
+                this.optionComboBox.SelectedIndex = (int)datumPar.ProjType;
                 OnPlaneMethodChanged(this, EventArgs.Empty);
                 // Only the projection type at index 3 uses a zone list; a stored zone that is not
                 // in the list falls back to the first entry, which assumes the list is not empty.
-                if (this.NVIZfLvjyk.SelectedIndex == 3)
+                if (this.optionComboBox.SelectedIndex == 3)
                 {
                     bool blnZdhSelected = false;
 
-                    foreach (string zdh in this.M0mZ9k31bl.Items)
+                    foreach (string zdh in this.zoneGridComboBox.Items)
                     {
                         if (string.Compare(zdh, datumPar.mDZone) == 0)
                         {
-                            this.M0mZ9k31bl.Text = datumPar.mDZone;
+                            this.zoneGridComboBox.Text = datumPar.mDZone;
                             blnZdhSelected = true;
                             break;
                         }
@@ -266,7 +266,7 @@ namespace QUADATIA.CoordSetCE
 
                     if (!blnZdhSelected)
                     {
-                        this.M0mZ9k31bl.SelectedIndex = 0;
+                        this.zoneGridComboBox.SelectedIndex = 0;
                     }
                 }
                 this.WtQZNOFOhL.SelectedIndex = datumPar.nPrjScale;
@@ -309,7 +309,7 @@ namespace QUADATIA.CoordSetCE
                 datumPar = new QUADATIADatumPar();
                 return (false);
             }
-            this.f4iZnYT5II.Text = DatumName;
+            this.datumNameTextBox.Text = DatumName;
             return (true);
         }        
 
@@ -390,13 +390,13 @@ namespace QUADATIA.CoordSetCE
                 // datumPar already holds them even when the name check below stops the save.
                 CommitEdits(this, EventArgs.Empty);
 
-                if (!IsDatumNameLegal(this.f4iZnYT5II.Text)) 
+                if (!IsDatumNameLegal(this.datumNameTextBox.Text)) 
                 {
                     PublicClass.ShowInfo(SetCE.TxtSetCECommon.txtSaveDatumFiltrateFormer, SetCE.TxtSetCECommon.txtShow);
                     saveStopped = true;
                     return false; 
                 }
-                string szDatumName = f4iZnYT5II.Text;
+                string szDatumName = datumNameTextBox.Text;
                 string szFileName = GeoPath + SetCE.TxtSetCECommon.txtDatums + szDatumName + SetCE.TxtSetCECommon.txtDotDat;
 
                 bool blnExisted = false;
@@ -408,7 +408,7 @@ namespace QUADATIA.CoordSetCE
                 // default button.
                 if (blnExisted && IsReadOnlyDatumName == false)
                 {
-                    szMessage = this.f4iZnYT5II.Text + SetCE.TxtSetCECommon.txtDatumExisted;
+                    szMessage = this.datumNameTextBox.Text + SetCE.TxtSetCECommon.txtDatumExisted;
                     overwriteCancelled = false;
                     if (MessageBox.Show(szMessage, SetCE.TxtSetCECommon.txtShow, MessageBoxButtons.OKCancel, MessageBoxIcon.Question,
                         MessageBoxDefaultButton.Button2) == DialogResult.Cancel)
@@ -439,7 +439,7 @@ namespace QUADATIA.CoordSetCE
                     wFISaver?.Close();
                     return false;
                 }
-                DatumName = this.f4iZnYT5II.Text;
+                DatumName = this.datumNameTextBox.Text;
 
                 if (Directory.Exists(this.ProjPath))
                 {
