@@ -37,17 +37,16 @@ namespace QUADATIA.CoordSetCE
         private TextBox dstSemiMajorAxisTextBox => tbxScaleFactor;
         private ComboBox typeComboBox => cbxNobraK;
         private ListView uAcZvIG2RX => listView1;
-        private TextBox kDCZEelR52 => tbxUnknown;
-        private ComboBox EIGZzf6uCE => cbxGaussEllipsoid;
+        private TextBox projValueTextBox => tbxUnknown;
+        private ComboBox projFlagComboBox => cbxGaussEllipsoid;
         private ComboBox optionComboBox => cbxMolodenskyK;
         private ComboBox zoneGridComboBox => cbxLambda0;
-        private ListView uOIZaxFFCH => lvwManuallyScale;
+        private ListView planeParamListView => lvwManuallyScale;
         private TextBox WnBZ3v7tbZ => tbxPrediction;
         private ctlParaPolyFitEditor polyFitEditor => ctlFitPolynomial;
         private Label zoneGridLabel => lblPi1;
-        private ComboBox WtQZNOFOhL => cbxDeltaMethod;
-        private ComboBox RThZcU4sTp => cbxDeltaHeight;
-        private ComboBox KHQZHG3VcB => cbxTriEllipsoid;
+        private ComboBox heightModeComboBox => cbxDeltaMethod;
+        private ComboBox heightModelComboBox => cbxDeltaHeight;
         private ComboBox paramFileComboBox => cbxTriEllipsoid;
         private ListView zFsZCuQN6R => listView2;
         private TextBox FgyZT5qtUL => tbxGaussUnit;
@@ -71,18 +70,18 @@ namespace QUADATIA.CoordSetCE
         private ComboBox datumListComboBox => cbxPredefinedParameters;
         private Control inputControl1 => srcEllipsoidComboBox;
         private Control inputControl2 => dstEllipsoidComboBox;
-        private Control inputControl3 => WtQZNOFOhL;
-        private Control inputControl4 => RThZcU4sTp;
+        private Control inputControl3 => heightModeComboBox;
+        private Control inputControl4 => heightModelComboBox;
         private Control inputControl5 => zoneGridComboBox;
-        private Control inputControl6 => kDCZEelR52;
-        private Control inputControl7 => EIGZzf6uCE;
+        private Control inputControl6 => projValueTextBox;
+        private Control inputControl7 => projFlagComboBox;
         private Control inputControl8 => WnBZ3v7tbZ;
         private Control inputControl9 => FgyZT5qtUL;
         private Control inputControl10 => sevenParaEditor;
         private Control inputControl11 => polyRegressionEditor;
         private Control inputControl12 => polyFitEditor;
         private Control inputControl13 => uAcZvIG2RX;
-        private Control inputControl14 => uOIZaxFFCH;
+        private Control inputControl14 => planeParamListView;
         private Control inputControl15 => zFsZCuQN6R;
         #endregion
 

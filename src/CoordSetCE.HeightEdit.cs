@@ -21,10 +21,10 @@ namespace QUADATIA.CoordSetCE
                 return;
             }
 
-            // Which parameter set is written depends on the selected index in WtQZNOFOhL. Indexes
-            // 1, 2 and 4 map to HPs, THPs and FHPs. Index 1 is also skipped when RThZcU4sTp is at
+            // Which parameter set is written depends on the selected index in heightModeComboBox. Indexes
+            // 1, 2 and 4 map to HPs, THPs and FHPs. Index 1 is also skipped when heightModelComboBox is at
             // index 0, and any other index leaves the editor visible and nothing stored.
-            if (WtQZNOFOhL.SelectedIndex == 1 && RThZcU4sTp.SelectedIndex != 0)
+            if (heightModeComboBox.SelectedIndex == 1 && heightModelComboBox.SelectedIndex != 0)
             {
                 // The editor is hidden before the row-index check, so a stale or out-of-range row
                 // still closes it without writing anything.
@@ -71,7 +71,7 @@ namespace QUADATIA.CoordSetCE
                 FgyZT5qtUL.Visible = false;
                 IsSaved = false;
             }
-            else if (WtQZNOFOhL.SelectedIndex == 2)
+            else if (heightModeComboBox.SelectedIndex == 2)
             {
                 FgyZT5qtUL.Visible = false;
                 if (heightEditRow < 0 || heightEditRow >= zFsZCuQN6R.Items.Count)
@@ -102,7 +102,7 @@ namespace QUADATIA.CoordSetCE
                 FgyZT5qtUL.Visible = false;
                 IsSaved = false;
             }
-            else if (WtQZNOFOhL.SelectedIndex == 4)
+            else if (heightModeComboBox.SelectedIndex == 4)
             {
                 FgyZT5qtUL.Visible = false;
                 if (heightEditRow < 0 || heightEditRow >= zFsZCuQN6R.Items.Count)

@@ -18,23 +18,23 @@ namespace QUADATIA.CoordSetCE
             // The cast relies on the combo box items being listed in the same order as
             // Coord.HighEnum. With no selection, SelectedIndex is -1. That matches no case, but
             // the value is still stored as HighMode below.
-            Coord.HighEnum highMode = (Coord.HighEnum)this.WtQZNOFOhL.SelectedIndex;
+            Coord.HighEnum highMode = (Coord.HighEnum)this.heightModeComboBox.SelectedIndex;
             switch (highMode)
             {
                 case Coord.HighEnum.None:
                     this.heightGridLabel.Visible = false;
-                    this.RThZcU4sTp.Visible = false;
-                    this.KHQZHG3VcB.Visible = false;
+                    this.heightModelComboBox.Visible = false;
+                    this.paramFileComboBox.Visible = false;
                     break;
                 case Coord.HighEnum.Model:
                     this.heightGridLabel.Visible = true;
-                    this.RThZcU4sTp.Visible = true;
+                    this.heightModelComboBox.Visible = true;
                     // Setting SelectedIndex to the index it already has raises no
                     // SelectedIndexChanged. The handler is therefore called directly on the next
                     // line so the model inputs always refresh.
-                    this.RThZcU4sTp.SelectedIndex = datumPar.ModelIndex;
+                    this.heightModelComboBox.SelectedIndex = datumPar.ModelIndex;
                     OnHeightModelChanged(this, e);
-                    this.KHQZHG3VcB.Visible = false;
+                    this.paramFileComboBox.Visible = false;
                     break;
                 case Coord.HighEnum.THPs:
                     {
@@ -53,8 +53,8 @@ namespace QUADATIA.CoordSetCE
                         eastItem.SubItems.Add(datumPar.THPs.E0.ToString());
 
                         this.heightGridLabel.Visible = false;
-                        this.RThZcU4sTp.Visible = false;
-                        this.KHQZHG3VcB.Visible = false;
+                        this.heightModelComboBox.Visible = false;
+                        this.paramFileComboBox.Visible = false;
 
                         this.zFsZCuQN6R.Items.Add(heightItem);
                         this.zFsZCuQN6R.Items.Add(slopeBItem);
@@ -85,8 +85,8 @@ namespace QUADATIA.CoordSetCE
                         lonIntervalItem.SubItems.Add(datumPar.pHFixGrid.LonInterval);
 
                         this.heightGridLabel.Visible = true;
-                        this.RThZcU4sTp.Visible = false;
-                        this.KHQZHG3VcB.Visible = true;
+                        this.heightModelComboBox.Visible = false;
+                        this.paramFileComboBox.Visible = true;
 
                         // Rows are added in display order, not creation order. The interval rows
                         // come before the row and column counts.
@@ -102,7 +102,7 @@ namespace QUADATIA.CoordSetCE
 
                         // The first grid entry is only selected when entries exist. SelectedIndex
                         // = 0 on an empty combo box would throw ArgumentOutOfRangeException.
-                        if (this.KHQZHG3VcB.Items.Count > 0)
+                        if (this.paramFileComboBox.Items.Count > 0)
                         {
                             // A stored grid file name takes priority over the first entry in the
                             // list.
@@ -110,12 +110,12 @@ namespace QUADATIA.CoordSetCE
                             {
                                 // Assigning Text does not reliably raise the selection handler, so
                                 // it is invoked explicitly to load the grid details for that name.
-                                this.KHQZHG3VcB.Text = datumPar.HFixGridFile;
+                                this.paramFileComboBox.Text = datumPar.HFixGridFile;
                                 OnHeightGridChanged(sender, e);
                             }
                             else
                             {
-                                this.KHQZHG3VcB.SelectedIndex = 0;
+                                this.paramFileComboBox.SelectedIndex = 0;
                             }
                         }
                     }
@@ -136,8 +136,8 @@ namespace QUADATIA.CoordSetCE
                         originLItem.SubItems.Add(datumPar.FHPs.szL0);
 
                         this.heightGridLabel.Visible = false;
-                        this.RThZcU4sTp.Visible = false;
-                        this.KHQZHG3VcB.Visible = false;
+                        this.heightModelComboBox.Visible = false;
+                        this.paramFileComboBox.Visible = false;
 
                         this.zFsZCuQN6R.Items.Add(heightItem);
                         this.zFsZCuQN6R.Items.Add(slopeBItem);

@@ -22,7 +22,7 @@ namespace QUADATIA.CoordSetCE
             ListViewItem mercatorInfor;
             ListViewItem kavInfor;
 
-            if (WtQZNOFOhL.SelectedIndex == 1)
+            if (heightModeComboBox.SelectedIndex == 1)
             {
                 zFsZCuQN6R.Items.Clear();
 
@@ -53,10 +53,10 @@ namespace QUADATIA.CoordSetCE
                 FgyZT5qtUL.Enabled = false;
                 FgyZT5qtUL.Text = "";
 
-                // Casts the selected index straight to HFixEnum, so the item order in RThZcU4sTp
+                // Casts the selected index straight to HFixEnum, so the item order in heightModelComboBox
                 // must match the enum values. None, or an index with no matching case, leaves the
                 // list empty.
-                switch ((Coord.HFixEnum)(RThZcU4sTp.SelectedIndex))
+                switch ((Coord.HFixEnum)(heightModelComboBox.SelectedIndex))
                 {
                     case Coord.HFixEnum.None:
                         break;
@@ -94,7 +94,7 @@ namespace QUADATIA.CoordSetCE
                 zFsZCuQN6R.Refresh();
                 // The flag gets the raw selected index, not the enum, so both depend on the same
                 // item order.
-                datumPar.setGuojiaFlag(RThZcU4sTp.SelectedIndex);
+                datumPar.setGuojiaFlag(heightModelComboBox.SelectedIndex);
                 IsSaved = false;
             }
         }
@@ -113,19 +113,19 @@ namespace QUADATIA.CoordSetCE
                 // datumPar is passed by ref, so the reader may replace the instance. The geoid id
                 // is set on it beforehand.
                 DatumReader.GetXYGridHead(GeoPath, ref datumPar);
-                ShowFixGrid(uOIZaxFFCH);
+                ShowFixGrid(planeParamListView);
                 IsSaved = false;
             }
         }
 
         private void OnHeightGridChanged(object e, EventArgs o)
         {
-            if (WtQZNOFOhL.SelectedIndex == 3)
+            if (heightModeComboBox.SelectedIndex == 3)
             {
                 // Index 0 stands for "no grid". Testing for more than 0 also excludes -1.
-                if (KHQZHG3VcB.SelectedIndex > 0)
+                if (paramFileComboBox.SelectedIndex > 0)
                 {
-                    datumPar.setHGridId(KHQZHG3VcB.SelectedItem.ToString());
+                    datumPar.setHGridId(paramFileComboBox.SelectedItem.ToString());
                     DatumReader.GetHGridHead(SysPath, ref datumPar);
                     ShowFixGrid();
                     IsSaved = false;

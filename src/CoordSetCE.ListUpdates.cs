@@ -9,15 +9,15 @@ namespace QUADATIA.CoordSetCE
     {
         private void FillHeightLists()
         {
-            WtQZNOFOhL.Items.Clear();
-            WtQZNOFOhL.Items.Add(NoneText());
-            WtQZNOFOhL.Items.Add(ModeText1());
-            WtQZNOFOhL.Items.Add(ModeText2());
-            WtQZNOFOhL.Items.Add(ModeText3());
-            WtQZNOFOhL.Items.Add(ModeText4());
+            heightModeComboBox.Items.Clear();
+            heightModeComboBox.Items.Add(NoneText());
+            heightModeComboBox.Items.Add(ModeText1());
+            heightModeComboBox.Items.Add(ModeText2());
+            heightModeComboBox.Items.Add(ModeText3());
+            heightModeComboBox.Items.Add(ModeText4());
             // FitMode is used as a list index, so it must be in the range 0 to 4, matching the
             // none entry plus the four modes added above; a value outside it throws.
-            WtQZNOFOhL.SelectedIndex = datumPar.FitMode;
+            heightModeComboBox.SelectedIndex = datumPar.FitMode;
 
             DirectoryInfo dirInfo = new DirectoryInfo(SysPath);
             FileInfo[] fArrary = dirInfo.GetFiles(QUADATIA.CoordLib.Coord.Common.InitCoord.ellFileName);
@@ -26,52 +26,52 @@ namespace QUADATIA.CoordSetCE
             FileInfo[] f31Array = dirInfo.GetFiles(QUADATIA.CoordLib.Coord.Common.InitCoord.S7BinFileName);
             FileInfo[] f32Array = dirInfo.GetFiles(QUADATIA.CoordLib.Coord.Common.InitCoord.S7BurshawFileName);
 
-            KHQZHG3VcB.Items.Clear();
-            KHQZHG3VcB.Items.Add(NoneText());
+            paramFileComboBox.Items.Clear();
+            paramFileComboBox.Items.Add(NoneText());
 
             // Files are listed by group in this order, not sorted, so the list index of a file
             // changes when files of an earlier group are added.
             foreach(FileInfo fi in f2Array)
             {
-                KHQZHG3VcB.Items.Add(fi.Name);
+                paramFileComboBox.Items.Add(fi.Name);
             }
 
             foreach(FileInfo fi in fArrary)
             {
-                KHQZHG3VcB.Items.Add(fi.Name);
+                paramFileComboBox.Items.Add(fi.Name);
             }
 
             foreach(FileInfo fi in f31Array)
             {
-                KHQZHG3VcB.Items.Add(fi.Name);
+                paramFileComboBox.Items.Add(fi.Name);
             }
 
             foreach (FileInfo fi in f32Array)
             {
-                KHQZHG3VcB.Items.Add(fi.Name);
+                paramFileComboBox.Items.Add(fi.Name);
             }
 
             // Count is at least 1 here because the none entry is always added first.
-            if (KHQZHG3VcB.Items.Count > 0)
+            if (paramFileComboBox.Items.Count > 0)
             {
                 // A stored file name is written to Text rather than matched to an index, so a name
                 // missing from the folder still shows as typed.
                 if (datumPar.FileName != "")
-                    KHQZHG3VcB.Text = datumPar.FileName;
+                    paramFileComboBox.Text = datumPar.FileName;
                 else
-                    KHQZHG3VcB.SelectedIndex = 0;
+                    paramFileComboBox.SelectedIndex = 0;
             }
         }
 
         private void FillHeightModelList()
         {
-            RThZcU4sTp.Items.Clear();
-            RThZcU4sTp.Items.Add(NoneText());
-            RThZcU4sTp.Items.Add(TypeText1());
-            RThZcU4sTp.Items.Add(TypeText2());
-            RThZcU4sTp.Items.Add(TypeText3());
+            heightModelComboBox.Items.Clear();
+            heightModelComboBox.Items.Add(NoneText());
+            heightModelComboBox.Items.Add(TypeText1());
+            heightModelComboBox.Items.Add(TypeText2());
+            heightModelComboBox.Items.Add(TypeText3());
             // TransMode must be in the range 0 to 3 to index the none entry and the three types.
-            RThZcU4sTp.SelectedIndex = datumPar.TransMode;
+            heightModelComboBox.SelectedIndex = datumPar.TransMode;
         }
 
         private void ParUpdate()

@@ -24,9 +24,9 @@ namespace QUADATIA.CoordSetCE
                 // The editor is hidden before the row index is checked, so it closes even when no
                 // row is written.
                 WnBZ3v7tbZ.Visible = false;
-                if (planeEditRow >= 0 && planeEditRow < uOIZaxFFCH.Items.Count)
+                if (planeEditRow >= 0 && planeEditRow < planeParamListView.Items.Count)
                 {
-                    ListViewItem item = uOIZaxFFCH.Items[planeEditRow];
+                    ListViewItem item = planeParamListView.Items[planeEditRow];
                     string parName = item.SubItems[0].Text;
                     if (parName == I7Pe7iTK1yL7fiH9tbL())
                         datumPar.FPs.DX = ParseDouble(this.WnBZ3v7tbZ.Text);
@@ -48,9 +48,9 @@ namespace QUADATIA.CoordSetCE
             else if (this.optionComboBox.SelectedIndex == 2)//椭球重心基准////////////////
             {
                 WnBZ3v7tbZ.Visible = false;
-                if (planeEditRow < 0 || planeEditRow >= uOIZaxFFCH.Items.Count) return;
+                if (planeEditRow < 0 || planeEditRow >= planeParamListView.Items.Count) return;
 
-                ListViewItem item = uOIZaxFFCH.Items[planeEditRow];
+                ListViewItem item = planeParamListView.Items[planeEditRow];
                 string parName = item.SubItems[0].Text;
                 // The ellipsoid and fixed datums match rows by the same name set. The flat datum
                 // uses its own names.
@@ -81,9 +81,9 @@ namespace QUADATIA.CoordSetCE
             else if (this.optionComboBox.SelectedIndex == 4)//固定基准/////////////////
             {
                 WnBZ3v7tbZ.Visible = false;
-                if (planeEditRow < 0 || planeEditRow >= uOIZaxFFCH.Items.Count) return;
+                if (planeEditRow < 0 || planeEditRow >= planeParamListView.Items.Count) return;
 
-                ListViewItem item = uOIZaxFFCH.Items[planeEditRow];
+                ListViewItem item = planeParamListView.Items[planeEditRow];
                 string parName = item.SubItems[0].Text;
                 if (parName == A168cbTmuc89624AJV9())
                     datumPar.FFPs.DX = ParseDouble(this.WnBZ3v7tbZ.Text);

@@ -20,8 +20,8 @@ namespace QUADATIA.CoordSetCE
                     // an index left from a list that has since shrunk from being used.
                     if (
                         editRow >= 0
-                        && editRow < uOIZaxFFCH.Items.Count
-                        && uOIZaxFFCH.SelectedIndices.Count == 0
+                        && editRow < planeParamListView.Items.Count
+                        && planeParamListView.SelectedIndices.Count == 0
                     )
                     {
                         // An empty editor on this page is replaced with a fixed text before being
@@ -35,7 +35,7 @@ namespace QUADATIA.CoordSetCE
                         // reordering rows does not change which field is written. A label that
                         // matches no case still has its display text updated and the settings
                         // marked unsaved.
-                        string key = uOIZaxFFCH.Items[editRow].SubItems[0].Text;
+                        string key = planeParamListView.Items[editRow].SubItems[0].Text;
                         if (key == LabelFpDX())
                         {
                             datumPar.FPs.DX = ParseValue(WnBZ3v7tbZ.Text);
@@ -56,27 +56,27 @@ namespace QUADATIA.CoordSetCE
                         // The list is updated only after the parameter field has been set. If
                         // ParseValue throws, the catch shows an error and leaves both the list
                         // cell and the saved flag unchanged.
-                        uOIZaxFFCH.Items[editRow].SubItems[1].Text = WnBZ3v7tbZ.Text;
+                        planeParamListView.Items[editRow].SubItems[1].Text = WnBZ3v7tbZ.Text;
                         WnBZ3v7tbZ.Text = "";
                         WnBZ3v7tbZ.Visible = false;
                         IsSaved = false;
                     }
                     // This runs after the commit because one event can both commit the previous
                     // row and open the editor on a new one.
-                    if (uOIZaxFFCH.SelectedIndices.Count > 0)
+                    if (planeParamListView.SelectedIndices.Count > 0)
                     {
                         WnBZ3v7tbZ.Visible = true;
-                        int index = uOIZaxFFCH.SelectedIndices[0];
+                        int index = planeParamListView.SelectedIndices[0];
                         // The editor is placed over the value column. Its x position is the list's
                         // left edge plus the width of the first column plus 7, and its y position
                         // is the row's top plus 4. For example, with a list at (10, 20), a first
                         // column 80 wide and a row top of 30, the editor sits at (97, 54).
-                        WnBZ3v7tbZ.Width = uOIZaxFFCH.Columns[1].Width - 5;
+                        WnBZ3v7tbZ.Width = planeParamListView.Columns[1].Width - 5;
                         WnBZ3v7tbZ.Location = new Point(
-                            uOIZaxFFCH.Location.X + uOIZaxFFCH.Columns[0].Width + 7,
-                            uOIZaxFFCH.Location.Y + uOIZaxFFCH.Items[index].Bounds.Y + 4
+                            planeParamListView.Location.X + planeParamListView.Columns[0].Width + 7,
+                            planeParamListView.Location.Y + planeParamListView.Items[index].Bounds.Y + 4
                         );
-                        WnBZ3v7tbZ.Text = uOIZaxFFCH.Items[index].SubItems[1].Text;
+                        WnBZ3v7tbZ.Text = planeParamListView.Items[index].SubItems[1].Text;
                         // Remembering the row here lets the next empty-selection event know which
                         // row to commit.
                         editRow = index;
@@ -88,11 +88,11 @@ namespace QUADATIA.CoordSetCE
                     WnBZ3v7tbZ.Visible = false;
                     if (
                         editRow >= 0
-                        && editRow < uOIZaxFFCH.Items.Count
-                        && uOIZaxFFCH.SelectedIndices.Count == 0
+                        && editRow < planeParamListView.Items.Count
+                        && planeParamListView.SelectedIndices.Count == 0
                     )
                     {
-                        string key = uOIZaxFFCH.Items[editRow].SubItems[0].Text;
+                        string key = planeParamListView.Items[editRow].SubItems[0].Text;
                         if (key == LabelDX())
                         {
                             datumPar.TFPs.DX = ParseValue(WnBZ3v7tbZ.Text);
@@ -120,21 +120,21 @@ namespace QUADATIA.CoordSetCE
                         {
                             datumPar.TFPs.Y0 = ParseValue(WnBZ3v7tbZ.Text);
                         }
-                        uOIZaxFFCH.Items[editRow].SubItems[1].Text = WnBZ3v7tbZ.Text;
+                        planeParamListView.Items[editRow].SubItems[1].Text = WnBZ3v7tbZ.Text;
                         WnBZ3v7tbZ.Text = "";
                         WnBZ3v7tbZ.Visible = false;
                         IsSaved = false;
                     }
-                    if (uOIZaxFFCH.SelectedIndices.Count > 0)
+                    if (planeParamListView.SelectedIndices.Count > 0)
                     {
                         WnBZ3v7tbZ.Visible = true;
-                        int index = uOIZaxFFCH.SelectedIndices[0];
-                        WnBZ3v7tbZ.Width = uOIZaxFFCH.Columns[1].Width - 5;
+                        int index = planeParamListView.SelectedIndices[0];
+                        WnBZ3v7tbZ.Width = planeParamListView.Columns[1].Width - 5;
                         WnBZ3v7tbZ.Location = new Point(
-                            uOIZaxFFCH.Location.X + uOIZaxFFCH.Columns[0].Width + 7,
-                            uOIZaxFFCH.Location.Y + uOIZaxFFCH.Items[index].Bounds.Y + 4
+                            planeParamListView.Location.X + planeParamListView.Columns[0].Width + 7,
+                            planeParamListView.Location.Y + planeParamListView.Items[index].Bounds.Y + 4
                         );
-                        WnBZ3v7tbZ.Text = uOIZaxFFCH.Items[index].SubItems[1].Text;
+                        WnBZ3v7tbZ.Text = planeParamListView.Items[index].SubItems[1].Text;
                         editRow = index;
                         planeEditRow = index;
                     }
@@ -148,11 +148,11 @@ namespace QUADATIA.CoordSetCE
                     WnBZ3v7tbZ.Visible = false;
                     if (
                         editRow >= 0
-                        && editRow < uOIZaxFFCH.Items.Count
-                        && uOIZaxFFCH.SelectedIndices.Count == 0
+                        && editRow < planeParamListView.Items.Count
+                        && planeParamListView.SelectedIndices.Count == 0
                     )
                     {
-                        string key = uOIZaxFFCH.Items[editRow].SubItems[0].Text;
+                        string key = planeParamListView.Items[editRow].SubItems[0].Text;
                         if (key == LabelDX())
                         {
                             datumPar.FFPs.DX = ParseValue(WnBZ3v7tbZ.Text);
@@ -178,21 +178,21 @@ namespace QUADATIA.CoordSetCE
                         {
                             datumPar.FFPs.Y0 = ParseValue(WnBZ3v7tbZ.Text);
                         }
-                        uOIZaxFFCH.Items[editRow].SubItems[1].Text = WnBZ3v7tbZ.Text;
+                        planeParamListView.Items[editRow].SubItems[1].Text = WnBZ3v7tbZ.Text;
                         WnBZ3v7tbZ.Text = "";
                         WnBZ3v7tbZ.Visible = false;
                         IsSaved = false;
                     }
-                    if (uOIZaxFFCH.SelectedIndices.Count > 0)
+                    if (planeParamListView.SelectedIndices.Count > 0)
                     {
                         WnBZ3v7tbZ.Visible = true;
-                        int index = uOIZaxFFCH.SelectedIndices[0];
-                        WnBZ3v7tbZ.Width = uOIZaxFFCH.Columns[1].Width - 5;
+                        int index = planeParamListView.SelectedIndices[0];
+                        WnBZ3v7tbZ.Width = planeParamListView.Columns[1].Width - 5;
                         WnBZ3v7tbZ.Location = new Point(
-                            uOIZaxFFCH.Location.X + uOIZaxFFCH.Columns[0].Width + 7,
-                            uOIZaxFFCH.Location.Y + uOIZaxFFCH.Items[index].Bounds.Y + 4
+                            planeParamListView.Location.X + planeParamListView.Columns[0].Width + 7,
+                            planeParamListView.Location.Y + planeParamListView.Items[index].Bounds.Y + 4
                         );
-                        WnBZ3v7tbZ.Text = uOIZaxFFCH.Items[index].SubItems[1].Text;
+                        WnBZ3v7tbZ.Text = planeParamListView.Items[index].SubItems[1].Text;
                         editRow = index;
                         planeEditRow = index;
                     }

@@ -13,11 +13,11 @@ namespace QUADATIA.CoordSetCE
             // the parameter list is emptied, so rows from the previously chosen method never
             // remain.
             ApplyEditValue();
-            SetVisible(uOIZaxFFCH, false);
+            SetVisible(planeParamListView, false);
             SetVisible(polyFitEditor, false);
             SetVisible(zoneGridLabel, false);
             SetVisible(zoneGridComboBox, false);
-            ClearListViewItems(GetListViewItems(uOIZaxFFCH));
+            ClearListViewItems(GetListViewItems(planeParamListView));
             SetVisible(WnBZ3v7tbZ, false);
             SetText(WnBZ3v7tbZ, "");
 
@@ -33,7 +33,7 @@ namespace QUADATIA.CoordSetCE
                     // order the rows are built in; the caption of each row travels with its value,
                     // so reordering here only changes the display.
                     AddRows(deltaX, deltaY, rotation, scale);
-                    SetVisible(uOIZaxFFCH, true);
+                    SetVisible(planeParamListView, true);
                     break;
                 }
                 case QUADATIA.CoordLib.Coord.PaneEnum.ppsysCGCS2000:
@@ -45,7 +45,7 @@ namespace QUADATIA.CoordSetCE
                     ListViewItem originX = CreateRow(L4MfjqT0mvpYoUdMsw4(), datumPar.TFPs.X0.ToString());
                     ListViewItem originY = CreateRow(cNoP1cTfH2UJq23XyXN(), datumPar.TFPs.Y0.ToString());
                     AddRows(deltaX, deltaY, rotation, scale, originX, originY);
-                    SetVisible(uOIZaxFFCH, true);
+                    SetVisible(planeParamListView, true);
                     break;
                 }
                 case QUADATIA.CoordLib.Coord.PaneEnum.ppsysP90:
@@ -70,7 +70,7 @@ namespace QUADATIA.CoordSetCE
                         SetSelectedIndex(zoneGridComboBox, Math.Max(0, zoneGridComboBox.Items.IndexOf(datumPar.mDZone)));
                     }
 
-                    SetVisible(uOIZaxFFCH, true);
+                    SetVisible(planeParamListView, true);
                     SetVisible(zoneGridLabel, true);
                     SetVisible(zoneGridComboBox, true);
                     break;
@@ -84,7 +84,7 @@ namespace QUADATIA.CoordSetCE
                     ListViewItem originX = CreateRow(L4MfjqT0mvpYoUdMsw4(), datumPar.FFPs.X0.ToString());
                     ListViewItem originY = CreateRow(cNoP1cTfH2UJq23XyXN(), datumPar.FFPs.Y0.ToString());
                     AddRows(deltaX, deltaY, rotation, scale, originX, originY);
-                    SetVisible(uOIZaxFFCH, true);
+                    SetVisible(planeParamListView, true);
                     break;
                 }
                 case QUADATIA.CoordLib.Coord.PaneEnum.ppsysCRS80:
@@ -97,7 +97,7 @@ namespace QUADATIA.CoordSetCE
             }
 
             // Runs for every method, including the polynomial case, which leaves the list empty.
-            RefreshControl(uOIZaxFFCH);
+            RefreshControl(planeParamListView);
             // Stores the chosen method into datumPar only after the panel has been filled, so the
             // rows above show the values held before the switch.
             SetPaneModel(datumPar, GetSelectedIndex(optionComboBox));
@@ -119,7 +119,7 @@ namespace QUADATIA.CoordSetCE
         {
             foreach (ListViewItem row in rows)
             {
-                AddListViewItem(GetListViewItems(uOIZaxFFCH), row);
+                AddListViewItem(GetListViewItems(planeParamListView), row);
             }
         }
     }

@@ -16,8 +16,8 @@ namespace QUADATIA.CoordSetCE
             // Runs before the rows are built so every ListViewItem below reads the current
             // datumPar.PPs values rather than those of the previous selection.
             CommitEditValue();
-            kDCZEelR52.Visible = false;
-            EIGZzf6uCE.Visible = false;
+            projValueTextBox.Visible = false;
+            projFlagComboBox.Visible = false;
             // The list is cleared first because every selection rebuilds the full row set; without
             // it rows from the previous projection would pile up.
             uAcZvIG2RX.Items.Clear();

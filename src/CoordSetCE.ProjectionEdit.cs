@@ -15,7 +15,7 @@ namespace QUADATIA.CoordSetCE
         private void CommitEditValue()
         {
             // With neither editor visible there is no pending edit, so nothing is written.
-            if (!this.kDCZEelR52.Visible && !this.EIGZzf6uCE.Visible)
+            if (!this.projValueTextBox.Visible && !this.projFlagComboBox.Visible)
             {
                 return;
             }
@@ -33,61 +33,61 @@ namespace QUADATIA.CoordSetCE
             // strings leaves the settings, the row and both editors unchanged.
             if (name == qXT55vIPfjBMk4pTgZL())
             {
-                this.datumPar.PPs.szLo = this.kDCZEelR52.Text;
+                this.datumPar.PPs.szLo = this.projValueTextBox.Text;
             }
             else if (name == D2p35fTIMeVPBK7mWU2())
             {
-                this.datumPar.PPs.szBo = this.kDCZEelR52.Text;
+                this.datumPar.PPs.szBo = this.projValueTextBox.Text;
             }
             else if (name == JosP4kI1mlgRqA3qkaS())
             {
-                this.datumPar.PPs.szBc = this.kDCZEelR52.Text;
+                this.datumPar.PPs.szBc = this.projValueTextBox.Text;
             }
             else if (name == icq3j7ILmD3RtFjJe6G())
             {
-                this.datumPar.PPs.NF = this.ParseDouble(this.kDCZEelR52.Text);
+                this.datumPar.PPs.NF = this.ParseDouble(this.projValueTextBox.Text);
             }
             else if (name == xWmdcqIn86AC1nqpUFr())
             {
-                this.datumPar.PPs.EF = this.ParseDouble(this.kDCZEelR52.Text);
+                this.datumPar.PPs.EF = this.ParseDouble(this.projValueTextBox.Text);
             }
             else if (name == iDEkp5IzVYyoyXS6LIn())
             {
-                this.datumPar.PPs.Ko = this.ParseDouble(this.kDCZEelR52.Text);
+                this.datumPar.PPs.Ko = this.ParseDouble(this.projValueTextBox.Text);
             }
             else if (name == EMwIoITTGYyIjoWVfUS())
             {
-                this.datumPar.PPs.szB1 = this.kDCZEelR52.Text;
+                this.datumPar.PPs.szB1 = this.projValueTextBox.Text;
             }
             else if (name == qmXY71TlM9qLBxe5IrY())
             {
-                this.datumPar.PPs.szB2 = this.kDCZEelR52.Text;
+                this.datumPar.PPs.szB2 = this.projValueTextBox.Text;
             }
             else if (name == TNeawYTywGvvSoRjjvF())
             {
-                this.datumPar.PPs.szB1 = this.kDCZEelR52.Text;
+                this.datumPar.PPs.szB1 = this.projValueTextBox.Text;
             }
             else if (name == sI2sXuTdGnhd7QwZ9Vc())
             {
-                this.datumPar.PPs.szB2 = this.kDCZEelR52.Text;
+                this.datumPar.PPs.szB2 = this.projValueTextBox.Text;
             }
             else if (name == POqQMTTAt50OHRWOvHU())
             {
-                this.datumPar.PPs.PH = this.ParseDouble(this.kDCZEelR52.Text);
+                this.datumPar.PPs.PH = this.ParseDouble(this.projValueTextBox.Text);
             }
             else if (name == GqvE2KT2UhB4UQFKGk5())
             {
                 // The flag is true only when the first entry is picked. Any other index, including
                 // -1, stores false.
-                this.datumPar.PPs.bAdd = this.EIGZzf6uCE.SelectedIndex == 0;
+                this.datumPar.PPs.bAdd = this.projFlagComboBox.SelectedIndex == 0;
             }
             else if (name == fsagoPTNP9roVMm0lwm())
             {
-                this.datumPar.PPs.North = this.EIGZzf6uCE.SelectedIndex == 0;
+                this.datumPar.PPs.North = this.projFlagComboBox.SelectedIndex == 0;
             }
             else if (name == BwV86lTYWpHWV3G8iiw())
             {
-                this.datumPar.PPs.Eath = this.EIGZzf6uCE.SelectedIndex == 0;
+                this.datumPar.PPs.Eath = this.projFlagComboBox.SelectedIndex == 0;
             }
 
             if ((name == qXT55vIPfjBMk4pTgZL()) || (name == D2p35fTIMeVPBK7mWU2()) || (name == JosP4kI1mlgRqA3qkaS()) || (name == icq3j7ILmD3RtFjJe6G())
@@ -96,18 +96,18 @@ namespace QUADATIA.CoordSetCE
             {
                 // The row shows the text exactly as typed, even where the stored field holds the
                 // parsed number.
-                item.SubItems[1].Text = this.kDCZEelR52.Text;
+                item.SubItems[1].Text = this.projValueTextBox.Text;
                 // Clearing the box keeps this row's text from showing when the editor next opens
                 // on another row.
-                this.kDCZEelR52.Text = "";
-                this.kDCZEelR52.Visible = false;
+                this.projValueTextBox.Text = "";
+                this.projValueTextBox.Visible = false;
                 this.IsSaved = false;
             }
             else if ((name == GqvE2KT2UhB4UQFKGk5()) || (name == fsagoPTNP9roVMm0lwm())
                 || (name == BwV86lTYWpHWV3G8iiw()))
             {
-                item.SubItems[1].Text = this.EIGZzf6uCE.Text;
-                this.EIGZzf6uCE.Visible = false;
+                item.SubItems[1].Text = this.projFlagComboBox.Text;
+                this.projFlagComboBox.Visible = false;
                 this.IsSaved = false;
             }
         }

@@ -24,10 +24,10 @@ namespace QUADATIA.CoordSetCE
             {
                 // Read before both editors are hidden below. If neither was visible there is no
                 // edit to store.
-                bool noEditorOpen = !kDCZEelR52.Visible && !EIGZzf6uCE.Visible;
+                bool noEditorOpen = !projValueTextBox.Visible && !projFlagComboBox.Visible;
 
-                kDCZEelR52.Visible = false;
-                EIGZzf6uCE.Visible = false;
+                projValueTextBox.Visible = false;
+                projFlagComboBox.Visible = false;
 
                 // A ListView reports a selection change as a deselect with no selected items, then
                 // a select. The edit is stored only on the deselect step, so the value lands on
@@ -40,9 +40,9 @@ namespace QUADATIA.CoordSetCE
                 {
                     // An empty text box is replaced with a fixed default before it is stored, so
                     // no parameter is saved as an empty string.
-                    if (kDCZEelR52.Text == "")
+                    if (projValueTextBox.Text == "")
                     {
-                        kDCZEelR52.Text = Q3lrVgfnxDr0bFtMXv.sAvRTMYNQK9wku0CST.O8BYxpLyjI(2618);
+                        projValueTextBox.Text = Q3lrVgfnxDr0bFtMXv.sAvRTMYNQK9wku0CST.O8BYxpLyjI(2618);
                     }
 
                     ListViewItem.ListViewSubItemCollection editedRow = uAcZvIG2RX.Items[editRow].SubItems;
@@ -50,78 +50,78 @@ namespace QUADATIA.CoordSetCE
 
                     if (editedLabel == qXT55vIPfjBMk4pTgZL())
                     {
-                        datumPar.PPs.szLo = kDCZEelR52.Text;
+                        datumPar.PPs.szLo = projValueTextBox.Text;
                     }
                     else if (editedLabel == D2p35fTIMeVPBK7mWU2())
                     {
-                        datumPar.PPs.szBo = kDCZEelR52.Text;
+                        datumPar.PPs.szBo = projValueTextBox.Text;
                     }
                     else if (editedLabel == JosP4kI1mlgRqA3qkaS())
                     {
-                        datumPar.PPs.szBc = kDCZEelR52.Text;
+                        datumPar.PPs.szBc = projValueTextBox.Text;
                     }
                     else if (editedLabel == icq3j7ILmD3RtFjJe6G())
                     {
                         // Numeric parameters go through ParseValue, whose error on bad text reaches the
                         // catch before the row changes. The other text rows keep the raw text.
-                        datumPar.PPs.NF = ParseValue(kDCZEelR52.Text);
+                        datumPar.PPs.NF = ParseValue(projValueTextBox.Text);
                     }
                     else if (editedLabel == xWmdcqIn86AC1nqpUFr())
                     {
-                        datumPar.PPs.EF = ParseValue(kDCZEelR52.Text);
+                        datumPar.PPs.EF = ParseValue(projValueTextBox.Text);
                     }
                     else if (editedLabel == iDEkp5IzVYyoyXS6LIn())
                     {
-                        datumPar.PPs.Ko = ParseValue(kDCZEelR52.Text);
+                        datumPar.PPs.Ko = ParseValue(projValueTextBox.Text);
                     }
                     else if (editedLabel == EMwIoITTGYyIjoWVfUS())
                     {
-                        datumPar.PPs.szB1 = kDCZEelR52.Text;
+                        datumPar.PPs.szB1 = projValueTextBox.Text;
                     }
                     else if (editedLabel == qmXY71TlM9qLBxe5IrY())
                     {
-                        datumPar.PPs.szB2 = kDCZEelR52.Text;
+                        datumPar.PPs.szB2 = projValueTextBox.Text;
                     }
                     else if (editedLabel == TNeawYTywGvvSoRjjvF())
                     {
-                        datumPar.PPs.szB1 = kDCZEelR52.Text;
+                        datumPar.PPs.szB1 = projValueTextBox.Text;
                     }
                     else if (editedLabel == sI2sXuTdGnhd7QwZ9Vc())
                     {
-                        datumPar.PPs.szB2 = kDCZEelR52.Text;
+                        datumPar.PPs.szB2 = projValueTextBox.Text;
                     }
                     else if (editedLabel == POqQMTTAt50OHRWOvHU())
                     {
-                        datumPar.PPs.PH = ParseValue(kDCZEelR52.Text);
+                        datumPar.PPs.PH = ParseValue(projValueTextBox.Text);
                     }
                     else if (editedLabel == GqvE2KT2UhB4UQFKGk5())
                     {
                         // For two-choice rows, the first drop-down entry means true and any other
                         // entry means false.
-                        datumPar.PPs.bAdd = EIGZzf6uCE.SelectedIndex == 0;
+                        datumPar.PPs.bAdd = projFlagComboBox.SelectedIndex == 0;
                     }
                     else if (editedLabel == fsagoPTNP9roVMm0lwm())
                     {
-                        datumPar.PPs.North = EIGZzf6uCE.SelectedIndex == 0;
+                        datumPar.PPs.North = projFlagComboBox.SelectedIndex == 0;
                     }
                     else if (editedLabel == BwV86lTYWpHWV3G8iiw())
                     {
-                        datumPar.PPs.Eath = EIGZzf6uCE.SelectedIndex == 0;
+                        datumPar.PPs.Eath = projFlagComboBox.SelectedIndex == 0;
                     }
 
                     // The cell is updated only for labels the handler recognises. Clearing IsSaved
                     // marks the settings as changed.
                     if (IsTextRow(editedLabel))
                     {
-                        editedRow[1].Text = kDCZEelR52.Text;
-                        kDCZEelR52.Text = "";
-                        kDCZEelR52.Visible = false;
+                        editedRow[1].Text = projValueTextBox.Text;
+                        projValueTextBox.Text = "";
+                        projValueTextBox.Visible = false;
                         IsSaved = false;
                     }
                     else if (IsChoiceRow(editedLabel))
                     {
-                        editedRow[1].Text = EIGZzf6uCE.Text;
-                        EIGZzf6uCE.Visible = false;
+                        editedRow[1].Text = projFlagComboBox.Text;
+                        projFlagComboBox.Visible = false;
                         IsSaved = false;
                     }
                 }
@@ -141,24 +141,24 @@ namespace QUADATIA.CoordSetCE
 
                 if (IsTextRow(label))
                 {
-                    EIGZzf6uCE.Visible = false;
-                    kDCZEelR52.Visible = true;
-                    kDCZEelR52.Width = uAcZvIG2RX.Columns[1].Width - 5;
+                    projFlagComboBox.Visible = false;
+                    projValueTextBox.Visible = true;
+                    projValueTextBox.Width = uAcZvIG2RX.Columns[1].Width - 5;
                     // Places the text box over the second column of the row. The X offset is the
                     // first column's width plus 7 and the Y offset is the row top plus 4. The
                     // width is the column width minus 5.
-                    kDCZEelR52.Location = new Point(uAcZvIG2RX.Location.X + uAcZvIG2RX.Columns[0].Width + 7,
+                    projValueTextBox.Location = new Point(uAcZvIG2RX.Location.X + uAcZvIG2RX.Columns[0].Width + 7,
                                                     uAcZvIG2RX.Location.Y + uAcZvIG2RX.Items[selected].Bounds.Location.Y + 4);
-                    kDCZEelR52.Text = uAcZvIG2RX.Items[selected].SubItems[1].Text;
-                    FocusControl(kDCZEelR52);
-                    SelectAllText(kDCZEelR52);
+                    projValueTextBox.Text = uAcZvIG2RX.Items[selected].SubItems[1].Text;
+                    FocusControl(projValueTextBox);
+                    SelectAllText(projValueTextBox);
                 }
                 else if (IsChoiceRow(label))
                 {
-                    EIGZzf6uCE.Visible = true;
-                    kDCZEelR52.Visible = false;
-                    EIGZzf6uCE.Width = uAcZvIG2RX.Columns[1].Width - 5;
-                    EIGZzf6uCE.Location = new Point(uAcZvIG2RX.Location.X + uAcZvIG2RX.Columns[0].Width + 7,
+                    projFlagComboBox.Visible = true;
+                    projValueTextBox.Visible = false;
+                    projFlagComboBox.Width = uAcZvIG2RX.Columns[1].Width - 5;
+                    projFlagComboBox.Location = new Point(uAcZvIG2RX.Location.X + uAcZvIG2RX.Columns[0].Width + 7,
                                                     uAcZvIG2RX.Location.Y + uAcZvIG2RX.Items[selected].Bounds.Location.Y + 4);
 
                     string value = uAcZvIG2RX.Items[selected].SubItems[1].Text;
@@ -171,11 +171,11 @@ namespace QUADATIA.CoordSetCE
                         || value == Q3lrVgfnxDr0bFtMXv.sAvRTMYNQK9wku0CST.O8BYxpLyjI(2660)
                         || value == Q3lrVgfnxDr0bFtMXv.sAvRTMYNQK9wku0CST.O8BYxpLyjI(2670))
                     {
-                        EIGZzf6uCE.SelectedIndex = 0;
+                        projFlagComboBox.SelectedIndex = 0;
                     }
                     else
                     {
-                        EIGZzf6uCE.SelectedIndex = 1;
+                        projFlagComboBox.SelectedIndex = 1;
                     }
                 }
             }
@@ -183,7 +183,7 @@ namespace QUADATIA.CoordSetCE
             {
                 // On any failure, the text box is reset from the list cell of the remembered row.
                 ShowMessage(GotBaql4y6DjWHygsky());
-                kDCZEelR52.Text = uAcZvIG2RX.Items[editRow].SubItems[1].Text;
+                projValueTextBox.Text = uAcZvIG2RX.Items[editRow].SubItems[1].Text;
             }
         }
 

@@ -220,11 +220,11 @@ namespace QUADATIA.CoordSetCE
         {
             this.FgyZT5qtUL.Enabled = false;
             this.WnBZ3v7tbZ.Enabled = false;
-            this.kDCZEelR52.Enabled = false;
-            this.EIGZzf6uCE.Enabled = false;
+            this.projValueTextBox.Enabled = false;
+            this.projFlagComboBox.Enabled = false;
             this.FgyZT5qtUL.Text = "";
             this.WnBZ3v7tbZ.Text = "";
-            this.kDCZEelR52.Text = "";
+            this.projValueTextBox.Text = "";
             try
             {
                 this.srcEllipsoidComboBox.SelectedIndex = datumPar.nJzDotType;
@@ -269,12 +269,12 @@ namespace QUADATIA.CoordSetCE
                         this.zoneGridComboBox.SelectedIndex = 0;
                     }
                 }
-                this.WtQZNOFOhL.SelectedIndex = datumPar.nPrjScale;
+                this.heightModeComboBox.SelectedIndex = datumPar.nPrjScale;
 
                 EventArgs e = new EventArgs();
                 OnHeightModeChanged(this, e);
-                this.RThZcU4sTp.SelectedIndex = datumPar.nRefHour;
-                OnHeightModelChanged(this.RThZcU4sTp, EventArgs.Empty);
+                this.heightModelComboBox.SelectedIndex = datumPar.nRefHour;
+                OnHeightModelChanged(this.heightModelComboBox, EventArgs.Empty);
                 FillHeightLists();
 
                 // A file marked read-only on disk puts the panel into read-only state; a writable
