@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using QUADATIA.CoordLib;
 
 namespace QUADATIA.CoordSetCE
 {
@@ -24,7 +25,7 @@ namespace QUADATIA.CoordSetCE
             // Which parameter set is written depends on the selected index in heightModeComboBox. Indexes
             // 1, 2 and 4 map to HPs, THPs and FHPs. Index 1 is also skipped when heightModelComboBox is at
             // index 0, and any other index leaves the editor visible and nothing stored.
-            if (heightModeComboBox.SelectedIndex == 1 && heightModelComboBox.SelectedIndex != 0)
+            if (heightModeComboBox.SelectedIndex == (int)Coord.HighEnum.Model && heightModelComboBox.SelectedIndex != (int)Coord.HFixEnum.None)
             {
                 // The editor is hidden before the row-index check, so a stale or out-of-range row
                 // still closes it without writing anything.
@@ -71,7 +72,7 @@ namespace QUADATIA.CoordSetCE
                 FgyZT5qtUL.Visible = false;
                 IsSaved = false;
             }
-            else if (heightModeComboBox.SelectedIndex == 2)
+            else if (heightModeComboBox.SelectedIndex == (int)Coord.HighEnum.THPs)
             {
                 FgyZT5qtUL.Visible = false;
                 if (heightEditRow < 0 || heightEditRow >= zFsZCuQN6R.Items.Count)
@@ -102,7 +103,7 @@ namespace QUADATIA.CoordSetCE
                 FgyZT5qtUL.Visible = false;
                 IsSaved = false;
             }
-            else if (heightModeComboBox.SelectedIndex == 4)
+            else if (heightModeComboBox.SelectedIndex == (int)Coord.HighEnum.FHPs)
             {
                 FgyZT5qtUL.Visible = false;
                 if (heightEditRow < 0 || heightEditRow >= zFsZCuQN6R.Items.Count)

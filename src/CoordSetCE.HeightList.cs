@@ -19,7 +19,7 @@ namespace QUADATIA.CoordSetCE
         {
             try
             {
-                if (heightModeComboBox.SelectedIndex == 1 && heightModelComboBox.SelectedIndex != 0)
+                if (heightModeComboBox.SelectedIndex == (int)Coord.HighEnum.Model && heightModelComboBox.SelectedIndex != (int)Coord.HFixEnum.None)
                 {
                     FgyZT5qtUL.Visible = false;
                     // The edit box's value is committed only when the list has no selection, so a
@@ -81,7 +81,7 @@ namespace QUADATIA.CoordSetCE
                         heightEditRow = index;
                     }
                 }
-                else if (heightModeComboBox.SelectedIndex == 2)
+                else if (heightModeComboBox.SelectedIndex == (int)Coord.HighEnum.THPs)
                 {
                     FgyZT5qtUL.Visible = false;
                     // Same commit rule as above, with the other set of row names writing into
@@ -117,7 +117,7 @@ namespace QUADATIA.CoordSetCE
                         heightEditRow = index;
                     }
                 }
-                else if (heightModeComboBox.SelectedIndex == 4)
+                else if (heightModeComboBox.SelectedIndex == (int)Coord.HighEnum.FHPs)
                 {
                     FgyZT5qtUL.Visible = false;
                     if (editRow >= 0 && editRow < zFsZCuQN6R.Items.Count && zFsZCuQN6R.SelectedIndices.Count == 0)

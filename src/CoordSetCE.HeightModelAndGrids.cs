@@ -22,7 +22,7 @@ namespace QUADATIA.CoordSetCE
             ListViewItem mercatorInfor;
             ListViewItem kavInfor;
 
-            if (heightModeComboBox.SelectedIndex == 1)
+            if (heightModeComboBox.SelectedIndex == (int)Coord.HighEnum.Model)
             {
                 zFsZCuQN6R.Items.Clear();
 
@@ -107,7 +107,7 @@ namespace QUADATIA.CoordSetCE
             {
                 return;
             }
-            if (optionComboBox.SelectedIndex == 3)
+            if (optionComboBox.SelectedIndex == (int)Coord.PaneEnum.ppsysP90)
             {
                 datumPar.setGeoId(zoneGridComboBox.SelectedItem.ToString());
                 // datumPar is passed by ref, so the reader may replace the instance. The geoid id
@@ -120,7 +120,7 @@ namespace QUADATIA.CoordSetCE
 
         private void OnHeightGridChanged(object e, EventArgs o)
         {
-            if (heightModeComboBox.SelectedIndex == 3)
+            if (heightModeComboBox.SelectedIndex == (int)Coord.HighEnum.HFixGrid)
             {
                 // Index 0 stands for "no grid". Testing for more than 0 also excludes -1.
                 if (paramFileComboBox.SelectedIndex > 0)

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using QUADATIA.CoordLib;
 
 namespace QUADATIA.CoordSetCE
 {
@@ -19,7 +20,7 @@ namespace QUADATIA.CoordSetCE
             // the editor open.
             if (WnBZ3v7tbZ.Text == "") return;
 
-            if (this.optionComboBox.SelectedIndex == 1)//平面重心基准////////////////
+            if (this.optionComboBox.SelectedIndex == (int)Coord.PaneEnum.ppsysDRF)//平面重心基准////////////////
             {
                 // The editor is hidden before the row index is checked, so it closes even when no
                 // row is written.
@@ -45,7 +46,7 @@ namespace QUADATIA.CoordSetCE
                 // do not mark unsaved in that case.
                 IsSaved = false;
             }
-            else if (this.optionComboBox.SelectedIndex == 2)//椭球重心基准////////////////
+            else if (this.optionComboBox.SelectedIndex == (int)Coord.PaneEnum.ppsysCGCS2000)//椭球重心基准////////////////
             {
                 WnBZ3v7tbZ.Visible = false;
                 if (planeEditRow < 0 || planeEditRow >= planeParamListView.Items.Count) return;
@@ -78,7 +79,7 @@ namespace QUADATIA.CoordSetCE
                 WnBZ3v7tbZ.Visible = false;
                 IsSaved = false;
             }
-            else if (this.optionComboBox.SelectedIndex == 4)//固定基准/////////////////
+            else if (this.optionComboBox.SelectedIndex == (int)Coord.PaneEnum.ppsysWGS84)//固定基准/////////////////
             {
                 WnBZ3v7tbZ.Visible = false;
                 if (planeEditRow < 0 || planeEditRow >= planeParamListView.Items.Count) return;

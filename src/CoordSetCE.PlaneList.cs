@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
+using QUADATIA.CoordLib;
 
 namespace QUADATIA.CoordSetCE
 {
@@ -12,7 +13,7 @@ namespace QUADATIA.CoordSetCE
         {
             try
             {
-                if (optionComboBox.SelectedIndex == 1)
+                if (optionComboBox.SelectedIndex == (int)Coord.PaneEnum.ppsysDRF)
                 {
                     WnBZ3v7tbZ.Visible = false;
                     // A commit happens only when the selection is empty, the moment a list view
@@ -83,7 +84,7 @@ namespace QUADATIA.CoordSetCE
                         planeEditRow = index;
                     }
                 }
-                else if (optionComboBox.SelectedIndex == 2)
+                else if (optionComboBox.SelectedIndex == (int)Coord.PaneEnum.ppsysCGCS2000)
                 {
                     WnBZ3v7tbZ.Visible = false;
                     if (
@@ -139,11 +140,11 @@ namespace QUADATIA.CoordSetCE
                         planeEditRow = index;
                     }
                 }
-                else if (optionComboBox.SelectedIndex == 3)
+                else if (optionComboBox.SelectedIndex == (int)Coord.PaneEnum.ppsysP90)
                 {
                     WnBZ3v7tbZ.Visible = false;
                 }
-                else if (optionComboBox.SelectedIndex == 4)
+                else if (optionComboBox.SelectedIndex == (int)Coord.PaneEnum.ppsysWGS84)
                 {
                     WnBZ3v7tbZ.Visible = false;
                     if (

@@ -250,7 +250,7 @@ namespace QUADATIA.CoordSetCE
                 OnPlaneMethodChanged(this, EventArgs.Empty);
                 // Only the projection type at index 3 uses a zone list; a stored zone that is not
                 // in the list falls back to the first entry, which assumes the list is not empty.
-                if (this.optionComboBox.SelectedIndex == 3)
+                if (this.optionComboBox.SelectedIndex == (int)Coord.PaneEnum.ppsysP90)
                 {
                     bool blnZdhSelected = false;
 
