@@ -194,15 +194,15 @@ namespace QUADATIA.CoordSetCE
         private static string xWkE7lT6KOBag4HdNMV() => (string)RuntimeValue08();
         private static string L4MfjqT0mvpYoUdMsw4() => (string)RuntimeValue09();
         private static string cNoP1cTfH2UJq23XyXN() => (string)RuntimeValue10();
-        private static string zuNWqFTsWdIt0uAC51M() => (string)RuntimeValue11();
-        private static string CBUClRTJb0G590inDkc() => (string)RuntimeValue12();
-        private static string hQ0PMpTcOulPOu5B12j() => (string)RuntimeValue13();
-        private static string yGE4wSTVPFfWBygO39Y() => (string)RuntimeValue14();
-        private static string w8K8bxT4HDTBnfVp9GF() => (string)RuntimeValue15();
-        private static string OJueo8T3U4CCfWm9px9() => (string)RuntimeValue16();
-        private static string hQBErbTXpLDXW5EXLW0() => (string)RuntimeValue17();
-        private static string aZoWtnTgLbUBWBwjvtL() => (string)RuntimeValue18();
-        private static string abTaZ3TRfThmp9OjZfl() => (string)RuntimeValue19();
+        private static string LabelGridFile() => (string)RuntimeValue11();
+        private static string LabelMinLat() => (string)RuntimeValue12();
+        private static string LabelMinLon() => (string)RuntimeValue13();
+        private static string LabelMaxLat() => (string)RuntimeValue14();
+        private static string LabelMaxLon() => (string)RuntimeValue15();
+        private static string LabelRowCount() => (string)RuntimeValue16();
+        private static string LabelColCount() => (string)RuntimeValue17();
+        private static string LabelLatStep() => (string)RuntimeValue18();
+        private static string LabelLonStep() => (string)RuntimeValue19();
         private static string qXT55vIPfjBMk4pTgZL() => (string)RuntimeValue20();
         private static string D2p35fTIMeVPBK7mWU2() => (string)RuntimeValue21();
         private static string JosP4kI1mlgRqA3qkaS() => (string)RuntimeValue22();
@@ -215,7 +215,7 @@ namespace QUADATIA.CoordSetCE
         private static string GqvE2KT2UhB4UQFKGk5() => (string)RuntimeValue29();
         private static string fsagoPTNP9roVMm0lwm() => (string)RuntimeValue30();
         private static string BwV86lTYWpHWV3G8iiw() => (string)RuntimeValue31();
-        private static string GotBaql4y6DjWHygsky() => (string)RuntimeValue32();
+        private static string ErrorText() => (string)RuntimeValue32();
         private static string w8RZjUTDLBS1Vrh7ZBx() => (string)RuntimeValue33();
         private static string O2vQWFToorbBSLaHl5Z() => (string)RuntimeValue34();
         private static string MMKWHpTeD131FA7QvRd() => (string)RuntimeValue35();
@@ -272,8 +272,6 @@ namespace QUADATIA.CoordSetCE
         private static string TNeawYTywGvvSoRjjvF() => EMwIoITTGYyIjoWVfUS();
         private static string sI2sXuTdGnhd7QwZ9Vc() => qmXY71TlM9qLBxe5IrY();
         private static string NoneText() => z1YXUXyItYJclI3swPa();
-        private static string ErrorText() => GotBaql4y6DjWHygsky();
-        private static string o5QkvPymhlxOngIXnbd() => GotBaql4y6DjWHygsky();
         #endregion
     }
 }

@@ -180,7 +180,7 @@ namespace QUADATIA.CoordSetCE
                 // On a failed read or redraw the previous parameters are replaced with a fresh empty
                 // set, so later grid and method edits never write into stale values.
                 this.datumPar = new QUADATIA.CoordLib.QUADATIADatumPar();
-                ShowMessage(o5QkvPymhlxOngIXnbd());
+                ShowMessage(ErrorText());
             }
         }
 
@@ -225,7 +225,7 @@ namespace QUADATIA.CoordSetCE
                 this.DatumName = (string)GetNameWithoutExtension(fileName);
                 this.IsSaved = false;
                 this.ShowDatum();
-                ShowMessage(o5QkvPymhlxOngIXnbd());
+                ShowMessage(ErrorText());
             }
         }
 

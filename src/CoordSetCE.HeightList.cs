@@ -164,7 +164,7 @@ namespace QUADATIA.CoordSetCE
             {
                 // Any exception in the handler ends the current pass; part of the commit may
                 // already have been applied.
-                ShowMessage(GotBaql4y6DjWHygsky());
+                ShowMessage(ErrorText());
             }
         }
 

@@ -50,18 +50,18 @@ namespace QUADATIA.CoordSetCE
                 }
                 case QUADATIA.CoordLib.Coord.PaneEnum.ppsysP90:
                 {
-                    ListViewItem gridFile = CreateRow(zuNWqFTsWdIt0uAC51M(), (string)GetHeadName(datumPar.pHFixGrid));
-                    ListViewItem gridValue1 = CreateRow(CBUClRTJb0G590inDkc(), GetHeadGLAMN(datumPar.pHFixGrid).ToString());
-                    ListViewItem gridValue2 = CreateRow(hQ0PMpTcOulPOu5B12j(), GetHeadGLOMN(datumPar.pHFixGrid).ToString());
-                    ListViewItem gridValue3 = CreateRow(yGE4wSTVPFfWBygO39Y(), GetHeadGLAMX(datumPar.pHFixGrid).ToString());
-                    ListViewItem gridValue4 = CreateRow(w8K8bxT4HDTBnfVp9GF(), GetHeadGLOMX(datumPar.pHFixGrid).ToString());
-                    ListViewItem gridCount1 = CreateRow(OJueo8T3U4CCfWm9px9(), GetHeadNLA(datumPar.pHFixGrid).ToString());
-                    ListViewItem gridCount2 = CreateRow(hQBErbTXpLDXW5EXLW0(), GetHeadNLO(datumPar.pHFixGrid).ToString());
-                    ListViewItem gridValue5 = CreateRow(aZoWtnTgLbUBWBwjvtL(), GetHeadDLA(datumPar.pHFixGrid).ToString());
-                    ListViewItem gridValue6 = CreateRow(abTaZ3TRfThmp9OjZfl(), GetHeadDLO(datumPar.pHFixGrid).ToString());
+                    ListViewItem gridFile = CreateRow(LabelGridFile(), (string)GetHeadName(datumPar.pHFixGrid));
+                    ListViewItem minLat = CreateRow(LabelMinLat(), GetHeadGLAMN(datumPar.pHFixGrid).ToString());
+                    ListViewItem minLon = CreateRow(LabelMinLon(), GetHeadGLOMN(datumPar.pHFixGrid).ToString());
+                    ListViewItem maxLat = CreateRow(LabelMaxLat(), GetHeadGLAMX(datumPar.pHFixGrid).ToString());
+                    ListViewItem maxLon = CreateRow(LabelMaxLon(), GetHeadGLOMX(datumPar.pHFixGrid).ToString());
+                    ListViewItem rowCount = CreateRow(LabelRowCount(), GetHeadNLA(datumPar.pHFixGrid).ToString());
+                    ListViewItem colCount = CreateRow(LabelColCount(), GetHeadNLO(datumPar.pHFixGrid).ToString());
+                    ListViewItem latStep = CreateRow(LabelLatStep(), GetHeadDLA(datumPar.pHFixGrid).ToString());
+                    ListViewItem lonStep = CreateRow(LabelLonStep(), GetHeadDLO(datumPar.pHFixGrid).ToString());
                     // The two count rows are built before the last two value rows but are listed
                     // after them.
-                    AddRows(gridFile, gridValue1, gridValue2, gridValue3, gridValue4, gridValue5, gridValue6, gridCount1, gridCount2);
+                    AddRows(gridFile, minLat, minLon, maxLat, maxLon, latStep, lonStep, rowCount, colCount);
 
                     // Selects the stored zone grid, or the first entry when it is not listed, only
                     // when the list has entries; setting index 0 on an empty list would fail.

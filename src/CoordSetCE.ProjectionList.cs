@@ -182,7 +182,7 @@ namespace QUADATIA.CoordSetCE
             catch (System.Exception)
             {
                 // On any failure, the text box is reset from the list cell of the remembered row.
-                ShowMessage(GotBaql4y6DjWHygsky());
+                ShowMessage(ErrorText());
                 projValueTextBox.Text = uAcZvIG2RX.Items[editRow].SubItems[1].Text;
             }
         }
