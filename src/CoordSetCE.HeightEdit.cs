@@ -79,23 +79,23 @@ namespace QUADATIA.CoordSetCE
                 {
                     return;
                 }
-                if (zFsZCuQN6R.Items[heightEditRow].Text == w8RZjUTDLBS1Vrh7ZBx())
+                if (zFsZCuQN6R.Items[heightEditRow].Text == LabelThpH0())
                 {
                     datumPar.THPs.H0 = ParseDouble(FgyZT5qtUL.Text);
                 }
-                else if (zFsZCuQN6R.Items[heightEditRow].Text == O2vQWFToorbBSLaHl5Z())
+                else if (zFsZCuQN6R.Items[heightEditRow].Text == LabelThpKb())
                 {
                     datumPar.THPs.Kb = ParseDouble(FgyZT5qtUL.Text);
                 }
-                else if (zFsZCuQN6R.Items[heightEditRow].Text == MMKWHpTeD131FA7QvRd())
+                else if (zFsZCuQN6R.Items[heightEditRow].Text == LabelThpKl())
                 {
                     datumPar.THPs.Kl = ParseDouble(FgyZT5qtUL.Text);
                 }
-                else if (zFsZCuQN6R.Items[heightEditRow].Text == hbl1oTTirWFxMwDv7Ap())
+                else if (zFsZCuQN6R.Items[heightEditRow].Text == LabelThpN0())
                 {
                     datumPar.THPs.N0 = ParseDouble(FgyZT5qtUL.Text);
                 }
-                else if (zFsZCuQN6R.Items[heightEditRow].Text == YUQq6NTUSBixq45Mki3())
+                else if (zFsZCuQN6R.Items[heightEditRow].Text == LabelThpE0())
                 {
                     datumPar.THPs.E0 = ParseDouble(FgyZT5qtUL.Text);
                 }
@@ -110,24 +110,24 @@ namespace QUADATIA.CoordSetCE
                 {
                     return;
                 }
-                if (zFsZCuQN6R.Items[heightEditRow].Text == vJj4t9lZ8vNl5C3IifC())
+                if (zFsZCuQN6R.Items[heightEditRow].Text == LabelFhpH0())
                 {
                     datumPar.FHPs.H0 = ParseDouble(FgyZT5qtUL.Text);
                 }
-                else if (zFsZCuQN6R.Items[heightEditRow].Text == E99xjylN2HrrprULN1J())
+                else if (zFsZCuQN6R.Items[heightEditRow].Text == LabelFhpKb())
                 {
                     datumPar.FHPs.Kb = ParseDouble(FgyZT5qtUL.Text);
                 }
-                else if (zFsZCuQN6R.Items[heightEditRow].Text == VXB59elYfweoqMR6csj())
+                else if (zFsZCuQN6R.Items[heightEditRow].Text == LabelFhpKl())
                 {
                     datumPar.FHPs.Kl = ParseDouble(FgyZT5qtUL.Text);
                 }
-                else if (zFsZCuQN6R.Items[heightEditRow].Text == cSnnmGlw8lgRNNbroam())
+                else if (zFsZCuQN6R.Items[heightEditRow].Text == LabelFhpB0())
                 {
                     // The two FHPs point fields keep the raw string, not a decimal.
                     datumPar.FHPs.szB0 = FgyZT5qtUL.Text;
                 }
-                else if (zFsZCuQN6R.Items[heightEditRow].Text == FWlaAxl9MQDSkKdKHvW())
+                else if (zFsZCuQN6R.Items[heightEditRow].Text == LabelFhpL0())
                 {
                     datumPar.FHPs.szL0 = FgyZT5qtUL.Text;
                 }

@@ -89,15 +89,15 @@ namespace QUADATIA.CoordSetCE
                     if (editRow >= 0 && editRow < zFsZCuQN6R.Items.Count && zFsZCuQN6R.SelectedIndices.Count == 0)
                     {
                         string name = zFsZCuQN6R.Items[editRow].SubItems[0].Text;
-                        if (name == w8RZjUTDLBS1Vrh7ZBx())
+                        if (name == LabelThpH0())
                             datumPar.THPs.H0 = ParseValue(FgyZT5qtUL.Text);
-                        else if (name == O2vQWFToorbBSLaHl5Z())
+                        else if (name == LabelThpKb())
                             datumPar.THPs.Kb = ParseValue(FgyZT5qtUL.Text);
-                        else if (name == MMKWHpTeD131FA7QvRd())
+                        else if (name == LabelThpKl())
                             datumPar.THPs.Kl = ParseValue(FgyZT5qtUL.Text);
-                        else if (name == hbl1oTTirWFxMwDv7Ap())
+                        else if (name == LabelThpN0())
                             datumPar.THPs.N0 = ParseValue(FgyZT5qtUL.Text);
-                        else if (name == YUQq6NTUSBixq45Mki3())
+                        else if (name == LabelThpE0())
                             datumPar.THPs.E0 = ParseValue(FgyZT5qtUL.Text);
 
                         zFsZCuQN6R.Items[editRow].SubItems[1].Text = FgyZT5qtUL.Text;
@@ -125,15 +125,15 @@ namespace QUADATIA.CoordSetCE
                         string name = zFsZCuQN6R.Items[editRow].SubItems[0].Text;
                         // In this set the last two rows keep the box text as given in szB0 and
                         // szL0 instead of parsing it.
-                        if (name == vJj4t9lZ8vNl5C3IifC())
+                        if (name == LabelFhpH0())
                             datumPar.FHPs.H0 = ParseValue(FgyZT5qtUL.Text);
-                        else if (name == E99xjylN2HrrprULN1J())
+                        else if (name == LabelFhpKb())
                             datumPar.FHPs.Kb = ParseValue(FgyZT5qtUL.Text);
-                        else if (name == VXB59elYfweoqMR6csj())
+                        else if (name == LabelFhpKl())
                             datumPar.FHPs.Kl = ParseValue(FgyZT5qtUL.Text);
-                        else if (name == cSnnmGlw8lgRNNbroam())
+                        else if (name == LabelFhpB0())
                             datumPar.FHPs.szB0 = FgyZT5qtUL.Text;
-                        else if (name == FWlaAxl9MQDSkKdKHvW())
+                        else if (name == LabelFhpL0())
                             datumPar.FHPs.szL0 = FgyZT5qtUL.Text;
 
                         zFsZCuQN6R.Items[editRow].SubItems[1].Text = FgyZT5qtUL.Text;

@@ -41,15 +41,15 @@ namespace QUADATIA.CoordSetCE
                         // Each row shows a label with its stored value in the first subitem.
                         // Numeric values are shown with the default ToString format of the current
                         // culture.
-                        ListViewItem heightItem = new ListViewItem(w8RZjUTDLBS1Vrh7ZBx());
+                        ListViewItem heightItem = new ListViewItem(LabelThpH0());
                         heightItem.SubItems.Add(datumPar.THPs.H0.ToString());
-                        ListViewItem slopeBItem = new ListViewItem(O2vQWFToorbBSLaHl5Z());
+                        ListViewItem slopeBItem = new ListViewItem(LabelThpKb());
                         slopeBItem.SubItems.Add(datumPar.THPs.Kb.ToString());
-                        ListViewItem slopeLItem = new ListViewItem(MMKWHpTeD131FA7QvRd());
+                        ListViewItem slopeLItem = new ListViewItem(LabelThpKl());
                         slopeLItem.SubItems.Add(datumPar.THPs.Kl.ToString());
-                        ListViewItem northItem = new ListViewItem(hbl1oTTirWFxMwDv7Ap());
+                        ListViewItem northItem = new ListViewItem(LabelThpN0());
                         northItem.SubItems.Add(datumPar.THPs.N0.ToString());
-                        ListViewItem eastItem = new ListViewItem(YUQq6NTUSBixq45Mki3());
+                        ListViewItem eastItem = new ListViewItem(LabelThpE0());
                         eastItem.SubItems.Add(datumPar.THPs.E0.ToString());
 
                         this.heightGridLabel.Visible = false;
@@ -122,17 +122,17 @@ namespace QUADATIA.CoordSetCE
                     break;
                 case Coord.HighEnum.FHPs:
                     {
-                        ListViewItem heightItem = new ListViewItem(vJj4t9lZ8vNl5C3IifC());
+                        ListViewItem heightItem = new ListViewItem(LabelFhpH0());
                         heightItem.SubItems.Add(datumPar.FHPs.H0.ToString());
-                        ListViewItem slopeBItem = new ListViewItem(E99xjylN2HrrprULN1J());
+                        ListViewItem slopeBItem = new ListViewItem(LabelFhpKb());
                         slopeBItem.SubItems.Add(datumPar.FHPs.Kb.ToString());
-                        ListViewItem slopeLItem = new ListViewItem(VXB59elYfweoqMR6csj());
+                        ListViewItem slopeLItem = new ListViewItem(LabelFhpKl());
                         slopeLItem.SubItems.Add(datumPar.FHPs.Kl.ToString());
-                        ListViewItem originBItem = new ListViewItem(cSnnmGlw8lgRNNbroam());
+                        ListViewItem originBItem = new ListViewItem(LabelFhpB0());
                         // szB0 and szL0 are added as text, unlike H0, Kb and Kl, which are
                         // converted with ToString.
                         originBItem.SubItems.Add(datumPar.FHPs.szB0);
-                        ListViewItem originLItem = new ListViewItem(FWlaAxl9MQDSkKdKHvW());
+                        ListViewItem originLItem = new ListViewItem(LabelFhpL0());
                         originLItem.SubItems.Add(datumPar.FHPs.szL0);
 
                         this.heightGridLabel.Visible = false;
