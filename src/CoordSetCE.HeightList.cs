@@ -15,7 +15,7 @@ namespace QUADATIA.CoordSetCE
         /// </summary>
         /// <param name="e"></param>
         /// <param name="o"></param>
-        private void OnHeightParamSelectionChanged(object e, EventArgs o)
+        private void OnHeightParamSelectionChanged(object sender, EventArgs e)
         {
             try
             {
@@ -168,7 +168,7 @@ namespace QUADATIA.CoordSetCE
             }
         }
 
-        private void CommitEdits(object e, EventArgs o)
+        private void CommitEdits(object sender, EventArgs e)
         {
             // Setting -1 stops a later selection change from committing the box text to a stale
             // row.

@@ -11,7 +11,7 @@ namespace QUADATIA.CoordSetCE
         /// index 1. All eight rows are built each time, and the chosen model decides which of them
         /// are shown.
         /// </summary>
-        private void OnHeightModelChanged(object e, EventArgs o)
+        private void OnHeightModelChanged(object sender, EventArgs e)
         {
             ListViewItem hInfor;
             ListViewItem xyInfor;
@@ -99,7 +99,7 @@ namespace QUADATIA.CoordSetCE
             }
         }
 
-        private void OnZoneGridChanged(object e, EventArgs o)
+        private void OnZoneGridChanged(object sender, EventArgs e)
         {
             // An index of -1 means nothing is selected. Returning here keeps SelectedItem, which
             // would be null, from being read.
@@ -118,7 +118,7 @@ namespace QUADATIA.CoordSetCE
             }
         }
 
-        private void OnHeightGridChanged(object e, EventArgs o)
+        private void OnHeightGridChanged(object sender, EventArgs e)
         {
             if (heightModeComboBox.SelectedIndex == (int)Coord.HighEnum.HFixGrid)
             {

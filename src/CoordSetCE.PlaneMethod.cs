@@ -7,7 +7,7 @@ namespace QUADATIA.CoordSetCE
     public partial class CoordSetCE : UserControl
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnPlaneMethodChanged(object e, EventArgs o)
+        private void OnPlaneMethodChanged(object sender, EventArgs e)
         {
             // Resets the panel before the chosen method is shown: all four views start hidden and
             // the parameter list is emptied, so rows from the previously chosen method never

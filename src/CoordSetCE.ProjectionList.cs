@@ -17,7 +17,7 @@ namespace QUADATIA.CoordSetCE
         /// Handles a selection change in the parameter list. It first stores any open edit into
         /// datumPar and the list, then opens the matching editor over the newly selected row.
         /// </summary>
-        private void OnProjParamSelectionChanged(object e, System.EventArgs o)
+        private void OnProjParamSelectionChanged(object sender, System.EventArgs e)
         {
             int selected = 0;
             try
