@@ -135,7 +135,7 @@ namespace QUADATIA.CoordSetCE
         }
         #endregion
 
-        #region 过程的其他名称
+        #region 初始化的步骤
 
         /// <summary>
         /// 分带格网列表列出 GeoPath 中的格网文件，再填充其余格网列表
