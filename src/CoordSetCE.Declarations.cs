@@ -184,10 +184,10 @@ namespace QUADATIA.CoordSetCE
             return Lie3KxprT7r4LLLR2B.lJbY3r8DjPpVsbY8Ya.V55();
         }
 
-        private static string I7Pe7iTK1yL7fiH9tbL() => (string)RuntimeValue01();
-        private static string nMUmUeTHZJx5H6eye9K() => (string)RuntimeValue02();
-        private static string yscWYHTMDLTI1reOwpQ() => (string)RuntimeValue03();
-        private static string OsZcUuTQ5b7UCSInbZZ() => (string)RuntimeValue04();
+        private static string LabelFpDX() => (string)RuntimeValue01();
+        private static string LabelFpDY() => (string)RuntimeValue02();
+        private static string LabelFpK() => (string)RuntimeValue03();
+        private static string LabelFpT() => (string)RuntimeValue04();
         private static string A168cbTmuc89624AJV9() => (string)RuntimeValue05();
         private static string h65dlsTE3mgVBbVBML3() => (string)RuntimeValue06();
         private static string sSNrwnTpV4PUrgEmHXw() => (string)RuntimeValue07();
@@ -259,10 +259,6 @@ namespace QUADATIA.CoordSetCE
         private static string cQ9sTOyNP07u2eNhyAc() => (string)GetStaticValue18();
         private static string oAd4LlyYnhiu1UJE2b9() => (string)GetStaticValue19();
         private static string oxrrvOywDtrOOZEpItC() => (string)GetStaticValue20();
-        private static string LabelFpDX() => I7Pe7iTK1yL7fiH9tbL();
-        private static string LabelFpDY() => nMUmUeTHZJx5H6eye9K();
-        private static string LabelFpK() => yscWYHTMDLTI1reOwpQ();
-        private static string LabelFpT() => OsZcUuTQ5b7UCSInbZZ();
         private static string LabelDX() => A168cbTmuc89624AJV9();
         private static string LabelDY() => h65dlsTE3mgVBbVBML3();
         private static string LabelK() => sSNrwnTpV4PUrgEmHXw();

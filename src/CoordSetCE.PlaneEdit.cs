@@ -29,13 +29,13 @@ namespace QUADATIA.CoordSetCE
                 {
                     ListViewItem item = planeParamListView.Items[planeEditRow];
                     string parName = item.SubItems[0].Text;
-                    if (parName == I7Pe7iTK1yL7fiH9tbL())
+                    if (parName == LabelFpDX())
                         datumPar.FPs.DX = ParseDouble(this.WnBZ3v7tbZ.Text);
-                    else if (parName == nMUmUeTHZJx5H6eye9K())
+                    else if (parName == LabelFpDY())
                         datumPar.FPs.DY = ParseDouble(this.WnBZ3v7tbZ.Text);
-                    else if (parName == yscWYHTMDLTI1reOwpQ())
+                    else if (parName == LabelFpK())
                         datumPar.FPs.K = ParseDouble(this.WnBZ3v7tbZ.Text);
-                    else if (parName == OsZcUuTQ5b7UCSInbZZ())
+                    else if (parName == LabelFpT())
                         datumPar.FPs.szT = this.WnBZ3v7tbZ.Text;
 
                     item.SubItems[1].Text = this.WnBZ3v7tbZ.Text;

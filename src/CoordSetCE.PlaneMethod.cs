@@ -25,10 +25,10 @@ namespace QUADATIA.CoordSetCE
             {
                 case QUADATIA.CoordLib.Coord.PaneEnum.ppsysDRF:
                 {
-                    ListViewItem deltaX = CreateRow(I7Pe7iTK1yL7fiH9tbL(), datumPar.FPs.DX.ToString());
-                    ListViewItem deltaY = CreateRow(nMUmUeTHZJx5H6eye9K(), datumPar.FPs.DY.ToString());
-                    ListViewItem scale = CreateRow(yscWYHTMDLTI1reOwpQ(), datumPar.FPs.K.ToString());
-                    ListViewItem rotation = CreateRow(OsZcUuTQ5b7UCSInbZZ(), datumPar.FPs.szT);
+                    ListViewItem deltaX = CreateRow(LabelFpDX(), datumPar.FPs.DX.ToString());
+                    ListViewItem deltaY = CreateRow(LabelFpDY(), datumPar.FPs.DY.ToString());
+                    ListViewItem scale = CreateRow(LabelFpK(), datumPar.FPs.K.ToString());
+                    ListViewItem rotation = CreateRow(LabelFpT(), datumPar.FPs.szT);
                     // The display order is offsets, rotation and then scale, which is not the
                     // order the rows are built in; the caption of each row travels with its value,
                     // so reordering here only changes the display.
